@@ -1,0 +1,26 @@
+using System.Windows.Forms;
+
+using EvdaTix;
+
+namespace EMSApplication
+{
+    public partial class ABPMReviewForm : Form, Interface
+    {
+        public enum BP_PARAM
+        {
+            All_Meas,
+            Day_Night,
+            Day,
+            Night
+        }
+
+        public enum BP_MEAS_OPT
+        {
+            SYS,
+            DIA,
+            HR,
+            MAP,
+            PP
+        }
+    }
+}

@@ -1,0 +1,5 @@
+using EvdaTix;
+namespace EMSApplication
+{
+	public delegate bool CheckStateGetterDelegate(object rowObject);
+}

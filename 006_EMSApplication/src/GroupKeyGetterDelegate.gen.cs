@@ -1,0 +1,5 @@
+using EvdaTix;
+namespace EMSApplication
+{
+	public delegate object GroupKeyGetterDelegate(object rowObject);
+}

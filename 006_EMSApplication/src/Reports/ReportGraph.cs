@@ -1,0 +1,21 @@
+namespace EMSApplication.Reports
+{
+    using Microsoft.Reporting.WinForms;
+
+    public class ReportGraph : ReportBP
+    {
+        #region Public Fields
+
+        /// <summary>
+        /// The report data.
+        /// </summary>
+        public ReportData m_reportData;
+
+        /// <summary>
+        /// The report label set.
+        /// </summary>
+        public ReportLabelSet m_reportLabelSet;
+
+        #endregion
+    }
+}

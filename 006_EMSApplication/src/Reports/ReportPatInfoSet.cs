@@ -1,0 +1,26 @@
+namespace EMSApplication.Reports
+{
+    using Microsoft.Reporting.WinForms;
+
+    public class ReportPatInfoSet : ReportBP
+    {
+        #region Public Fields
+
+        /// <summary>
+        /// The report data.
+        /// </summary>
+        public ReportData m_reportData;
+
+        /// <summary>
+        /// The report label set.
+        /// </summary>
+        public ReportLabelSet m_reportLabelSet;
+
+        /// <summary>
+        /// The tid.
+        /// </summary>
+        public int m_tid;
+
+        #endregion
+    }
+}

@@ -1,0 +1,11 @@
+namespace EMSApplication
+{
+	public enum Sides
+	{
+		Left,
+		Top,
+		Right,
+		Bottom,
+		All
+	}
+}

@@ -1,0 +1,9 @@
+namespace LORVITO
+{
+    public interface ITableRowCellsSource
+    {
+        int Columns { get; }
+        string[] ColumnsNames { get; }
+        object this[int index] { get; }
+    }
+}

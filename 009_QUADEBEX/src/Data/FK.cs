@@ -1,0 +1,42 @@
+namespace QUADEBEX.Data
+{
+    public enum FK
+    {
+        NotDefined = 0,
+        PatientID = 3000,
+        PatientLastName = 3101,
+        PatientFirstName = 3102,
+        PatientDateofBirth = 3103,
+        PatientResidence = 3106,
+        PatientStreet = 3107,
+        InsuranceStatusMFR = 3108,
+        PatientSex = 3110,
+        PatientHeight_cm = 3622,
+        PatientWeight_kg = 3623,
+        DayTreatmentDataWereSaved = 6200,
+        Comments = 6227,
+        ResultTableText = 6228,
+        SentenceType6301 = 6301,
+        SentenceType6302 = 6302,
+        SentenceType6310 = 6310,
+        SentenceType6311 = 6311,
+        NameOfOpenCategory1 = 6330,
+        ContentOfOpenCategory1 = 6331,
+        NameOfOpenCategory2 = 6332,
+        ContentOfOpenCategory2 = 6333,
+        NameOfOpenCategory3 = 6334,
+        ContentOfOpenCategory3 = 6335,
+        NameOfOpenCategory4 = 6336,
+        ContentOfOpenCategory4 = 6337,
+        NameOfOpenCategory5 = 6338,
+        ContentOfOpenCategory5 = 6339,
+        SentenceID = 8000,
+        SentenceLength = 8100,
+        ReceiverGDTID = 8315,
+        SenderGDTID = 8316,
+        Device_and_method = 8402,
+        ReadingDate = 8432,
+        ReadingTime = 8439,
+        VersionGDT = 9218
+    }
+}

@@ -1,0 +1,9 @@
+namespace WelteVio.DataComponents
+{
+    public enum PatientInformationResponseCode
+    {
+        NoPatientInfoFound = 0,
+        PatientInfoFound,
+        MultiplePatientsFound,
+    }
+}

@@ -1,0 +1,8 @@
+namespace WelteVio.Helper
+{
+    public interface IMainUiContract
+    {
+        void SetBusyCursor(bool isBusy);
+
+    }
+}

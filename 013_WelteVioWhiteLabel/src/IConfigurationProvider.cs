@@ -1,0 +1,9 @@
+namespace WelteVio.WhiteLabel
+{
+    public interface IConfigurationProvider
+    {
+        ConfigurationData Data { get; }
+
+        FeaturesToggles Features { get; }
+    }
+}
