@@ -9,7 +9,7 @@ namespace EMSRES.Properties
     //with the /str option, or rebuild your VS project.
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "15.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal class Resources_Heb {
+    internal partial class Resources_Heb {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

@@ -11,7 +11,7 @@ namespace EMSRES.Properties
     // con l'opzione /str oppure ricompilare il progetto VS.
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "15.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal class Resources_Ita
+    internal partial class Resources_Ita
     {
 
         private static global::System.Resources.ResourceManager resourceMan;

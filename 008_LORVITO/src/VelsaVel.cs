@@ -68,7 +68,7 @@ namespace LORVITO
 
         public void Add(DateTime timestamp, string symptom, string activity, bool isFromHolterRecorder, Guid? guid = null)
         {
-            this.Add(new DiaryEntry(timestamp, symptom, activity, isFromHolterRecorder, guid: guid));
+            this.Add(new DiaryEntry(timestamp, symptom, activity, isFromHolterRecorder, null, guid));
         }
 
         public void SortEarlierTimestampsFirst()

@@ -48,7 +48,7 @@ namespace WelteVio.WhiteLabel
 
         #region Fields
 
-        const string ConfigFileName = @"Configuration\config.json";
+        static readonly string ConfigFileName = Path.Combine("Configuration", "config.json");
         const string EncryptedConfigFileExtension = "enc";
 
         private static Configuration instance;

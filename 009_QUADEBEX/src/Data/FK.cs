@@ -37,6 +37,7 @@ namespace QUADEBEX.Data
         Device_and_method = 8402,
         ReadingDate = 8432,
         ReadingTime = 8439,
-        VersionGDT = 9218
+        VersionGDT = 9218,
+        END
     }
 }

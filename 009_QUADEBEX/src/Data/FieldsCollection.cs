@@ -81,7 +81,7 @@ namespace QUADEBEX.Data
             int val = 0;
             foreach (Field F in this)
             {
-                switch (F.ForeignKey)
+                switch (F.FK)
                 {
                     case FK.SentenceID:
                         if (F.IsInitialized) { val++; }
@@ -139,7 +139,7 @@ namespace QUADEBEX.Data
         {
             if (this.Count > 1)
             {
-                if (this[0].ForeignKey == FK.SentenceID && this[1].ForeignKey == FK.SentenceLength)
+                if (this[0].FK == FK.SentenceID && this[1].FK == FK.SentenceLength)
                 {
                     if (int.Parse((string)this[1].Value) == GetFieldsTotalLength())
                     {
@@ -154,7 +154,7 @@ namespace QUADEBEX.Data
         {
             foreach (Field F in this)
             {
-                if (F.ForeignKey == ForeinKey)
+                if (F.FK == ForeinKey)
                 {
                     return (string)F.Value;
                 }
@@ -182,7 +182,7 @@ namespace QUADEBEX.Data
             {
                 if (F.FKCode == FKCode)
                 {
-                    return F.ForeignKey;
+                    return F.FK;
                 }
             }
 
@@ -194,7 +194,7 @@ namespace QUADEBEX.Data
             {
                 if (F.FKCode == FKCode)
                 {
-                    return Enum.GetName(typeof(FK), F.ForeignKey);
+                    return Enum.GetName(typeof(FK), F.FK);
                 }
             }
 
@@ -204,7 +204,7 @@ namespace QUADEBEX.Data
         {
             foreach (Field F in this)
             {
-                if (F.ForeignKey == ForeinKey)
+                if (F.FK == ForeinKey)
                 {
                     return F.FKCode;
                 }
@@ -216,7 +216,7 @@ namespace QUADEBEX.Data
         {
             foreach (Field F in this)
             {
-                if (Enum.GetName(typeof(FK),F.ForeignKey) == FKName)
+                if (Enum.GetName(typeof(FK),F.FK) == FKName)
                 {
                     return F.FKCode;
                 }

@@ -8,5 +8,6 @@ namespace QUADEBEX.Data
     {
         private GDTExceptionType _exceptionType;
         public GDTExceptionType ExceptionType { [MethodImpl(MethodImplOptions.NoInlining)] get { return _exceptionType; } [MethodImpl(MethodImplOptions.NoInlining)] set { _exceptionType = value; } }
+        public GDTException(string message, Exception innerException, GDTExceptionType exceptionType) : base(message, innerException) { ExceptionType = exceptionType; }
     }
 }

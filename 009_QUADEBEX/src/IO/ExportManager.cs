@@ -20,7 +20,7 @@ namespace QUADEBEX.IO
 		#region Properties
 		public static string ExportFileNameWithoutExtension {
 			get {
-				return Path.Combine(Settings.GDTQueueDirectory, (Settings.GARLALINToken + Settings.DeviceToken));
+				return Path.Combine(Settings.GDTQueueDirectory, (Settings.EDPToken + Settings.DeviceToken));
 			}
 		}
 		#endregion
