@@ -8,6 +8,7 @@ using System.Globalization;
 using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;
 using System.Linq;
+using TM250DevClock = WelteVio.DeviceCommunication.TM250TimeStampEntry;
 
 namespace WelteVio.DeviceCommunication.NBP
 {
