@@ -242,7 +242,7 @@ namespace EvdaTix
             }
         }
 
-        public bool executeQuick()
+        public override bool executeQuick()
         {
             try
             {

@@ -46,6 +46,11 @@ namespace EvdaTix
 
 		public ushort Height => m_Height;
 
+		public BPObject(DataSet ds, int row) : base("", "")
+		{
+			initFields(ds, row);
+		}
+
 		public override bool initFields(DataSet ds, int row)
 		{
 			try

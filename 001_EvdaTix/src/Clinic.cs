@@ -10,6 +10,11 @@ namespace EvdaTix
 	[Serializable]
 	public class Clinic : ObjectDB
 	{
+		public Clinic(DataSet ds, int row) : base("", "")
+		{
+			initFields(ds, row);
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override bool initFields(DataSet ds, int row)
 		{

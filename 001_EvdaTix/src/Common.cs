@@ -17,7 +17,7 @@ using System.Threading;
 
 namespace EvdaTix
 {
-    public class Common
+    public partial class Common
     {
         public const string EXT_NAME_STR = ".str";
         public const string EXT_NAME_LP = ".lp";

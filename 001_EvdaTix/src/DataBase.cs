@@ -182,7 +182,7 @@ namespace EvdaTix
                     Tn = "Preferencies";
                 if (Tn.Equals("Settings") || Tn.Equals("Preferencies") || Tn.Equals("Colors"))
                 {
-                    m_sqlstr = String.Format("SELECT Value FROM {0} WHERE Param='{1}'", Key, Tn);
+                    m_sqlstr = String.Format("SELECT Param2 AS [{1}] FROM {0} WHERE Param='{1}'", Tn, quoteLiteral(Key));
                     if (uid != 0 && Tn.Equals("Settings"))
                         m_sqlstr += String.Format(" AND (UID = {0})", uid);
                 }
@@ -191,12 +191,12 @@ namespace EvdaTix
                     Tn = "Value";
                     if (t.Equals("Int32"))
                     {
-                        m_sqlstr = String.Format("SELECT {0} FROM {1} WHERE Name='{2}'", Tn, Key, quoteLiteral(tableName));
+                        m_sqlstr = String.Format("SELECT {0} FROM {1} WHERE Name='{2}'", "IntValue", tableName, quoteLiteral(Key));
                         Key = "IntValue";
                     }
                     else
                     {
-                        m_sqlstr = String.Format("SELECT {0} FROM {1} WHERE Title='{2}'", Tn, Key, quoteLiteral(tableName));
+                        m_sqlstr = String.Format("SELECT {0} FROM {1} WHERE Title='{2}'", "TextValue", tableName, quoteLiteral(Key));
                         Key = "TextValue";
                     }
                 }
@@ -242,14 +242,14 @@ namespace EvdaTix
                     Tn = "Preferencies";
                 if (Tn.Equals("Settings") || Tn.Equals("Preferencies") || Tn.Equals("Colors"))
                 {
-                    m_sqlstr = String.Format("SELECT Value FROM {0} WHERE Param='{1}'", Key, Tn);
+                    m_sqlstr = String.Format("SELECT Param2 AS [{1}] FROM {0} WHERE Param='{1}'", Tn, quoteLiteral(Key));
                     if (uid != 0 && Tn.Equals("Settings"))
                         m_sqlstr += String.Format(" AND (UID = {0})", uid);
                 }
                 else
                 {
                     Tn = "Value";
-                    m_sqlstr = String.Format("SELECT {0} FROM {1} WHERE Name='{2}'", Tn, Key, quoteLiteral(tableName));
+                    m_sqlstr = String.Format("SELECT Name AS KeyValue FROM {1} WHERE Name='{2}'", Tn, tableName, quoteLiteral(Key));
                     Key = "KeyValue";
                 }
                 m_ldb = new ListsObjectDB(ConnectionString, tableName, m_sqlstr, "", Key, "");
@@ -286,8 +286,8 @@ namespace EvdaTix
                         else
                             sqlstr = String.Format("INSERT INTO {0} (Param,Value,Param2,Default_value,UID,ColorBack," +
                                     "ColorTraces,ColorGrid,ColorText,ColorRealTimeBG,ColorRealTimeTraces,Num_OfPage,PosPage,BackImage,IDNum,LastName,FirstName,Date)" +
-                                    "VALUES ('{0}','{6}',0,0,{5},{1},{2},{3},{4},16777215,12632256,0,0,'','','','','')",
-                                    tableName, Common.m_ColorBack.ToArgb(), Common.m_ColorTraces.ToArgb(), Common.m_ColorGrid.ToArgb(), Common.m_ColorText.ToArgb(), uid, "", "", "");
+                                    "VALUES ('{7}','{6}',0,0,{5},{1},{2},{3},{4},16777215,12632256,0,0,'','','','','')",
+                                    tableName, Common.m_ColorBack.ToArgb(), Common.m_ColorTraces.ToArgb(), Common.m_ColorGrid.ToArgb(), Common.m_ColorText.ToArgb(), uid, "", quoteLiteral(Key), "");
                         obj.executeReq(ConnectionString, sqlstr);
                     }
                     else
@@ -517,6 +517,11 @@ namespace EvdaTix
         public virtual int executeQuery()
         {
             return 0;
+        }
+
+        public virtual bool executeQuick()
+        {
+            return execute();
         }
 
         public virtual DataSet getDataSet(string table)

@@ -16,6 +16,13 @@ namespace EvdaTix
         private Guid m_Guid;
 
         #region Consructors
+        public DiaryObject()
+            :base("",Properties.Resources.DIARY)
+        {
+            m_Symptom = "";
+            m_Activity = "";
+        }
+
         public DiaryObject(DataSet ds,int row,string table)
             :base("",table)
         {

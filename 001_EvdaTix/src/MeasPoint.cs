@@ -60,7 +60,12 @@ namespace EvdaTix
         /// Defaults are set before initFields so that any column that is absent or empty keeps the
         /// value given here.
         /// </summary>
-        public MeasPoint(DataSet ds, int row) : base("", "") 
+        public MeasPoint(DataSet ds, int row) : this()
+        {
+            initFields(ds, row);
+        }
+
+        public MeasPoint() : base("", "")
         {
             m_BPSys = 0;
             m_BPDiast = 0;
@@ -83,7 +88,6 @@ namespace EvdaTix
 
             m_PP = 0;
             m_Mean = 0;
-            initFields(ds, row);
         }
 
         /// <summary>

@@ -99,6 +99,12 @@ namespace EvdaTix
         }
         #endregion
         [MethodImpl(MethodImplOptions.NoInlining)]
+        public Patient()
+            : base("", StringsManager.EMS_LANG_DICT[123])
+        {
+            initializeWithDefault();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public Patient(DataSet ds, int row, string table)
             : base("", table)
         {

@@ -4,7 +4,7 @@ using System.Data;
 
 namespace EvdaTix
 {
-   public class Site_Subject: ObjectDB
+   public partial class Site_Subject: ObjectDB
     {
         public  enum Gender {
             Female,
@@ -43,6 +43,12 @@ namespace EvdaTix
             m_Height = 0.0f;
             m_Status = 0;
             m_Race_ID = -1;
+        }
+
+        public Site_Subject(DataSet ds, int row) : base("", "")
+        {
+            initAllFields();
+            initFields(ds, row);
         }
 
         public override Boolean initFields( DataSet ds, int row)

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace EvdaTix
 {
     [Serializable]
-    public class Test : ObjectDB
+    public partial class Test : ObjectDB
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void initAllFields()
@@ -100,6 +100,12 @@ namespace EvdaTix
                 m_TypeReal = this.m_TypeReal
             };
             return retTest;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Test():base("",MainWindow.m_TEST)
+        {
+            BPlist = new List<MeasPoint>();
+            initAllFields();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Test(DataSet ds, int row, bool olddb, string tableName):base("",tableName)

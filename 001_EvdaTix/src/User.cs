@@ -19,8 +19,27 @@ namespace EvdaTix
         private string m_Kind;
         private string m_UserName;
 
+        public const string STR_ID = "ID";
+        public const string STR_USER_NAME = "UserName";
+        public const string STR_PASSWORD = "Password";
+        public const string STR_TYPE = "Type";
+        public const string STR_DATE = "Date";
+        public const string STR_BLIND = "Blind";
+        public const string STR_SQLSET = "SQLSettings";
+        public const string STR_NAME = "Name";
+        public const string HMI_STR_NORMAL = "Normal";
+
         public User(){
             initDefault();
+        }
+
+        /// <summary>
+        /// A row of a user list; param is the database kind (ObjectDB.PARAM) the list came from.
+        /// </summary>
+        public User(DataSet ds, int row, int param){
+            initDefault();
+            m_param = param;
+            initFields(ds, row);
         }
 
         /// <summary>

@@ -55,6 +55,12 @@ namespace EvdaTix
             m_technician = "";
         }
 
+        public WorkListObject(DataSet ds, int row) : base("", "")
+        {
+            initFields();
+            initFields(ds, row);
+        }
+
         public override bool initFields(DataSet ds, int row)
         {
             m_pat = new Patient();

@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace EvdaTix
 {
-    public class Map_External : ObjectDB
+    public partial class Map_External : ObjectDB
     {
         //Import Mapping elements
         private string m_MpSystem;

@@ -8,7 +8,7 @@ namespace EMSDB_dll
 {
   #region DataBaseClass
 
-  public class DataBaseClass
+  public partial class DataBaseClass
   {
     public enum PARAM { Access, SQLServer };
     public DataBase   m_db;

@@ -5,6 +5,7 @@ using Microsoft.Win32;
 using System.Runtime.InteropServices;
 
 using Aladdin.Hasp;
+using EvdaTix;
 
 namespace HaspCommon
 {
