@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 namespace EvdaTix
 {
     [Serializable]
-    public class Backup:ObjectDB
+    public partial class Backup:ObjectDB
     {
         #region Variables
 

@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 
 namespace EvdaTix
 {
-	public class BPObject : ObjectDB
+	public partial class BPObject : ObjectDB
 	{
 		private string m_Normal;
 

@@ -3,7 +3,7 @@ using System.Data;
 
 namespace EvdaTix
 {
-  public class LanriviaDB:ObjectDB
+  public partial class LanriviaDB:ObjectDB
    {   
      private string m_dataDir;
      private int m_Alert;

@@ -10,7 +10,7 @@ namespace EvdaTix
     /// empty keep their type defaults: DateTime.MinValue, null strings and a TID of 0.
     /// </summary>
     [Serializable]
-    public class MedicalHistory : ObjectDB
+    public partial class MedicalHistory : ObjectDB
     {
         #region Data Members
 

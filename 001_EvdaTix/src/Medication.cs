@@ -7,7 +7,7 @@ using System.Data;
 namespace EvdaTix
 {
     [Serializable]
-    public class Medication : ObjectDB
+    public partial class Medication : ObjectDB
     {
 
         //struct medication definition

@@ -4,7 +4,7 @@ using System.Data;
 namespace EvdaTix
 {
     [Serializable]
-    public class PlanTest : ObjectDB
+    public partial class PlanTest : ObjectDB
     {
 
         //struct PlanTest definition

@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 namespace EvdaTix
 {
     [Serializable]
-    public class Study : ObjectDB
+    public partial class Study : ObjectDB
     {
         // Member variables
         private string m_StudyID;

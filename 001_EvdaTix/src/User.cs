@@ -9,7 +9,7 @@ namespace EvdaTix
     /// initDB with the given connection string.
     /// </summary>
     [Serializable]
-    public class User : ObjectDB
+    public partial class User : ObjectDB
     {
         private string m_password;
         private string m_sqlSet;

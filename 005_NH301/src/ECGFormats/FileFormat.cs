@@ -200,6 +200,10 @@ namespace ECGFormats
             initAllFields();
         }
 
+        public Fileformat(string fileName) : this(fileName, -1)
+        {
+        }
+
         public Fileformat()
         {
             m_sysLang = "";

@@ -575,15 +575,15 @@ namespace ECGFormats
                     initCharArray(ref charArray, Patient.Address, ref idx, idxbase, 100);
                     initCharArray(ref charArray, Patient.Phone1, ref idx, idxbase, 15);
                     initCharArray(ref charArray, Patient.EMail, ref idx, idxbase, 30);
-                    initCharArray(ref charArray, String.Format("{0:###}", Patient.BPSysDay), ref idx, idxbase, 3);
-                    initCharArray(ref charArray, String.Format("{0:###}", Patient.BPDiaDay), ref idx, idxbase, 3);
-                    initCharArray(ref charArray, String.Format("{0:###}", Patient.BPSysNight), ref idx, idxbase, 3);
-                    initCharArray(ref charArray, String.Format("{0:###}", Patient.BPDiaNight), ref idx, idxbase, 3);
+                    initCharArray(ref charArray, String.Format("{0:##0}", Patient.BPSysDay), ref idx, idxbase, 3);
+                    initCharArray(ref charArray, String.Format("{0:##0}", Patient.BPDiaDay), ref idx, idxbase, 3);
+                    initCharArray(ref charArray, String.Format("{0:##0}", Patient.BPSysNight), ref idx, idxbase, 3);
+                    initCharArray(ref charArray, String.Format("{0:##0}", Patient.BPDiaNight), ref idx, idxbase, 3);
                     initCharArray(ref charArray, Order, ref idx, idxbase, 30);
                     initCharArray(ref charArray, Patient.BirthDate.ToString("yyyyMMdd"), ref idx, idxbase, 8);
                     initCharArray(ref charArray, Patient.Sex.ToString(), ref idx, idxbase, 1);
                     initCharArray(ref charArray, String.Format("{0:#0.0}", Patient.Weight), ref idx, idxbase, 5);
-                    initCharArray(ref charArray, String.Format("{0:###}", Patient.Height), ref idx, idxbase, 3);
+                    initCharArray(ref charArray, String.Format("{0:##0}", Patient.Height), ref idx, idxbase, 3);
 
                     initCharArray(ref charArray, TestRem, ref idx, idxbase, 100);
 

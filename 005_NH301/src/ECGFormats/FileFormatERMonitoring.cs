@@ -25,6 +25,7 @@ namespace ECGFormats
 			}
 			this.TestSmp = br.ReadInt32();
 			this.TotalLeadNum = br.ReadInt32();
+			this.StartLead = br.ReadInt32();
 			this.SampleRate = br.ReadInt32();
 			this.TestDateTime = base.readTime(2, 1, br);
 			this.EcgFlt50 = br.ReadInt32();

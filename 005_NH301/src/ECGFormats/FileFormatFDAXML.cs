@@ -68,7 +68,7 @@ namespace ECGFormats
 			// m_plan_Test null.
 			try
 			{
-				Property property = new Property(this.m_Site, 0u);
+				Property property = new Property(this.m_Site, 0);
 				int num = Convert.ToInt32(this.m_planIndex);
 				if (property.isExist(db.ConnectionString))
 				{

@@ -36,7 +36,7 @@ namespace ECGFormats
             HospAddr = ReadCString(br);
             HospDoctor = ReadCString(br);
 
-            VerNum = int.Parse(FileVer.Substring(FileVer.Length - 4, 4));
+            VerNum = int.Parse(FileVer.Substring(FileVer.Length - 4, 4).Replace(".", ""));
             if (VerNum >= 4600)
                 RefPhys = ReadCString(br);
             if (VerNum >= 4210)
@@ -164,7 +164,7 @@ namespace ECGFormats
             WriteCString(wr, HospAddr);
             WriteCString(wr, HospDoctor);
 
-            verNum = int.Parse(FileVer.Substring(FileVer.Length - 4, 4));
+            verNum = int.Parse(FileVer.Substring(FileVer.Length - 4, 4).Replace(".", ""));
             if (verNum >= 4600)
                 WriteCString(wr, PhysName);
             if (verNum >= 4210)

@@ -38,7 +38,7 @@ namespace ECGFormats
             if (!FileVer.Equals("LatePot1.1.2") && !FileVer.Equals("LatePot1.1.3") && !FileVer.Equals("LatePot1.2.0") && !FileVer.Equals("LatePot1.2.1") && !FileVer.Equals("LatePot1.2.2") && !FileVer.Equals("LatePot1.3.0") && !FileVer.Equals("LatePot1.3.1") && !FileVer.Equals("LatePot1.3.2") )
                 throw new Exception("Wrong file format");
             
-            verNum = int.Parse(FileVer.Substring(FileVer.Length - 4, 4));
+            verNum = int.Parse(FileVer.Substring(FileVer.Length - 4, 4).Replace(".", ""));
 
             if (verNum >= 3060)
             {
@@ -119,7 +119,7 @@ namespace ECGFormats
 
             wr.Write(FileVer);
 
-            verNum = int.Parse(FileVer.Substring(FileVer.Length - 4, 4));
+            verNum = int.Parse(FileVer.Substring(FileVer.Length - 4, 4).Replace(".", ""));
 
             if (verNum >= 3060)
             {

@@ -8,6 +8,7 @@ namespace ECGFormats
     using System.Runtime.Serialization;
     using System.Runtime.Serialization.Formatters.Binary;
     using WelteVio.DeviceCommunication.NBP;
+    using WelteVio.DeviceCommunication;
 
     public class FileFormatNBPOne : FileFormatBP
     {

@@ -154,7 +154,7 @@ namespace ECGFormats
                 n1 = s[5].IndexOf(".");
                 if (n1 >= 0) nMonth = Convert.ToInt32(s[5].Substring(0, n1));
                 nDay = Convert.ToInt32(s[5].Substring(n1 + 1, s[5].Length - n1 - 1));
-                Patient.BirthDate = new DateTime(nDay, nYear, nMonth);
+                Patient.BirthDate = new DateTime(nYear, nMonth, nDay);
             }
 
             // Upper-casing lets "m", "Male" and similar match. Any other value keeps SEXNoInfo.
@@ -212,7 +212,7 @@ namespace ECGFormats
 
                     // Seconds are never parsed, so every stored start time has zero seconds and
                     // matches only test times with zero seconds.
-                    m_time_OscarTestTimeBegin[k] = new DateTime(nDay, nYear, nMonth, nHour, nMinute, nSecond);
+                    m_time_OscarTestTimeBegin[k] = new DateTime(nYear, nMonth, nDay, nHour, nMinute, nSecond);
                 }
                 else
                 {
@@ -266,7 +266,7 @@ namespace ECGFormats
             {
                 if (m_time_OscarTestTimeBegin[i] != Common.DEFAULTDATETIME)
                 {
-                    var test = new Test(0, Patient, FileName, time1, FileType, Description, TechName, fi.LastWriteTime, (uint)fi.Length, HospName, RefPhys, HospDoctor, ReportPhys, Category, ReportDate, RefDepart, Archive, Priority, 0, 0, Common.DEFAULTDATETIME, Common.DEFAULTDATETIME, Common.DEFAULTDATETIME, ReportNumber, Order, 0);
+                    var test = new Test(0, Patient, FileName, m_time_OscarTestTimeBegin[i], FileType, Description, TechName, fi.LastWriteTime, (uint)fi.Length, HospName, RefPhys, HospDoctor, ReportPhys, Category, ReportDate, RefDepart, Archive, Priority, 0, 0, Common.DEFAULTDATETIME, Common.DEFAULTDATETIME, Common.DEFAULTDATETIME, ReportNumber, Order, 0);
                     test.saveToDB(false, db.ConnectionString);
                 }
             }

@@ -187,7 +187,7 @@ namespace ECGFormats
 				this.convertToOneByteFormat();
 				if (!this.TestInterp.Equals(""))
 				{
-					this.TestInterp = Fileformat.ConvertUnicodeToAscii(this.TestInterp);
+					this.TestInterp = this.ConvertUnicodeToAscii(this.TestInterp);
 				}
 			}
 			if (!rewrite)
@@ -505,7 +505,7 @@ namespace ECGFormats
 					if (num >= 5370)
 					{
 						this.m_orderNumber = this.ReadCString(br);
-						this.m_strNum = (int)br.ReadInt16();
+						this.m_strNum = (short)br.ReadInt16();
 						if (this.m_strNum <= 100)
 						{
 							for (int n = 0; n < this.m_strNum; n++)
@@ -615,7 +615,7 @@ namespace ECGFormats
 				this.convertPatient();
 				if (!this.TestInterp.Equals(""))
 				{
-					this.TestInterp = Fileformat.ConvertAsciiToUnicode(this.TestInterp);
+					this.TestInterp = this.ConvertAsciiToUnicode(this.TestInterp);
 				}
 				this.convertTest();
 			}
@@ -1137,7 +1137,7 @@ namespace ECGFormats
 					{
 						for (int i = 0; i < num5; i++)
 						{
-							array2[i] = Fileformat.linearResample(array[i], DEFSMPRATE, (short)this.SampleRate, array[i].Length);
+							array2[i] = this.linearResample(array[i], DEFSMPRATE, (short)this.SampleRate, array[i].Length);
 							if (array2 == null)
 							{
 								throw new Exception("Resample Error");

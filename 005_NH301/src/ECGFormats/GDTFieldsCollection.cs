@@ -30,12 +30,12 @@ namespace ECGFormats
             int index8402 = 0;
             Field f8402 = null;
 
-            // Finds the first field with FK fldMessageSentenceCharacterSet and counts its position
+            // Finds the first field with FK Device_and_method (8402) and counts its position
             // so it can be replaced in place. If no such field exists, f8402 stays null and the
             // whole block below is skipped.
             foreach (Field f in (Collection<Field>)this)
             {
-                if (f.FK == FK.fldMessageSentenceCharacterSet)
+                if (f.FK == FK.Device_and_method)
                 {
                     f8402 = f;
                     break;
@@ -50,22 +50,22 @@ namespace ECGFormats
                 // empty, and the field is still overwritten with that empty value.
                 switch (test.Type)
                 {
-                    case (EvdaTix.TestTypes.Test12LeadsECG):
+                    case (EvdaTix.Common.FILETYPE_REST):
                         CustomDevMethVersion = "12 Leads ECG (standard)";
                         break;
 
-                    case (EvdaTix.TestTypes.TestSpirometry):
+                    case (EvdaTix.Common.FILETYPE_SPIRO):
                         CustomDevMethVersion = "Spirometry";
                         break;
 
-                    case (EvdaTix.TestTypes.TestHolter):
+                    case (EvdaTix.Common.FILETYPE_HLT):
                         CustomDevMethVersion = "HOLTER";
                         break;
-                    case (EvdaTix.TestTypes.TestBloodPressure):
+                    case (EvdaTix.Common.FILETYPE_BP):
                         CustomDevMethVersion = "NIBP";
                         break;
 
-                    case (EvdaTix.TestTypes.TestEholter):
+                    case (EvdaTix.Common.FILETYPE_HLT4):
                         CustomDevMethVersion = "eHolter (up to 7 leads)";
                         break;
                 }
@@ -77,20 +77,20 @@ namespace ECGFormats
             }
 
 
-            Add(new Field(FK.fldCommunicationDeviceName) { FKCode = DefaultFieldsCollection.GetFieldCodeByFKName(FK.fldCommunicationDeviceName) });
-            Add(new Field(FK.fldPatientFirstName) { FKCode = DefaultFieldsCollection.GetFieldCodeByFKName(FK.fldPatientFirstName), Value = test.PatientProp.FirstName });
-            Add(new Field(FK.fldPatientLastName) { FKCode = DefaultFieldsCollection.GetFieldCodeByFKName(FK.fldPatientLastName), Value = test.PatientProp.LastName });
+            Add(new Field(FK.SenderGDTID) { FKCode = DefaultFieldsCollection.GetFieldCodeByFKName(FK.SenderGDTID) });
+            Add(new Field(FK.PatientFirstName) { FKCode = DefaultFieldsCollection.GetFieldCodeByFKName(FK.PatientFirstName), Value = test.PatientProp.FirstName });
+            Add(new Field(FK.PatientLastName) { FKCode = DefaultFieldsCollection.GetFieldCodeByFKName(FK.PatientLastName), Value = test.PatientProp.LastName });
             // Dates are written as yyyyMMdd, so 9 March 1975 becomes 19750309. The reading time
             // below uses 24-hour HHmmss, so 14:05:30 becomes 140530.
-            Add(new Field(FK.fldPatientDateofBirth) { FKCode = DefaultFieldsCollection.GetFieldCodeByFKName(FK.fldPatientDateofBirth), Value = test.PatientProp.BirthDate.ToString("yyyyMMdd") });
+            Add(new Field(FK.PatientDateofBirth) { FKCode = DefaultFieldsCollection.GetFieldCodeByFKName(FK.PatientDateofBirth), Value = test.PatientProp.BirthDate.ToString("yyyyMMdd") });
             // Only Male maps to "M". Every other Sex value, including unknown ones, is written as
             // "F".
-            Add(new Field(FK.fldPatientSex) { FKCode = DefaultFieldsCollection.GetFieldCodeByFKName(FK.fldPatientSex), Value = (test.PatientProp.Sex == ((uint)EvdaTix.Gender.Male)) ? "M" : "F" });
+            Add(new Field(FK.PatientSex) { FKCode = DefaultFieldsCollection.GetFieldCodeByFKName(FK.PatientSex), Value = (test.PatientProp.Sex == ((uint)EvdaTix.Patient.Gender.Male)) ? "M" : "F" });
             // Test date and reading date both come from TestDateTime, so they always hold the same
             // value.
-            Add(new Field(FK.fldDateOfTest) { FKCode = DefaultFieldsCollection.GetFieldCodeByFKName(FK.fldDateOfTest), Value = test.TestDateTime.ToString("yyyyMMdd") });
-            Add(new Field(FK.fldReadingDate) { FKCode = DefaultFieldsCollection.GetFieldCodeByFKName(FK.fldReadingDate), Value = test.TestDateTime.ToString("yyyyMMdd") });
-            Add(new Field(FK.fldReadingTime) { FKCode = DefaultFieldsCollection.GetFieldCodeByFKName(FK.fldReadingTime), Value = test.TestDateTime.ToString("HHmmss") });
+            Add(new Field(FK.DayTreatmentDataWereSaved) { FKCode = DefaultFieldsCollection.GetFieldCodeByFKName(FK.DayTreatmentDataWereSaved), Value = test.TestDateTime.ToString("yyyyMMdd") });
+            Add(new Field(FK.ReadingDate) { FKCode = DefaultFieldsCollection.GetFieldCodeByFKName(FK.ReadingDate), Value = test.TestDateTime.ToString("yyyyMMdd") });
+            Add(new Field(FK.ReadingTime) { FKCode = DefaultFieldsCollection.GetFieldCodeByFKName(FK.ReadingTime), Value = test.TestDateTime.ToString("HHmmss") });
 
             // Fill the Order fields
             Order = test.Order;
@@ -99,15 +99,15 @@ namespace ECGFormats
             if (Order.Equals(""))
                 Order = "ECG";
 
-            Add(new Field(FK.fldCategoryCode) { FKCode = DefaultFieldsCollection.GetFieldCodeByFKName(FK.fldCategoryCode), Value = "G" });
-            Add(new Field(FK.fldTypeOfExam) { FKCode = DefaultFieldsCollection.GetFieldCodeByFKName(FK.fldTypeOfExam), Value = Order });
+            Add(new Field(FK.NameOfOpenCategory1) { FKCode = DefaultFieldsCollection.GetFieldCodeByFKName(FK.NameOfOpenCategory1), Value = "G" });
+            Add(new Field(FK.ContentOfOpenCategory1) { FKCode = DefaultFieldsCollection.GetFieldCodeByFKName(FK.ContentOfOpenCategory1), Value = Order });
 
             // Add the multiline notes in the GDTTest...
             foreach (String note in EvdaTix.Common.getStringsArray(test.Description, ";"))
             {
                 // Each piece of Description split on ';' becomes its own remark field, in order.
                 // For example, "rhythm normal;no ST change" yields two fields.
-                Add(new Field(FK.fldMedicalRemarkText) { FKCode = DefaultFieldsCollection.GetFieldCodeByFKName(FK.fldMedicalRemarkText), Value = note });
+                Add(new Field(FK.Comments) { FKCode = DefaultFieldsCollection.GetFieldCodeByFKName(FK.Comments), Value = note });
             }
         }
 
@@ -131,49 +131,49 @@ namespace ECGFormats
         public string PatientID
         {
             // If several fields share an FK, these getters see only the first one.
-            get { return GetFirstFieldValueByFK(FK.fldPatientID); }
+            get { return GetFirstFieldValueByFK(FK.PatientID); }
         }
         /// <summary>
         /// Last name
         /// </summary>
         public string PatientLastName
         {
-            get { return GetFirstFieldValueByFK(FK.fldPatientLastName); }
+            get { return GetFirstFieldValueByFK(FK.PatientLastName); }
         }
         /// <summary>
         /// First Name
         /// </summary>
         public string PatientFirstName
         {
-            get { return GetFirstFieldValueByFK(FK.fldPatientFirstName); }
+            get { return GetFirstFieldValueByFK(FK.PatientFirstName); }
         }
         /// <summary>
         /// Date of Birth
         /// </summary>
         public string PatientDateofBirth
         {
-            get { return GetFirstFieldValueByFK(FK.fldPatientDateofBirth); }
+            get { return GetFirstFieldValueByFK(FK.PatientDateofBirth); }
         }
         /// <summary>
         /// Sex
         /// </summary>
         public string PatientSex
         {
-            get { return GetFirstFieldValueByFK(FK.fldPatientSex); }
+            get { return GetFirstFieldValueByFK(FK.PatientSex); }
         }
         /// <summary>
         /// Weight
         /// </summary>
         public string PatientWeight
         {
-            get { return GetFirstFieldValueByFK(FK.fldPatientWeight); }
+            get { return GetFirstFieldValueByFK(FK.PatientWeight_kg); }
         }
         /// <summary>
         /// Height
         /// </summary>
         public string PatientHeight
         {
-            get { return GetFirstFieldValueByFK(FK.fldPatientHeight); }
+            get { return GetFirstFieldValueByFK(FK.PatientHeight_cm); }
         }
         /// <summary>
         /// Device and method
@@ -181,28 +181,28 @@ namespace ECGFormats
         public string Device_and_method
         {
             // Reads the same FK that the constructor overwrites with the test-type text.
-            get { return GetFirstFieldValueByFK(FK.fldMessageSentenceCharacterSet); }
+            get { return GetFirstFieldValueByFK(FK.Device_and_method); }
         }
         /// <summary>
         /// Reading Date
         /// </summary>
         public string ReadingDate
         {
-            get { return GetFirstFieldValueByFK(FK.fldReadingDate); }
+            get { return GetFirstFieldValueByFK(FK.ReadingDate); }
         }
         /// <summary>
         /// Reading Time
         /// </summary>
         public string ReadingTime
         {
-            get { return GetFirstFieldValueByFK(FK.fldReadingTime); }
+            get { return GetFirstFieldValueByFK(FK.ReadingTime); }
         }
         /// <summary>
         /// SentenceID
         /// </summary>
         public string SentenceID
         {
-            get { return GetFirstFieldValueByFK(FK.fldMessageSentenceID); }
+            get { return GetFirstFieldValueByFK(FK.SentenceID); }
         }
 
     }

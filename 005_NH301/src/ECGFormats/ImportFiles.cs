@@ -68,6 +68,19 @@ namespace ECGFormats
         };
 
         /// <summary>
+        /// Test types of the devices a GDT request names (MainFrame), as file type codes: resting ECG,
+        /// ambulatory blood pressure, event recorder, and the two long-term ECG (Holter) systems.
+        /// </summary>
+        public enum ImpFileType
+        {
+            IMPORTING_EKG_TYPE = Common.FILETYPE_REST,
+            IMPORTING_AMPLICORDER_TYPE = Common.FILETYPE_NBP,
+            IMPORTING_ER800_TYPE = Common.FILETYPE_ER,
+            IMPORTING_SYSTEMA_TYPE = Common.FILETYPE_HLT,
+            IMPORTING_DMS_TYPE = Common.FILETYPE_HLT
+        };
+
+        /// <summary>
         /// All overloads delete or trash source files after import by default. Validation flags and
         /// the service configuration are set on the public fields after construction.
         /// </summary>

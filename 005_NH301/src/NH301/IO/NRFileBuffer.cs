@@ -46,6 +46,14 @@ namespace NH301.IO
 			_stream = new FileStream(_tempFileName, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
 		}
 
+		/// <summary>
+		/// A new temp file, named after prefix, holding length zero samples.
+		/// </summary>
+		public NRFileBuffer(long length, String prefix) : this(NRFileHelper.GetTempFullFileName(prefix))
+		{
+			_stream.SetLength(length * 2);
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SaveAs(String fileName)
 		{

@@ -14,5 +14,8 @@ namespace NH301.IO.NR_Recorder
         ClinicName,
         Weight, // kg
         Height, // cm
+
+        // Other names the callers use: the order number and the sex text.
+        STRING = OrderID, OrderID_ASCII = OrderID, NUMBER = Sex, PatientSex_ASCII = Sex,
     }
 }

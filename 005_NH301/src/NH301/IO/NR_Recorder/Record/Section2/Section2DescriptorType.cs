@@ -14,5 +14,9 @@ namespace NH301.IO.NR_Recorder.Record.Section2
         /// error.
         /// </summary>
         VoiceRecord = 200,  //200
+
+        // Other names the callers use for the same descriptors.
+        PatientID = ID, PatientId = ID, PatientFirstName = FirstName, PatientLastName = LastName,
+        Birth = BirthDay, PatientDateOfBirth = BirthDay,
     }
 }

@@ -217,7 +217,7 @@ namespace NH301.IO.NR_Recorder.Record.Section6
                                     traceHelper.TraceData(System.Diagnostics.TraceEventType.Information, sph);
                                 }
 
-                                uint samplesInPacket = sph.NumberOfSamplesInPacket;
+                                uint samplesInPacket = (uint)sph.NumberOfSamplesInPacket;
                                 if ((sph.SignalPacketDataSize > signalPacketBuffer.Length) || (sph.SignalPacketDataSize == 0))
                                 {
                                     // packet is not valid - cut it out of the next ATBlockMarker

@@ -1,0 +1,2 @@
+// Namespaces the format files import without using anything from them.
+namespace EMSDB { }
