@@ -131,7 +131,7 @@ namespace Database.Tests
             dbc.initProperties((int)ObjectDB.PROPERTY.Sites, "", false);
             Assert.True(dbc.find("s" + m_tag));
 
-            Backup backup = new Backup { Name = "b" + m_tag, Path = "/tmp", Date = new DateTime(2022, 1, 2), Remark = "r" };
+            Backup backup = new Backup(0, "b" + m_tag, "/tmp", "r") { Date = new DateTime(2022, 1, 2) };
             Assert.True(backup.insert(m_conn));
             Assert.True(dbc.searchBackups());
             Assert.True(dbc.find("b" + m_tag));
