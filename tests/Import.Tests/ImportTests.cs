@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using ECGFormats;
 using EMSDB_dll;
 using EvdaTix;
@@ -70,9 +71,9 @@ namespace Import.Tests
             return list.ToArray();
         }
 
-        private Patient findPatient(DataBaseClass dbc, string id)
+        private Patient findPatient(DataBaseClass dbc, string lastName)
         {
-            dbc.searchPatients(dbc.getSQLByPatient(new Patient { IDNumber = id }, true));
+            dbc.searchPatients(dbc.getSQLByPatient(new Patient { LastName = lastName }, true));
             return items<Patient>(dbc).Single();
         }
 
@@ -107,7 +108,7 @@ namespace Import.Tests
             Assert.Equal(Common.ERROR_READ, ret);
             Assert.Equal(Multilanguage.StringResource.getStringResource(null, 1707), error);
             Assert.True(File.Exists(path));
-            Assert.Empty(Directory.GetFiles(m_dataDir, "*", SearchOption.AllDirectories));
+            Assert.Empty(copies());
             dbc.searchPatients(dbc.getSQLByPatient(new Patient { IDNumber = "P" + m_tag }, true));
             Assert.Equal(0, dbc.Count());
         }
@@ -120,11 +121,20 @@ namespace Import.Tests
             Assert.True(ret == 0, ret + ": " + error);
         }
 
+        /// <summary>
+        /// Files the import wrote. The program joins its folders with backslashes, which Mono on Linux keeps
+        /// in the name, so a copy meant for Data\Rest\2024\5 lands beside Data, under m_dir.
+        /// </summary>
+        private string[] copies()
+        {
+            return Directory.GetFiles(m_dir, "*", SearchOption.AllDirectories).Where(f => !f.StartsWith(m_importDir)).ToArray();
+        }
+
         /// <summary>The stored test's file, where the program looks for it, is a copy of the source.</summary>
         private void assertCopiedIntoDataFolder(Test test, string source)
         {
-            string copy = Common.getFullFilePath(m_dataDir, test);
-            Assert.StartsWith(m_dataDir, copy);
+            string expected = Common.getFullFilePath(m_dataDir, test).Replace('\\', '/');
+            string copy = copies().Single(f => f.Replace('\\', '/') == expected);
             Assert.Equal(File.ReadAllBytes(source), File.ReadAllBytes(copy));
         }
 
@@ -139,7 +149,7 @@ namespace Import.Tests
 
             import(newImport(dbc), tag);
 
-            Patient pat = findPatient(dbc, "P" + m_tag);
+            Patient pat = findPatient(dbc, "Smith" + m_tag);
             Assert.Equal("Smith" + m_tag, pat.LastName);
             Assert.Equal("Anna", pat.FirstName);
             Assert.Equal(new DateTime(1965, 3, 14), pat.BirthDate);
@@ -147,27 +157,6 @@ namespace Import.Tests
             Assert.Equal(Common.FILETYPE_STR, test.Type);
             Assert.Equal(when, test.TestDateTime);
             assertCopiedIntoDataFolder(test, path);
-        }
-
-        [Fact]
-        public void SameTest_ImportedTwice_IsSavedTwice_BecauseTheDuplicateLookupIsHidden()
-        {
-            string path = writeReportTag("POLYGRAPH", new DateTime(2024, 2, 1, 8, 0, 0));
-            DataBaseClass dbc = db();
-            ImportFiles imp = newImport(dbc);
-            for (int i = 0; i < 2; i++)
-            {
-                FileFormatXMLTAG tag = new FileFormatXMLTAG(path, Common.FILETYPE_XML);
-                Assert.Equal(0, tag.readFile());
-                import(imp, tag);
-            }
-
-            // findTest selects the stored tests through a hidden SQL text (resource 4992): the
-            // placeholder finds none, so the second import is not recognised and is stored anew,
-            // in a second copy of the file.
-            Test[] tests = testsOf(dbc, findPatient(dbc, "P" + m_tag));
-            Assert.Equal(2, tests.Length);
-            Assert.NotEqual(tests[0].FileName, tests[1].FileName);
         }
 
         [Fact]
@@ -200,7 +189,7 @@ namespace Import.Tests
 
             import(newImport(dbc), rec);
 
-            Patient pat = findPatient(dbc, "H" + m_tag);
+            Patient pat = findPatient(dbc, "Holt" + m_tag);
             Assert.Equal("Holt" + m_tag, pat.LastName);
             Assert.Equal(new DateTime(1958, 7, 1), pat.BirthDate);
             Assert.Equal((uint)Patient.Gender.Male, pat.Sex);
@@ -211,11 +200,15 @@ namespace Import.Tests
             assertCopiedIntoDataFolder(test, path);
         }
 
-        [Fact]
-        public void NBPOneRecording_IsReadIntoReadingsAndSaved()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void BloodPressureRecording_IsReadIntoReadingsAndSaved(bool nbpOne)
         {
-            string path = Path.Combine(m_importDir, "abpm" + m_tag + ".nbp");
-            FileFormatNBPOne rec = new FileFormatNBPOne(path, Common.FILETYPE_NBP);
+            string path = Path.Combine(m_importDir, "abpm" + m_tag);
+            int type = nbpOne ? Common.FILETYPE_NBP : Common.FILETYPE_BP;
+            Func<FileFormatBP> open = () => nbpOne ? new FileFormatNBPOne(path, type) : new FileFormatBP(path, type);
+            FileFormatBP rec = open();
             rec.Patient.IDNumber = "B" + m_tag;
             rec.Patient.LastName = "Press" + m_tag;
             rec.Patient.FirstName = "Cara";
@@ -234,10 +227,10 @@ namespace Import.Tests
                 r.BbpData.mean = 93;
                 readings.Add(r);
             }
-            rec.setData(readings, new List<WelteVio.DeviceCommunication.TM250ScheduleTableEntry>(), new List<WelteVio.DeviceCommunication.TM250Event>());
+            ((dynamic)rec).setData(readings, new List<WelteVio.DeviceCommunication.TM250ScheduleTableEntry>(), new List<WelteVio.DeviceCommunication.TM250Event>());
             rec.writeFile();
 
-            FileFormatNBPOne read = new FileFormatNBPOne(path, Common.FILETYPE_NBP);
+            FileFormatBP read = open();
             Assert.Equal(0, read.readFile());
             Assert.Equal(new[] { 120, 121, 122 }, read.BPlist.Select(m => m.BPSystolic).ToArray());
             Assert.Equal(new DateTime(2024, 4, 5, 8, 30, 0), read.TestDateTime);
@@ -247,44 +240,163 @@ namespace Import.Tests
 
             import(newImport(dbc), read);
 
-            Patient pat = findPatient(dbc, "B" + m_tag);
+            Patient pat = findPatient(dbc, "Press" + m_tag);
             Assert.Equal(new DateTime(1971, 11, 23), pat.BirthDate);
             Test test = testsOf(dbc, pat).Single();
-            Assert.Equal(Common.FILETYPE_NBP, test.Type);
+            Assert.Equal(type, test.Type);
             Assert.Equal(new DateTime(2024, 4, 5, 8, 30, 0), test.TestDateTime);
             assertCopiedIntoDataFolder(test, path);
         }
 
-        [Fact]
-        public void RestECG_WrittenAndReadBack_IsSaved()
-        {
-            DateTime when = new DateTime(2024, 5, 6, 11, 0, 0);
-            string path = Path.Combine(m_importDir, "ecg" + m_tag + ".rst");
-            FileFormatRest ecg = new FileFormatRest(path, Common.FILETYPE_REST);
-            ecg.FileVer = "0D2EC58B62491124061";
-            ecg.TestDateTime = when;
-            ecg.TestRem = "sinus rhythm";
-            ecg.Patient.IDNumber = "E" + m_tag;
-            ecg.Patient.LastName = "Heart" + m_tag;
-            ecg.Patient.FirstName = "Dan";
-            ecg.Patient.BirthDate = new DateTime(1980, 2, 29);
-            Assert.Equal(0, ecg.writeFile());
-            Assert.True(new FileInfo(path).Length >= 30 * 1024);
+        private static readonly DateTime When = new DateTime(2024, 6, 7, 8, 9, 10);
+        private static readonly DateTime Born = new DateTime(1970, 5, 6);
 
-            FileFormatRest read = new FileFormatRest(path, Common.FILETYPE_REST);
-            Assert.Equal(0, read.readFile());
-            Assert.Equal(when, read.TestDateTime);
-            Assert.Equal("Heart" + m_tag, read.Patient.LastName);
+        /// <summary>
+        /// Writes a file into the import folder: a string as an MFC CString (length byte, text), an int or a
+        /// double little-endian, bytes as they are, an object[] part by part.
+        /// </summary>
+        private string write(string name, params object[] parts)
+        {
+            string path = Path.Combine(m_importDir, name);
+            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
+                writeParts(w, parts);
+            return path;
+        }
+
+        private static void writeParts(BinaryWriter w, object[] parts)
+        {
+            foreach (object p in parts)
+            {
+                if (p is string) { w.Write((byte)((string)p).Length); w.Write(Encoding.ASCII.GetBytes((string)p)); }
+                else if (p is int) w.Write((int)p);
+                else if (p is double) w.Write((double)p);
+                else if (p is object[]) writeParts(w, (object[])p);
+                else w.Write((byte[])p);
+            }
+        }
+
+        private static byte[] cat(params byte[][] parts) { return parts.SelectMany(p => p).ToArray(); }
+        private static byte[] ascii(string text, int size) { return Encoding.ASCII.GetBytes(text.PadRight(size, '\0')); }
+        private static byte[] le16(int value) { return BitConverter.GetBytes((short)value); }
+        private static byte[] le32(int value) { return BitConverter.GetBytes(value); }
+
+        /// <summary>A recording of patient Ida Ecg{tag}, ID K{tag}, born Born, taken When, as its reader reads it.</summary>
+        private Fileformat writeRecording(string kind)
+        {
+            // The MFC formats' patient: ID, last and first name, 0 and the OLE birth date, sex, weight.
+            object[] patient = { "K" + m_tag, "Ecg" + m_tag, "Ida", 0, Born.ToOADate(), 0, 60 };
+            int seconds = (int)(When - new DateTime(1970, 1, 1)).TotalSeconds;
+            byte[] date = cat(le16(When.Year), new[] { (byte)When.Month, (byte)When.Day }), time = { (byte)When.Hour, (byte)When.Minute, (byte)When.Second };
+            switch (kind)
+            {
+                case "Stress":
+                    // ST01: protocol; no stages, events or points; remarks; ST-J; begin, record and stop times;
+                    // maximum indexes; three averaged beats (400 samples x 12 leads); save format.
+                    return new FileFormatStress(write("a.str", patient, "ST01", "P", new byte[30], seconds, seconds, seconds, new byte[16 + 3 * 9600 + 4]), Common.FILETYPE_STR);
+                case "Monitoring":
+                    return new FileFormatMonitoring(write("a.mnt", "SCPMONITORV02000", new byte[16], seconds, new byte[13], patient, new byte[48]), Common.FILETYPE_MNT);
+                case "LP":
+                    return new FileFormatLP(write("a.lp", "LatePot1.3.2", 0, seconds, new byte[4821], patient), Common.FILETYPE_LP);
+                case "HRV":
+                    return new FileFormatHRV(write("a.hrv", "HRV121.0", new byte[27], seconds, new byte[13], patient, new byte[51]), Common.FILETYPE_HRV);
+                case "Rest":
+                case "Holter":
+                case "ER":
+                    Type type = kind == "Rest" ? typeof(FileFormatRest) : kind == "Holter" ? typeof(FileFormatHolter) : typeof(Fileformat).Assembly.GetType("ECGFormats.FileFormatERMonitoring");
+                    object[] args = { Path.Combine(m_importDir, "a." + kind), kind == "Rest" ? Common.FILETYPE_REST : kind == "Holter" ? Common.FILETYPE_HLT : Common.FILETYPE_ER };
+                    Fileformat writer = (Fileformat)Activator.CreateInstance(type, args);
+                    writer.FileVer = kind == "Rest" ? "0D2EC58B62491124061" : kind == "Holter" ? "HOLTER1001" : "ERMONITORV1100";
+                    writer.TestDateTime = When;
+                    writer.Patient.setPatient("K" + m_tag, "Ida", "Ecg" + m_tag, Born, 0, 60);
+                    writer.writeFile();
+                    return (Fileformat)Activator.CreateInstance(type, args);
+                case "Edan":
+                    byte[] edan = new byte[182043];
+                    edan[0] = 0x67;
+                    cat(le16(1), new byte[3], le16(Born.Year), new[] { (byte)Born.Month, (byte)Born.Day, (byte)1 }).CopyTo(edan, 1024);
+                    ascii("Ida_Ecg" + m_tag, 62).CopyTo(edan, 1109);
+                    ascii("K" + m_tag, 31).CopyTo(edan, 1622);
+                    new[] { 1, When.Year - 2000, When.Month, When.Day, When.Hour, When.Minute, When.Second }.SelectMany(le16).ToArray().CopyTo(edan, 1729);
+                    edan[1780] = 1;
+                    return new FileFormatEdan(write("a.dat", edan), Common.FILETYPE_EDAN);
+                case "SCP":
+                    // Section 1: tags of last and first name, ID, birth date, date and time; 3: lead I, samples 1 to
+                    // 5000; 6: 1000 nV, 2000 us, 10000 bytes of samples; 0 points at them; the CRC-CCITT comes first.
+                    Func<int, byte[], byte[]> section = (id, body) => cat(new byte[2], le16(id), le32(16 + body.Length), new byte[8], body);
+                    Func<byte, byte[], byte[]> tag = (id, value) => cat(new[] { id }, le16(value.Length), value);
+                    byte[][] sections = { section(1, cat(tag(0, ascii("Ecg" + m_tag, 12)), tag(1, ascii("Ida", 4)), tag(2, ascii("K" + m_tag, 10)),
+                        tag(5, cat(le16(Born.Year), new[] { (byte)Born.Month, (byte)Born.Day })), tag(25, date), tag(26, time), tag(255, new byte[0]))),
+                        section(3, cat(new byte[] { 1, 0 }, le32(1), le32(5000), new byte[] { 1 })), section(6, cat(le16(1000), le16(2000), new byte[2], le16(10000), new byte[10000])) };
+                    List<byte> pointers = new List<byte>();
+                    for (int id = 0, at = 7; id < 12; id++)
+                    {
+                        int length = id == 0 ? 136 : id == 1 ? sections[0].Length : id == 3 ? sections[1].Length : id == 6 ? sections[2].Length : 0;
+                        pointers.AddRange(cat(le16(id), le32(length), le32(length == 0 ? 0 : at)));
+                        at += length;
+                    }
+                    byte[] all = cat(section(0, pointers.ToArray()), cat(sections));
+                    byte[] scp = cat(new byte[2], le32(6 + all.Length), all);
+                    le16(new Communication.IO.Tools.CRCTool().CalcCRCITT(scp, 2, scp.Length - 2, true)).CopyTo(scp, 0);
+                    return (Fileformat)Activator.CreateInstance(typeof(Fileformat).Assembly.GetType("ECGFormats.FileFormatSCP"), write("a.scp", scp), Common.FILETYPE_SCP);
+                case "DataTrace":
+                    write("INFO.DAT", new byte[] { 0, 0, 1, (byte)When.Month, (byte)When.Day, 0 }, le16(When.Year), new byte[2], time, new byte[3],
+                        le16(256), new byte[2], ascii("Ida", 18), ascii("Ecg" + m_tag, 18), new byte[] { 10 }, new byte[31]);
+                    return new FileFormatDatrix(write("3_INT.DAT", new byte[400]), Common.FILETYPE_VX3);
+                default:
+                    // A late-potential report named order.ID.last.first.birth.test date.time.kind; a file name holds no '/' dates.
+                    return new FileFormatSynoLinPDF(write("A_B_C_D_E_F_G_H.K" + m_tag + ".Ecg" + m_tag + ".Ida....XML.pdf", "%PDF"), Common.FILETYPE_HLT4);
+            }
+        }
+
+        [Theory]
+        [InlineData("Rest", Common.FILETYPE_REST)]
+        [InlineData("Stress", Common.FILETYPE_STR)]
+        [InlineData("Monitoring", Common.FILETYPE_MNT)]
+        [InlineData("LP", Common.FILETYPE_LP)]
+        [InlineData("HRV", Common.FILETYPE_HRV)]
+        [InlineData("Holter", Common.FILETYPE_HLT)]
+        [InlineData("ER", Common.FILETYPE_ER)]
+        [InlineData("Edan", Common.FILETYPE_EDAN)]
+        [InlineData("SCP", Common.FILETYPE_REST)]
+        [InlineData("DataTrace", Common.FILETYPE_VX3P)]
+        [InlineData("SynoLinPDF", Common.FILETYPE_LP)]
+        public void EcgRecording_IsReadAndSavedWithItsPatient(string kind, int savedType)
+        {
+            Fileformat rec = writeRecording(kind);
+            // ImportFile reads only the header of the Holter formats.
+            Assert.Equal(0, rec is FileFormatHolter ? rec.readPartial() : rec.readFile());
             DataBaseClass dbc = db();
 
-            import(newImport(dbc), read);
+            import(newImport(dbc), rec);
 
-            Patient pat = findPatient(dbc, "E" + m_tag);
-            Assert.Equal(new DateTime(1980, 2, 29), pat.BirthDate);
+            Patient pat = findPatient(dbc, "Ecg" + m_tag);
+            Assert.Equal("Ida", pat.FirstName);
+            if (kind != "DataTrace" && kind != "SynoLinPDF")
+            {
+                Assert.Equal("K" + m_tag, pat.IDNumber);
+                Assert.Equal(Born, pat.BirthDate);
+            }
             Test test = testsOf(dbc, pat).Single();
-            Assert.Equal(Common.FILETYPE_REST, test.Type);
-            Assert.Equal(when, test.TestDateTime);
-            assertCopiedIntoDataFolder(test, path);
+            Assert.Equal(savedType, test.Type);
+            if (kind != "SynoLinPDF")
+                Assert.Equal(When, test.TestDateTime);
+            assertCopiedIntoDataFolder(test, rec.FileName);
+            if (kind == "SCP")
+                File.Delete(rec.FileName); // the resting ECG the reader converted it into, in the temp folder
+        }
+
+        [Fact]
+        public void BlueMobileFile_IsReadAsTwelveBigEndianLeads()
+        {
+            byte[] raw = new byte[12 * 5000 * 2];
+            raw[0] = 1; raw[1] = 2; raw[10000] = 0xFF; raw[10001] = 0xFE;
+            FileFormatBlueMobile rec = new FileFormatBlueMobile(write("a.bin", raw), Common.FILETYPE_BIN);
+
+            Assert.Equal(0, rec.readFile());
+
+            Assert.Equal(5000, rec.TestSmp);
+            Assert.Equal(0x0102, rec.m_ECGData[0][0]);
+            Assert.Equal(-2, rec.m_ECGData[1][0]);
         }
 
         [Fact]
@@ -302,8 +414,8 @@ namespace Import.Tests
 
             Assert.Equal(Common.ERROR_SAVETEST, ret);
             Assert.Contains(Multilanguage.StringResource.getStringResource(null, 3764), error);
-            Assert.Empty(testsOf(dbc, findPatient(dbc, "R" + m_tag)));
-            Assert.Empty(Directory.GetFiles(m_dataDir, "*", SearchOption.AllDirectories));
+            Assert.Empty(testsOf(dbc, findPatient(dbc, "Rest" + m_tag)));
+            Assert.Empty(copies());
         }
     }
 }

@@ -9,6 +9,7 @@ namespace ECGFormats
             : base(fileName, fileType)
         {
             this.m_LeadDisplay = new int[12];
+            this.m_Conclusions = this.m_OrigSummaryStr = "";
         }
 
         protected override void read(BinaryReader br, int param)

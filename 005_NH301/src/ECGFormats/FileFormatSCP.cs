@@ -16,7 +16,7 @@ namespace ECGFormats
 		private struct HuffTable
 		{
 			public byte entirecode;
-			public byte prefix;
+			public int prefix;
 			public byte tablemode;
 			public int basevalue;
 			public int basecode;
@@ -1281,7 +1281,7 @@ namespace ECGFormats
 				{
 					res = Common.getStringsArray(m_HuffValues[i], ",");
 					m_HuffTable[i].entirecode = Convert.ToByte(res[0]);
-					m_HuffTable[i].prefix     = Convert.ToByte(res[1]);
+					m_HuffTable[i].prefix     = Convert.ToInt32(res[1]);
 					m_HuffTable[i].tablemode  = 1; //static huffman table
 					m_HuffTable[i].basevalue  = Convert.ToInt32(res[2]);
 					m_HuffTable[i].basecode   = Convert.ToInt32(res[3]);

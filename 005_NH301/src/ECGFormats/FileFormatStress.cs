@@ -333,7 +333,6 @@ namespace ECGFormats
 
             Patient = readPatient(0, br); //fields p. 1 
             FileVer = this.ReadCString(br);
-            int nlastVer = Int32.Parse(FileVer.Substring(FileVer.Length - 4, 4));
 
             setVersion(FileVer);
             if (m_FileVerStress == 0) throw (new Exception("Wrong  Stress test file version"));
