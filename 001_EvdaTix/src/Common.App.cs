@@ -53,6 +53,9 @@ namespace EvdaTix
         public const string NBP_NG = "NBPNG";
         public const string PC_IMPORT = "PDF";
 
+        /// <summary>Tool-tip text of the study lists' headers (none).</summary>
+        public static string HEADER_INFO = null;
+
         public enum GenderType { FEMALE = 0, MALE = 1, OTHERS = 2 }
 
         /// <summary>Test.EmergensyStatus values.</summary>

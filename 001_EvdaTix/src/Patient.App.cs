@@ -1,3 +1,5 @@
+using System;
+
 namespace EvdaTix
 {
     // The names under which 006_EMSApplication's lists and record filters read a patient.
@@ -6,6 +8,37 @@ namespace EvdaTix
         public const string dataBaseFieldNameGender = "Sex";
         public const string dataBaseFieldNameCategory = "Group_ID";
         public const string dataBaseFieldNameSubCategory = "Part";
+
+        /// <summary>A patient as the patient form and the GDT hand-off build it.</summary>
+        public Patient(uint id, string idNumber, string lastName, string firstName, DateTime birthDate, uint sex, double weight,
+                       double height, uint group, string medications, string other, string phone1, string phone2, string fax,
+                       string email, string address, string indications, string mrn)
+            : this(idNumber, mrn, lastName, firstName, birthDate, sex)
+        {
+            ID = id;
+            Weight = weight;
+            Height = height;
+            Group = group;
+            Medications = medications;
+            Other = other;
+            Phone1 = phone1;
+            Phone2 = phone2;
+            Fax = fax;
+            EMail = email;
+            Address = address;
+            Indications = indications;
+        }
+
+        public Patient(string idNumber, string mrn, string lastName, string firstName, DateTime birthDate, uint sex)
+            : this()
+        {
+            IDNumber = idNumber;
+            MRNNumber = mrn;
+            LastName = lastName;
+            FirstName = firstName;
+            BirthDate = birthDate;
+            Sex = sex;
+        }
 
         public string ClinicID { get { return MRNNumber; } }
         public string Surname { get { return LastName; } }

@@ -3,7 +3,7 @@ using System.Data;
 
 namespace EvdaTix
 {
-    public class Property : ObjectDB 
+    public partial class Property : ObjectDB 
     {
         private int m_paramKind;
         private string m_Other;

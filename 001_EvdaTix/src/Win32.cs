@@ -8,7 +8,7 @@ using System.Windows;
 
 namespace EvdaTix
 {
-    public class Win32
+    public partial class Win32
     {
         public Win32() {
         }

@@ -11,7 +11,8 @@ namespace EMSApplication
             All_Meas,
             Day_Night,
             Day,
-            Night
+            Night,
+            Night_Day
         }
 
         public enum BP_MEAS_OPT

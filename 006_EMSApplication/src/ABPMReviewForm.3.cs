@@ -10,6 +10,7 @@ using EvdaTix;
 using ECGFormats;
 using EMSDB_dll;
 using EMSApplication.Properties;
+using Resources = EMSApplication.Properties.Resources;
 
 namespace EMSApplication
 {

@@ -18,21 +18,6 @@ namespace EMSApplication
 
 	public partial class ABPMReviewForm : Form, Interface
 	{
-		#region Private member
-
-		private FileFormatBP m_file;
-		private Test m_test;		
-		private List<PolyObj> integratePeaksAreas = new List<PolyObj>();
-
-		private System.Drawing.Color m_color_grid = System.Drawing.Color.Gainsboro;
-		private System.Drawing.Color m_color_bp_profile = System.Drawing.Color.Gainsboro;
-		private System.Drawing.Color m_color_bp_profile_line = System.Drawing.Color.Gainsboro;
-		private System.Drawing.Color m_color_limit_line = System.Drawing.Color.Red;
-		private ABPMGraph m_graph;
-		private MeasPoint m_begin = null, m_end = null, m_end_real = null;
-		private ZedGraphControl zg3;
-
-		#endregion
 		#region Private functions
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -53,7 +53,7 @@ namespace EMSApplication
                     {
                         if (m_file.ReportNumber >= 0)
                         {
-                            m_file.ReportNumber = m_file.ReportNumber + 1;
+                            m_file.ReportNumber = (short)(m_file.ReportNumber + 1);
                             m_file.ReportDate = DateTime.Now;
                             m_file.TestRem = this.textComments.Text.TrimEnd();
                             m_file.m_MedList = m_MedList;

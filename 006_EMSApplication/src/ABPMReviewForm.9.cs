@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ECGFormats;
 using GridCtrl;
 using EMSApplication;
-using EMSApplication.UserControls;
 using ZedGraph;
 using System.Resources;
 using EMSDB;

@@ -1,5 +1,4 @@
 using ECGFormats;
-using EMSApplication.Classes;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -16,8 +15,8 @@ using ZedGraph;
 using EvdaTix;
 using PopupControl;
 using EMSApplication.Reports;
-using EMSFileFormat;
 using EMSApplication.HelpClasses;  
+using Label = System.Windows.Forms.Label;
 
 namespace EMSApplication
 {

@@ -5,7 +5,7 @@ using System.Drawing;
 
 namespace EMSApplication
 {
-    public class AddEdit : Form
+    public partial class AddEdit : Form
     {
         string m_Name = "";
         int m_param;

@@ -439,7 +439,7 @@ namespace EMSApplication
             }
         }
 
-        public static string makeSQLStringfromCheckBoxCombo(CheckBoxComboBox combo, string selectsql, string sqlStr, int type)
+        public static string makeSQLStringfromCheckBoxCombo(CheckBoxComboBox combo, string selectsql, string sqlStr, int type = 0)
         {
             bool anyChecked = false;
             string condition = "";

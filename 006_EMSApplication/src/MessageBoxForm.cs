@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Threading;
 using EvdaTix;
 using EMSDB;
-using EMSApplication.ECG;
 
 namespace EMSApplication
 {

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Text.RegularExpressions;
 using System.Data;
-using EMSXMLAdapter;
 using System.Runtime.CompilerServices;
 
 namespace EMSApplication

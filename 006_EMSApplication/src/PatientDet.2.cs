@@ -7,10 +7,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 
 using EMSDB_dll;
-using EMSFileFormats;
 using EvdaTix;
-using EMSTestDetails;
-using EMSEvents;
 
 
 namespace EMSApplication

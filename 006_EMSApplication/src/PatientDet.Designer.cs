@@ -38,7 +38,7 @@ namespace EMSApplication
             this.lblMaxBPDay = new System.Windows.Forms.Label();
             this.panelDet = new System.Windows.Forms.Panel();
             this.lblAge = new System.Windows.Forms.Label();
-            this.dateBirth = new CFDateTimePicker.CFDateTimePicker();
+            this.dateBirth = new CFDateTimePicker();
             this.txtAge = new System.Windows.Forms.TextBox();
             this.panelDet2 = new System.Windows.Forms.Panel();
             this.txtHeight = new EMSApplication.NumericTextBox();
@@ -504,7 +504,7 @@ namespace EMSApplication
             this.dateBirth.Size = new System.Drawing.Size(114, 23);
             this.dateBirth.TabIndex = 4;
             this.dateBirth.Value = new System.DateTime(2021, 2, 3, 15, 22, 49, 441);
-            this.dateBirth.CFDateTimeValueChanged += new CFDateTimePicker.CFDateTimeValueChangedEvent(this.dateBirth_CFDateTimeValueChanged);
+            this.dateBirth.CFDateTimeValueChanged += new CFDateTimeValueChangedEvent(this.dateBirth_CFDateTimeValueChanged);
             // 
             // txtAge
             // 

@@ -10,7 +10,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using ECGFormats;
 using EMSApplication.ECGDevices;
-using EMSApplication.Generator;
 using EvdaTix;
 using EMSDB_dll;
 using QUADEBEX;

@@ -11,8 +11,6 @@ using System.Resources;
 using BrightIdeasSoftware;
 
 using EvdaTix;
-using Framework.Utils;
-using Framework.Controls.ProgressBar;
 using NLog;
 using WelteVio.DeviceCommunication;
 using WelteVio.DeviceCommunication.NBP;

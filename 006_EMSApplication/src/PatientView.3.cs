@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using BrightIdeasSoftware;
 using ECGFormats;
 using EvdaTix;
-using EvdaTix.Resources;
 using EMSDB;
 using EMSRES;
 
@@ -187,8 +186,8 @@ namespace EMSApplication
                 olvMRN.AspectGetter = ((object rowObject) => ((Patient)rowObject).ClinicID);
                 olvLast.AspectGetter = ((object rowObject) => ((Patient)rowObject).Surname);
                 olvFirst.AspectGetter = ((object rowObject) => ((Patient)rowObject).Name);
-                olvBirth.AspectGetter = ((object rowObject) => ((Patient)rowObject).BirthDate.year.ToString());
-                olvSex.AspectGetter = ((object rowObject) => ((Patient)rowObject).Gender);
+                olvBirth.AspectGetter = ((object rowObject) => ((Patient)rowObject).BirthDate.Year.ToString());
+                olvSex.AspectGetter = ((object rowObject) => ((Patient)rowObject).GenderName);
                 olvWeight.AspectGetter = ((object rowObject) => ((Patient)rowObject).Weight.ToString());
                 olvHeight.AspectGetter = ((object rowObject) => ((Patient)rowObject).Height.ToString());
                 olvGroup.AspectGetter = ((object rowObject) => ((Patient)rowObject).Group.ToString());

@@ -8,7 +8,6 @@ using System.Resources;
 using System.Windows.Forms;
 using EvdaTix;
 using EMSDB;
-using myAttributes;
 using static EMSApplication.PatientView;
 using System.ComponentModel;
 using System.Runtime.Remoting.Contexts;

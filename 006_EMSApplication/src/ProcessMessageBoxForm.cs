@@ -15,7 +15,7 @@ using EMSApplication.ECGDevices;
 
 namespace EMSApplication
 {
-    public class ProcessMessageBoxForm : Form
+    public partial class ProcessMessageBoxForm : Form
     {
         // member fields used for DB import
         private Fileformat m_fFormat;

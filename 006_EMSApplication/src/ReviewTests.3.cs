@@ -1,4 +1,3 @@
-using Norav.MedicalAPI.APN;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -59,7 +58,7 @@ namespace EMSApplication
                 }
                 if (this.rbFromTo.Checked)
                 {
-                    ListObject.getDateByPeriod(ref dtFrom, ref dtTo, this.dateTimeTo.Value, this.dateTimeFrom.Value);
+                    ListObject.getDateByPeriod(ref dtFrom, ref dtTo, (DateTime)this.dateTimeTo.Value, (DateTime)this.dateTimeFrom.Value);
                 }
             }
             catch (Exception ex)

@@ -11,6 +11,7 @@ using EMSApplication.Properties;
 using EvdaTix;
 using HaspCommon;
 using ServiceBrokerListener.Domain;
+using Resources = EMSApplication.Properties.Resources;
 
 namespace EMSApplication
 {

@@ -8,7 +8,6 @@ using System.ComponentModel;
 
 using System.Data.SqlClient;
 using EvdaTix;
-using EvdaTix.Resources;
 
 using ECGFormats;
 using LanriviaExportImportXmlData;
@@ -17,10 +16,10 @@ using ZedGraph;
 using System.Runtime.CompilerServices;
 
 using System.Text;
-using ServiceBrokerListener.EventArg;
 using ServiceBrokerListener.Domain;
 using PresentationControls;
 using EMSRES;
+using Label = System.Windows.Forms.Label;
 
 namespace EMSApplication
 {

@@ -7,7 +7,6 @@ using EvdaTix;
 using System.Resources;
 
 using BrightIdeasSoftware;
-using WelteVio.ExportImportXmlData.Manager;
 
 namespace EMSApplication
 {

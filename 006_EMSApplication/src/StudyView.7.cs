@@ -52,6 +52,12 @@ namespace EMSApplication
 
             public string Name;
 
+            public string Text
+            {
+                get { return Name; }
+                set { Name = value; }
+            }
+
             public Answer[] m_Answers;
             public int Count;
 

@@ -150,7 +150,7 @@ namespace EMSApplication
 
                     if (l_fileBrowserDialog.ShowDialog() == DialogResult.OK)
                     {
-                        Fileformat l_fileformat = new FileFormatCSV(l_fileBrowserDialog.FileName, (int)DefsUsers.users.eMed_Tech);
+                        Fileformat l_fileformat = new FileFormatCSV(l_fileBrowserDialog.FileName, (int)DefsUsers.users.eMed_Tech, Program.m_db);
                         string localString = "";
 
                         l_fileformat.readFile(ref localString);
@@ -217,7 +217,7 @@ namespace EMSApplication
                     {
                         select sel = new select();
                         sel.Text = race.Name;
-                        sel.Value = (int)race.ID;
+                        sel.Value = race.ID;
                         comboRace.Items.Add(sel);
                     }
                 }

@@ -7,7 +7,6 @@ using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 
-using ECGFormats.Holter;
 using EvdaTix;
 using BrightIdeasSoftware;
 using NLog;
@@ -478,7 +477,7 @@ namespace EMSApplication
                         pathfile = Path.Combine(Program.m_DataDir + "\\Attachment\\", objAttach.Name);
                     }
                     int showCmd = (int)ShellExecute.ShowWindowCommands.SW_SHOWNORMAL;
-                    int r = ShellApi.ShellExecute(IntPtr.Zero, "open", pathfile, "", "", showCmd);
+                    int r = (int)ShellApi.ShellExecute(IntPtr.Zero, "open", pathfile, "", "", showCmd);
                     objectListAttachment.DeselectAll();
                 }
             }
@@ -500,7 +499,7 @@ namespace EMSApplication
                         pathfile = Path.Combine(Program.m_DataDir + "\\Attachment\\", objAttach.Name);
                     }
                     int showCmd = (int)ShellExecute.ShowWindowCommands.SW_SHOWNORMAL;
-                    int r = ShellApi.ShellExecute(IntPtr.Zero, "open", pathfile, "", "", showCmd);
+                    int r = (int)ShellApi.ShellExecute(IntPtr.Zero, "open", pathfile, "", "", showCmd);
                     objectListAttachment.DeselectAll();
                 }
             }

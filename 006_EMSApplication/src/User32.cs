@@ -6,9 +6,9 @@ namespace EMSApplication
     {
 
         [DllImport("user32.dll", EntryPoint = "GetWindowDC")]
-        public static extern int GetWindowDC(int hWnd);
+        public static extern System.IntPtr GetWindowDC(System.IntPtr hWnd);
 
         [DllImport("user32.dll", EntryPoint = "GetDesktopWindow")]
-        public static extern int GetDesktopWindow();
+        public static extern System.IntPtr GetDesktopWindow();
     }
 }

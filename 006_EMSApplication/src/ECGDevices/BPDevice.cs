@@ -4,6 +4,7 @@ using System.Text;
 using ECGFormats;
 using System.IO;
 using WelteVio.DeviceCommunication;
+using WelteVio.DeviceCommunication.NBP;
 using System.Windows.Forms;
 using System.Reflection;
 using EvdaTix;

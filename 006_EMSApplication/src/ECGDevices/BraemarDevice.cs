@@ -45,7 +45,7 @@ namespace EMSApplication.ECGDevices
                     {
                         driveType = DriveType.Fixed;
                     }
-                    flagdevice = FileHelper.TryToFindHolterRecord(driveType, ref fi, ref drivInfo, ext.ToLower(), stringsarray);
+                    flagdevice = FileHelper.TryToFindHolterRecord(driveType, out fi, out drivInfo, ext.ToLower(), stringsarray);
                     if (flagdevice)
                     {
                         break;

@@ -43,7 +43,7 @@ namespace EMSApplication.ECGDevices
                     {
                         driveType = DriveType.Fixed;
                     }
-                    flagdevice = FileHelper.TryToFindDatrixRecord(driveType, ref fi);
+                    flagdevice = FileHelper.TryToFindDatrixRecord(driveType, out fi);
                     if (flagdevice)
                     {
                         break;

@@ -6,6 +6,7 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
 using WelteVio.DeviceCommunication.NBP;
+using WelteVio.DeviceCommunication;
 using btFy13pd5uf4WC4h18;
 
 namespace EMSApplication.ECGDevices
@@ -87,7 +88,7 @@ namespace EMSApplication.ECGDevices
                 {
                     return 1;
                 }
-                this.Records = (int)num;
+                this.Records = (ushort)num;
                 tm250Params = this.m_wrapper.DownLoadConfig();
                 if (tm250Params.downloadParams.version == null)
                 {

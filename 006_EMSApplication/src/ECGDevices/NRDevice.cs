@@ -42,8 +42,8 @@ namespace EMSApplication.ECGDevices
                     if (i == 0) driveType = DriveType.Removable; else driveType = DriveType.Fixed;
 
                     flagdevice = FileHelper.TryToFindHolterRecord(driveType
-                        , ref fileInfo
-                        , ref driveInfo
+                        , out fileInfo
+                        , out driveInfo
                         , searchedFileName
                         , volume_label);
 

@@ -4,6 +4,9 @@ namespace EMSApplication.Reports
 {
     public class ReportBrachialResults : ReportBP
     {
+        public ReportBrachialResults(ReportData reportData, ABPMRecord rec) : this(reportData, rec, ".Resources.Reports.ReportBrachialResults.rdlc")
+        {
+        }
         public ABPMRecord m_ABPMrec;
         public ReportData m_reportData;
         public ReportLabelSet m_reportLabelSet;

@@ -4,6 +4,11 @@ namespace EMSApplication.Reports
 
     public class ReportGraph : ReportBP
     {
+        public ReportGraph(ReportData reportData) : base(".Resources.Reports.ReportGraph.rdlc")
+        {
+            m_reportData = reportData;
+            m_reportLabelSet = new ReportLabelSet();
+        }
         #region Public Fields
 
         /// <summary>

@@ -2,6 +2,12 @@ namespace EMSApplication.Reports
 {
     public class ReportMeas : ReportBP
     {
+        public ReportMeas(ReportData reportData, ReportMeasSet measSet) : base(".Resources.Reports.ReportMeas.rdlc")
+        {
+            m_reportData = reportData;
+            m_reportLabelSet = new ReportLabelSet();
+            m_reportMeasSet = measSet;
+        }
         #region Public Fields
 
         /// <summary>

@@ -4,6 +4,12 @@ namespace EMSApplication.Reports
 
     public class ReportPatInfoSet : ReportBP
     {
+        public ReportPatInfoSet(ReportData reportData, int tid) : base(".Resources.Reports.ReportPatInfoSet.rdlc")
+        {
+            m_reportData = reportData;
+            m_reportLabelSet = new ReportLabelSet();
+            m_tid = tid;
+        }
         #region Public Fields
 
         /// <summary>

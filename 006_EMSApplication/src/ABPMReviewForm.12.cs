@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using EvdaTix;
+using ZedGraph;
+
+namespace EMSApplication
+{
+    // The ABPM review's helpers that its other pieces call: a measurement's value against the
+    // patient's day/night limit, the x of the profile's limit, the AASI graph and the table click.
+    public partial class ABPMReviewForm : Form, Interface
+    {
+        /// <summary>
+        /// The systolic (systflag) or diastolic value of a measurement, the patient's limit for the part
+        /// of the day it was taken in, and whether that part is the awake time.
+        /// </summary>
+        private void getPoint(bool systflag, MeasPoint point, ref int value, ref int limit, ref bool isAwake)
+        {
+            if (point == null)
+                return;
+            isAwake = point.Day_Status;
+            Patient pat = m_file.Patient;
+            if (systflag)
+            {
+                value = point.BPSystolic;
+                limit = isAwake ? pat.BPSysDay : pat.BPSysNight;
+            }
+            else
+            {
+                value = point.BPDiastolic;
+                limit = isAwake ? pat.BPDiaDay : pat.BPDiaNight;
+            }
+        }
+
+        /// <summary>
+        /// The x (XDate) where the profile's marked area begins (the measurement itself) or ends (the
+        /// last measurement of the record).
+        /// </summary>
+        private double getLimitXPoint(MeasPoint point, bool end)
+        {
+            if (!end || m_graph == null || m_graph.m_BPlist.Count == 0)
+                return new XDate(point.MeasDateTime).XLDate;
+            return new XDate(m_graph.m_BPlist[m_graph.m_BPlist.Count - 1].MeasDateTime).XLDate;
+        }
+
+        /// <summary>
+        /// Ambulatory arterial stiffness index: the diastolic against the systolic values of the valid
+        /// measurements, their regression line, and AASI = 1 - slope in the title.
+        /// </summary>
+        private void CreateGraphAASI(ZedGraphControl zgc)
+        {
+            GraphPane pane = zgc.GraphPane;
+            pane.CurveList.Clear();
+            pane.GraphObjList.Clear();
+            PointPairList points = new PointPairList();
+            foreach (MeasPoint p in m_file.BPlist)
+            {
+                if (p != null && p.ErrorCode == 0 && !p.Tag)
+                    points.Add(p.BPSystolic, p.BPDiastolic);
+            }
+            pane.XAxis.Title.Text = Program.m_FormResources.GetString("GRAPH_SYSTOLIC");
+            pane.YAxis.Title.Text = Program.m_FormResources.GetString("GRAPH_DIASTOLIC");
+            LineItem scatter = pane.AddCurve("", points, Color.Blue, SymbolType.Circle);
+            scatter.Line.IsVisible = false;
+            if (points.Count > 1)
+            {
+                double sx = 0, sy = 0, sxx = 0, sxy = 0;
+                foreach (PointPair pp in points)
+                {
+                    sx += pp.X; sy += pp.Y; sxx += pp.X * pp.X; sxy += pp.X * pp.Y;
+                }
+                double n = points.Count;
+                double d = n * sxx - sx * sx;
+                if (d != 0)
+                {
+                    double slope = (n * sxy - sx * sy) / d;
+                    double icept = (sy - slope * sx) / n;
+                    double minX = double.MaxValue, maxX = double.MinValue;
+                    foreach (PointPair pp in points)
+                    {
+                        minX = Math.Min(minX, pp.X);
+                        maxX = Math.Max(maxX, pp.X);
+                    }
+                    PointPairList line = new PointPairList();
+                    line.Add(minX, icept + slope * minX);
+                    line.Add(maxX, icept + slope * maxX);
+                    pane.AddCurve("", line, Color.Red, SymbolType.None);
+                    pane.Title.Text = string.Format("AASI = {0:0.00}", 1 - slope);
+                }
+            }
+            zgc.AxisChange();
+            zgc.Invalidate();
+        }
+
+        /// <summary>A click on a cell of the measurement table commits the edit so updateData sees it.</summary>
+        private void cellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && multiEditDataGridViewTable.IsCurrentCellDirty)
+                multiEditDataGridViewTable.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+    }
+
+    /// <summary>The XDate as the double ZedGraph plots (its XL date).</summary>
+    public static class XDateExtensions
+    {
+        public static double ToDouble(this XDate date)
+        {
+            return date.XLDate;
+        }
+    }
+}
