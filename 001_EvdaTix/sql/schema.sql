@@ -88,37 +88,39 @@ CREATE TABLE Users (
     ems_user int NOT NULL DEFAULT 1
 )
 GO
+-- The master-data lists (groups, sites, departments, physicians, categories) are shown with their first
+-- column as the name (TestProperties, AddEdit): Name comes first.
 CREATE TABLE Groups (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    Name nvarchar(100) NOT NULL
+    Name nvarchar(100) NOT NULL,
+    ID int IDENTITY(1,1) PRIMARY KEY
 )
 GO
 CREATE TABLE Sites (
-    ID int IDENTITY(1,1) PRIMARY KEY,
     Name nvarchar(100) NOT NULL,
     Nick nvarchar(100) NULL,
-    Other nvarchar(255) NULL
+    Other nvarchar(255) NULL,
+    ID int IDENTITY(1,1) PRIMARY KEY
 )
 GO
 CREATE TABLE RefDepartments (
-    ID int IDENTITY(1,1) PRIMARY KEY,
     Name nvarchar(100) NOT NULL,
     Nick nvarchar(100) NULL,
-    Other nvarchar(255) NULL
+    Other nvarchar(255) NULL,
+    ID int IDENTITY(1,1) PRIMARY KEY
 )
 GO
 CREATE TABLE RefPhysicians (
-    ID int IDENTITY(1,1) PRIMARY KEY,
     Name nvarchar(100) NOT NULL,
     Nick nvarchar(100) NULL,
-    Other nvarchar(255) NULL
+    Other nvarchar(255) NULL,
+    ID int IDENTITY(1,1) PRIMARY KEY
 )
 GO
 CREATE TABLE Categories (
-    ID int IDENTITY(1,1) PRIMARY KEY,
     Name nvarchar(100) NOT NULL,
     Nick nvarchar(100) NULL,
-    Other nvarchar(255) NULL
+    Other nvarchar(255) NULL,
+    ID int IDENTITY(1,1) PRIMARY KEY
 )
 GO
 CREATE TABLE Backups (

@@ -9,7 +9,7 @@ namespace EMSApplication
             strip_lead_v1, strip_lead_v2, strip_lead_v3, strip_lead_v4, strip_lead_v5, strip_lead_v6
         }
 
-        public enum work_list_mode { mode_file = 0, mode_HL7 = 1 }
+        public enum work_list_mode { mode_HL7 = 0, mode_file = 1 }
 
         public enum enums_yes_no { ms_false = 0, ms_true = 1 }
     }

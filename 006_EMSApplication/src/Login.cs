@@ -14,7 +14,7 @@ namespace EMSApplication
     /// </summary>
     public class Login : Form
     {
-        public const string ADMIN_TYPE = "Admin";
+        public const string ADMIN_TYPE = "1";
 
         public bool m_flagValidUser = false;
         public TextBox txtUserName;

@@ -1984,7 +1984,7 @@ namespace EMSApplication
             try
             {
                 closeMdi(m_testProp);
-                VistaButton bt = (VistaButton)sender;
+                VistaButton bt = (VistaButton)(sender is ToolStripItem ? ((ContextMenuStrip)((ToolStripItem)sender).Owner).SourceControl : sender);
                 if (m_testProp == null || !m_testProp.Visible || flag)
                 {
                     if (m_testProp == null)

@@ -105,9 +105,9 @@ namespace EMSApplication
         public static int m_ViewText = Color.Black.ToArgb();
         public static int m_AutoSaveSettings = 0;
         public static int m_AutoSelection = 0;
-        public static int m_SelectionNumber = 0;
+        public static int m_SelectionNumber = 1;
         public static int m_AutoAlert = 0;
-        public static int m_SelectionAlert = 0;
+        public static int m_SelectionAlert = 1;
         public static int m_WorkListMode = 0;
         public static ListViewColors m_ListViewColors = new ListViewColors();
         public static string m_ReviewListStr = "";
@@ -190,6 +190,7 @@ namespace EMSApplication
             if (!updateDataBase(m_SqlServer, m_DataBaseName, m_Trusted, m_SQLUname, m_SQLPassword))
                 throw new Exception(m_FormResources.GetString("PROCESSMESSAGEBOX_DBUPDATEERROR"));
             readDatabaseSettings();
+            readUserSettings(0);
             checkLicence();
         }
 

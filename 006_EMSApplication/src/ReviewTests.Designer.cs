@@ -12,7 +12,7 @@ namespace EMSApplication
     {
         /// <summary>
         /// The controls of the record list: the filters on the left (patient, test, date), the records
-        /// with their tool bar in the middle, the preview of the selected record on the right.
+        /// with their tool bar in the middle, the preview of the selected record below it.
         /// </summary>
         private void InitializeComponent()
         {
@@ -210,7 +210,7 @@ namespace EMSApplication
             toolBarMeasurements.Dock = DockStyle.Top;
             toolBarMeasurements.ShowToolTips = true;
             toolBarMeasurements.Name = "toolBarMeasurements";
-            panelDraw.Dock = DockStyle.Fill;
+            panelDraw.Dock = DockStyle.Bottom;
             panelDraw.Name = "panelDraw";
             zg1.Dock = DockStyle.Fill;
             zg1.Visible = false;
@@ -218,14 +218,12 @@ namespace EMSApplication
             pictureBox1.Dock = DockStyle.Bottom;
             pictureBox1.Height = 60;
             pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
-            panel2.Controls.Add(panelDraw);
             panel2.Controls.Add(zg1);
             panel2.Dock = DockStyle.Fill;
             panelPreview.Controls.Add(panel2);
             panelPreview.Controls.Add(pictureBox1);
             panelPreview.Controls.Add(toolBarMeasurements);
-            panelPreview.Dock = DockStyle.Right;
-            panelPreview.Width = 320;
+            panelPreview.Dock = DockStyle.Bottom;
             panelPreview.Name = "panelPreview";
 
             // menus
@@ -245,6 +243,7 @@ namespace EMSApplication
 
             Controls.Add(panelData);
             Controls.Add(panelPreview);
+            Controls.Add(panelDraw);
             Controls.Add(panelFilters);
             Controls.Add(toolStrip1);
             Controls.Add(statusStrip1);

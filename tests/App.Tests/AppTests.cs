@@ -62,6 +62,24 @@ namespace App.Tests
             Assert.True(login.checkUser(m_fixture.User, AppFixture.Password));
             Assert.True(login.m_flagValidUser);
         }
+
+        [Fact]
+        public void ASavedViewSettingIsReadAtTheNextStart()
+        {
+            // the main window shows or hides its toolbar from Program.m_ViewToolBar before anyone logs in
+            ISettings settings = new FromDatabase(Program.m_paramDB, Program.m_connectionStrLanriviaDB, 1);
+            try
+            {
+                settings.SaveSetting(Layout.Colors, Layout.Layout_ToolBar, 0);
+                Program.m_ViewToolBar = 1;
+                Program.initApplication(new string[0]);
+                Assert.Equal(0, Program.m_ViewToolBar);
+            }
+            finally
+            {
+                settings.SaveSetting(Layout.Colors, Layout.Layout_ToolBar, 1);
+            }
+        }
     }
 
     /// <summary>Runs in the program's domain: logs in through the dialog and reads the main window.</summary>
