@@ -8,6 +8,7 @@ namespace EvdaTix
         {
             Path = path;
             Remark = remark;
+            Date = System.DateTime.Now; // a new backup is made now
         }
     }
 }

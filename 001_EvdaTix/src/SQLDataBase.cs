@@ -595,7 +595,8 @@ namespace EvdaTix
         {
             if (sql.Equals(""))
                 return exists(test, "SELECT * FROM Tests WHERE ID = @p0", test.ID);
-            return exists(test, sql);
+            // the callers hand a condition over the tests list (getSQLForSameTestName)
+            return exists(test, String.Format("{0} WHERE {1}", TESTS_SELECT, sql));
         }
 
         private static object[] testValues(Test test)

@@ -75,8 +75,8 @@ public partial class PatientDet : Form
                     iSettings.SaveSetting("BloodPressure", "AwakeInterval", cbAwakeInterval.Text.Trim());
                     iSettings.SaveSetting("BloodPressure", "AsleepMax", cbAsleep.Text.Trim());
                     iSettings.SaveSetting("BloodPressure", "AsleepInterval", cbAsleepInterval.Text.Trim());
-                    Program.m_LimitSysDiaDay = comboSys.Text + "." + comboDiastolic.Text;
-                    Program.m_LimitSysDiaNight = comboNSys.Text + "." + comboNDiastolic.Text;
+                    Program.m_LimitSysDiaDay = comboSys.Text + "/" + comboDiastolic.Text;
+                    Program.m_LimitSysDiaNight = comboNSys.Text + "/" + comboNDiastolic.Text;
                     iSettings.SaveSetting("Patient", "LimitSysDiaDay", Program.m_LimitSysDiaDay);
                     iSettings.SaveSetting("Patient", "LimitSysDiaNight", Program.m_LimitSysDiaNight);
                 }

@@ -8,10 +8,7 @@ namespace EMSApplication
         /// <summary>Writes the patient's data and the chosen schedule into the recorder (worker thread); 0 when done.</summary>
         private int initForThread(string[] str_array)
         {
-            if (m_dev == null)
-                return -1;
-            m_dev.initDataForDevice(str_array);
-            return m_dev.prepareRecorder() ? 0 : 1;
+            return sendToDevice(str_array) ? 0 : 1;
         }
 
         /// <summary>The patient IDs are loaded into the ID box's suggestions.</summary>

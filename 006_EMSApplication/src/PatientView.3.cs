@@ -223,7 +223,6 @@ namespace EMSApplication
                 colType.AspectGetter = delegate (object rowObject)
                 {
                     int num = (int)((Test)rowObject).Type;
-                    num--;
                     string[] array = new string[]
                     {
 						Program.m_FormResources.GetString("TEST_ECG12"),

@@ -250,6 +250,11 @@ namespace EMSApplication
                 m_DataDir = Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), m_DataDir);
             if (!Directory.Exists(m_DataDir))
                 Directory.CreateDirectory(m_DataDir);
+            // the import folder: MainFrame tells its files (deleted after import) from the user's by this path
+            if (m_LocalImportDir.Equals(""))
+                m_LocalImportDir = "Import";
+            if (!Path.IsPathRooted(m_LocalImportDir))
+                m_LocalImportDir = Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), m_LocalImportDir);
         }
 
         /// <summary>The global settings kept in the database (written by SetupForm and the report forms).</summary>

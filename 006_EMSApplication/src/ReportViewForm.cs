@@ -184,6 +184,7 @@ namespace EMSApplication
 
                 if (!print)
                 {
+                    Directory.CreateDirectory(Path.GetDirectoryName(m_PDFFileName));
                     if (File.Exists(m_PDFFileName))
                     {
                         File.Delete(m_PDFFileName);

@@ -83,6 +83,7 @@ namespace EMSApplication
             propertiesToolStripMenuItem = new ToolStripMenuItem();
             selectAllToolStripMenuItem = new ToolStripMenuItem();
             deselectAllToolStripMenuItem = new ToolStripMenuItem();
+            editToolStripMenuItem = new ToolStripMenuItem();
             contextMenuRemote = new ContextMenuStrip(components);
             uploadRecordToolStripMenuItem = new ToolStripMenuItem();
             cancelUploadToolStripMenuItem = new ToolStripMenuItem();
@@ -230,7 +231,9 @@ namespace EMSApplication
             propertiesToolStripMenuItem.Click += new System.EventHandler(propertiesToolStripMenuItem_Click);
             selectAllToolStripMenuItem.Click += new System.EventHandler(selectAllToolStripMenuItem_Click);
             deselectAllToolStripMenuItem.Click += new System.EventHandler(deselectAllToolStripMenuItem_Click);
-            contextMenuStrip1.Items.AddRange(new ToolStripItem[] { propertiesToolStripMenuItem, selectAllToolStripMenuItem, deselectAllToolStripMenuItem });
+            editToolStripMenuItem.Text = "Edit";
+            editToolStripMenuItem.Click += new System.EventHandler(editToolStripMenuItem_Click);
+            contextMenuStrip1.Items.AddRange(new ToolStripItem[] { propertiesToolStripMenuItem, editToolStripMenuItem, selectAllToolStripMenuItem, deselectAllToolStripMenuItem });
             uploadRecordToolStripMenuItem.Click += new System.EventHandler(uploadRecordToolStripMenuItem_Click);
             cancelUploadToolStripMenuItem.Click += new System.EventHandler(cancelUploadToolStripMenuItem_Click);
             contextMenuRemote.Items.AddRange(new ToolStripItem[] { uploadRecordToolStripMenuItem, cancelUploadToolStripMenuItem });
@@ -255,6 +258,8 @@ namespace EMSApplication
             ResumeLayout(false);
             PerformLayout();
         }
+
+        private ToolStripMenuItem editToolStripMenuItem;
 
         private static void row(GroupBox box, ref int y, Label label, Control input)
         {

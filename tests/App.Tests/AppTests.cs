@@ -64,6 +64,13 @@ namespace App.Tests
         }
 
         [Fact]
+        public void AFileTheUserPicksIsNotTakenForOneOfTheImportFolder()
+        {
+            // the import lists and keeps a file unless its path contains the import folder, whose files it deletes
+            Assert.DoesNotContain(Program.m_LocalImportDir, Path.Combine(Path.GetTempPath(), "picked", "a.rst"));
+        }
+
+        [Fact]
         public void ASavedViewSettingIsReadAtTheNextStart()
         {
             // the main window shows or hides its toolbar from Program.m_ViewToolBar before anyone logs in

@@ -69,8 +69,19 @@ namespace EMSApplication
             }
             ProcessMessageBoxForm frm = new ProcessMessageBoxForm(this, "");
             frm.ShowDialog(this);
-            if (m_device is BPDevice && m_device.m_fileFormat != null && m_device.getRecordsCount() > 0)
-                m_TestList.Add(m_device.m_fileFormat);
+            // the port is closed after the read: the count read stays in Records; the readings go into a record file
+            try
+            {
+                if (m_device is BPDevice && m_device.m_fileFormat != null && ((BPDevice)m_device).Records > 0)
+                {
+                    m_device.writeFile("");
+                    m_TestList.Add(m_device.m_fileFormat);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             lblStatus.Text = m_errorText;
             reconstructList();
         }
@@ -169,11 +180,11 @@ namespace EMSApplication
         {
             dataGridDevice = new MultiEditDataGridView();
             m_checkHeader = new DGVColumnHeader();
-            DataGridViewCheckBoxColumn check = new DataGridViewCheckBoxColumn();
+            // the grid toggles this column's formatted text "0"/"1" on a click (MultiEditDataGridView)
+            DataGridViewTextBoxColumn check = new DataGridViewTextBoxColumn();
             check.Name = "CheckDevice";
             check.HeaderCell = m_checkHeader;
-            check.TrueValue = "1";
-            check.FalseValue = "0";
+            check.ReadOnly = true;
             check.Width = 30;
             dataGridDevice.Columns.Add(check);
             dataGridDevice.Columns.Add("PatID", "ID");
