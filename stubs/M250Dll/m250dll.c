@@ -298,6 +298,17 @@ EXPORT uint16_t GetComPort(void)
     return g_port ? 0xFFFF : 0;
 }
 
+/* The study the recorder holds now, built from the state kept on disk (left in s); NULL without memory. */
+static Study *load_study(State *s)
+{
+    Study *st = malloc(sizeof *st);
+    if (!st)
+        return NULL;
+    load_state(s);
+    build_study(s, st);
+    return st;
+}
+
 EXPORT uint16_t Upload(TM250Params *data)
 {
     State s;
@@ -321,11 +332,8 @@ EXPORT uint16_t Download(TM250Params *parameters)
     Study *st;
     if (!g_port || !parameters)
         return 0;
-    load_state(&s);
-    st = malloc(sizeof *st);
-    if (!st)
+    if (!(st = load_study(&s)))
         return 0;
-    build_study(&s, st);
     *parameters = s.prms;
     memcpy(parameters->downloadParams.version, FIRMWARE, 7);
     parameters->downloadParams.timestamp[0] = s.prms.clock;
@@ -341,10 +349,8 @@ EXPORT uint16_t WakeUp(uint16_t *bp_count)
 {
     State s;
     Study *st;
-    if (!g_port || !bp_count || !(st = malloc(sizeof *st)))
+    if (!g_port || !bp_count || !(st = load_study(&s)))
         return 0;
-    load_state(&s);
-    build_study(&s, st);
     *bp_count = (uint16_t)st->readings;
     free(st);
     return 1;
@@ -355,10 +361,8 @@ EXPORT uint16_t GetBPData(uint16_t index, TM250BPRec *rec)
     State s;
     Study *st;
     uint16_t result = 0;
-    if (!g_port || !rec || !(st = malloc(sizeof *st)))
+    if (!g_port || !rec || !(st = load_study(&s)))
         return 0;
-    load_state(&s);
-    build_study(&s, st);
     if (index < st->readings) {
         make_reading(st, index, rec);
         result = 1;
@@ -371,10 +375,8 @@ EXPORT uint16_t GetEventCount(uint16_t *count)
 {
     State s;
     Study *st;
-    if (!g_port || !count || !(st = malloc(sizeof *st)))
+    if (!g_port || !count || !(st = load_study(&s)))
         return 0;
-    load_state(&s);
-    build_study(&s, st);
     *count = (uint16_t)st->events;
     free(st);
     return 1;
@@ -385,10 +387,8 @@ EXPORT uint16_t GetEvent(uint16_t index, TM250Event *rec)
     State s;
     Study *st;
     uint16_t result = 0;
-    if (!g_port || !rec || !(st = malloc(sizeof *st)))
+    if (!g_port || !rec || !(st = load_study(&s)))
         return 0;
-    load_state(&s);
-    build_study(&s, st);
     if (index < st->events) {
         memset(rec, 0, sizeof *rec);
         rec->Index = index;

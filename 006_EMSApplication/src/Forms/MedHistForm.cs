@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using EvdaTix;
 
@@ -67,28 +66,10 @@ namespace EMSApplication
             dateTo = new DateTimePicker();
             txtNotes = new TextBox { Multiline = true, Height = 60 };
             Control[] inputs = { txtDesease, dateFrom, dateTo, txtNotes };
-            int y = 12;
-            for (int i = 0; i < inputs.Length; i++)
-            {
-                Controls.Add(new Label { Location = new Point(12, y + 3), Size = new Size(110, 20), Text = Program.m_FormResources.GetString(labels[i]) });
-                inputs[i].Location = new Point(128, y);
-                inputs[i].Width = 240;
-                Controls.Add(inputs[i]);
-                y += inputs[i].Height + 8;
-            }
-            btnOK = new Button { Location = new Point(212, y), Size = new Size(75, 26), Text = Program.m_FormResources.GetString("btnOK.Text") };
-            btnCancel = new Button { Location = new Point(293, y), Size = new Size(75, 26), Text = Program.m_FormResources.GetString("btnCancel.Text"), DialogResult = DialogResult.Cancel };
+            btnOK = new Button();
+            btnCancel = new Button();
             btnOK.Click += btnOK_Click;
-            Controls.Add(btnOK);
-            Controls.Add(btnCancel);
-            AcceptButton = btnOK;
-            CancelButton = btnCancel;
-            ClientSize = new Size(380, y + 38);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            Text = Program.m_FormResources.GetString("MEDHIST_TITLE");
+            FieldDialog.layout(this, labels, inputs, btnOK, btnCancel, "MEDHIST_TITLE");
         }
     }
 }
