@@ -698,7 +698,7 @@ namespace EvdaTix
                 {
                     dirPath = dirPath.Substring(0, checklastslash);
                 }
-                dirName = dirPath + "\\PDF";
+                dirName = Path.Combine(dirPath, "PDF");
                 if (!fileName.Equals(""))
                 {
                     resultPath = Path.Combine(dirName, fileName);
@@ -838,7 +838,7 @@ namespace EvdaTix
                             ext = EXT_NAME_REST;
                         }
                         reportName = reportName + ext;
-                        strPath = getDirPathSubfolders(dataDir + @"\PDF", tob.TestDateTime);
+                        strPath = getDirPathSubfolders(Path.Combine(dataDir, "PDF"), tob.TestDateTime);
                         finalpath = Path.Combine(strPath, reportName);
                         FileParameter = FileParameter + @" /F=" + finalpath + "\"";
                         sreportnum = dataDir.Length + @"\PDF".Length + 1;
@@ -1004,7 +1004,8 @@ namespace EvdaTix
                     strRes = Common.DIR_NAME_SPIRO;
                     break;
             }
-            return strRes;
+            // the data folder's subfolder, joined with the separator of the file system
+            return strRes.Replace('\\', Path.DirectorySeparatorChar);
         }
 
         /// <summary>
@@ -1719,8 +1720,8 @@ namespace EvdaTix
                     yFolder = currentDate.ToString("yyyy");
                     yPath = currentDate.Month.ToString();
 
-                    yFolder = dirPath + @"\" + yFolder;
-                    yPath = yFolder + @"\" + yPath;
+                    yFolder = Path.Combine(dirPath, yFolder);
+                    yPath = Path.Combine(yFolder, yPath);
                     if (!Directory.Exists(yFolder))
                     {
                         Directory.CreateDirectory(yFolder);

@@ -179,7 +179,7 @@ namespace EMSApplication
         public static void initApplication(string[] args)
         {
             Runtime.RuntimeInitializer.Initialize();
-            m_FormResources = new ResourceManager("EMSApplication.Strings", typeof(Program).Assembly);
+            m_FormResources = new FormResourceManager();
             foreach (string a in args ?? new string[0])
             {
                 if (a.Equals("/gdt", StringComparison.OrdinalIgnoreCase) || a.Equals("-gdt", StringComparison.OrdinalIgnoreCase))
@@ -192,6 +192,21 @@ namespace EMSApplication
             readDatabaseSettings();
             readUserSettings(0);
             checkLicence();
+        }
+
+        /// <summary>
+        /// The program's texts (Resources/Strings.resx). A key that is itself a hidden string ("#n", as
+        /// sRes and the accessors answer) answers that placeholder; the keys the resources hold keep their text.
+        /// </summary>
+        private class FormResourceManager : ResourceManager
+        {
+            public FormResourceManager() : base("EMSApplication.Strings", typeof(Program).Assembly) { }
+
+            public override string GetString(string name, System.Globalization.CultureInfo culture)
+            {
+                string text = base.GetString(name, culture);
+                return text == null && name != null && name.StartsWith("#") ? name : text;
+            }
         }
 
         #region settings

@@ -51,6 +51,8 @@ namespace App.Tests
             domain.DoCallBack(StartDriver.Install);
             domain.ExecuteAssembly(typeof(Program).Assembly.Location, new string[0]);
             Assert.Equal("menu=File,View,Help;bar=True;patients=True;user=" + m_fixture.User, domain.GetData("result") as string);
+            // a user32 call of the program that its .exe.config does not map onto the stand-in shows its error in a box
+            Assert.DoesNotContain("assembly:", domain.GetData("boxes") as string);
         }
 
         [Fact]
@@ -118,6 +120,8 @@ namespace App.Tests
                 if (f.GetType().Name.Contains("MessageBox"))
                 {
                     // a message of a step the hidden strings keep from its work (the record filters): confirmed
+                    object text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f);
+                    AppDomain.CurrentDomain.SetData("boxes", AppDomain.CurrentDomain.GetData("boxes") + "|" + text);
                     f.Close();
                     return;
                 }

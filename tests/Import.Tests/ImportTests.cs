@@ -121,10 +121,7 @@ namespace Import.Tests
             Assert.True(ret == 0, ret + ": " + error);
         }
 
-        /// <summary>
-        /// Files the import wrote. The program joins its folders with backslashes, which Mono on Linux keeps
-        /// in the name, so a copy meant for Data\Rest\2024\5 lands beside Data, under m_dir.
-        /// </summary>
+        /// <summary>Files the import wrote.</summary>
         private string[] copies()
         {
             return Directory.GetFiles(m_dir, "*", SearchOption.AllDirectories).Where(f => !f.StartsWith(m_importDir)).ToArray();
@@ -133,8 +130,8 @@ namespace Import.Tests
         /// <summary>The stored test's file, where the program looks for it, is a copy of the source.</summary>
         private void assertCopiedIntoDataFolder(Test test, string source)
         {
-            string expected = Common.getFullFilePath(m_dataDir, test).Replace('\\', '/');
-            string copy = copies().Single(f => f.Replace('\\', '/') == expected);
+            string copy = Common.getFullFilePath(m_dataDir, test);
+            Assert.StartsWith(m_dataDir + Path.DirectorySeparatorChar, copy);
             Assert.Equal(File.ReadAllBytes(source), File.ReadAllBytes(copy));
         }
 
