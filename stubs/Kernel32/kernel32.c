@@ -2,13 +2,21 @@
  * Stand-in for the kernel32.dll functions that the import path calls through EvdaTix.dll:
  * GetLocaleInfo and GetSystemDefaultLCID (001 Win32.cs, from 005 Fileformat.checkIfConvert and its
  * text conversion, which every ECG format reader and writer runs) and GetShortPathName (001
- * FileHelper.cs, for the temporary files of the readers).
- * Windows' library cannot be had under Mono; this one, built as libKernel32.so and mapped for
- * EvdaTix.dll by EvdaTix.dll.config, answers from the process's locale and file names.
+ * FileHelper.cs, for the temporary files of the readers), and WinExec (001 Win32.cs) with shell32's
+ * ShellExecute (001 ShellApi.cs), which start the external programs the settings name.
+ * Windows' libraries cannot be had under Mono; this one, built as libKernel32.so and mapped for
+ * EvdaTix.dll by EvdaTix.dll.config, answers from the process's locale and file names and starts
+ * programs with posix_spawn.
  * Strings are passed as the caller's CharSet.Auto marshals them under Mono (UTF-8 char*).
  */
 #define _GNU_SOURCE
+#include <dlfcn.h>
+#include <libgen.h>
 #include <langinfo.h>
+#include <spawn.h>
+#include <sys/stat.h>
+#include <sys/wait.h>
+#include <unistd.h>
 #include <locale.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -98,4 +106,143 @@ EXPORT int GetShortPathName(const char *path, char *shortPath, int cch)
         return n + 1;
     memcpy(shortPath, path, (size_t)n + 1);
     return n;
+}
+
+extern char **environ;
+
+/* Splits a command line as Windows programs read theirs: blanks separate the arguments, double
+ * quotes group blanks into one. Appends to argv (at most max - 1 entries, then NULL); the strings
+ * point into buf, a copy of line. Returns the new count. */
+static int split(const char *line, char *buf, char **argv, int argc, int max)
+{
+    char *out = buf;
+    int quoted = 0;
+    while (line != NULL && *line != '\0' && argc < max - 1)
+    {
+        while (*line == ' ' || *line == '\t')
+            line++;
+        if (*line == '\0')
+            break;
+        argv[argc++] = out;
+        for (; *line != '\0' && (quoted || (*line != ' ' && *line != '\t')); line++)
+        {
+            if (*line == '"')
+                quoted = !quoted;
+            else
+                *out++ = *line;
+        }
+        *out++ = '\0';
+    }
+    argv[argc] = NULL;
+    return argc;
+}
+
+/* Where Windows looks for a program named without a folder: first the folder the application was
+ * loaded from (this library lies beside its assemblies), then the current folder, then PATH. */
+static const char *resolve(const char *name, char *path, size_t size)
+{
+    Dl_info info;
+    char self[4096];
+    if (strchr(name, '/') != NULL)
+        return name;
+    if (dladdr((void *)resolve, &info) != 0 && info.dli_fname != NULL)
+    {
+        snprintf(self, sizeof self, "%s", info.dli_fname);
+        snprintf(path, size, "%s/%s", dirname(self), name);
+        if (access(path, X_OK) == 0)
+            return path;
+    }
+    snprintf(path, size, "./%s", name);
+    if (access(path, X_OK) == 0)
+        return path;
+    return name;
+}
+
+/* Starts argv[0] with its arguments, detached from the caller (the intermediate child is reaped at
+ * once). Returns 0 when it was started. */
+static int start(char **argv)
+{
+    pid_t child, pid;
+    int status;
+    char path[4096];
+    if (argv[0] == NULL)
+        return -1;
+    argv[0] = (char *)resolve(argv[0], path, sizeof path);
+    child = fork();
+    if (child < 0)
+        return -1;
+    if (child == 0)
+        _exit(posix_spawnp(&pid, argv[0], NULL, NULL, argv, environ) == 0 ? 0 : 1);
+    if (waitpid(child, &status, 0) != child || !WIFEXITED(status))
+        return -1;
+    return WEXITSTATUS(status) == 0 ? 0 : -1;
+}
+
+/* WinExec: runs the command line; more than 31 when the program started, 2 (file not found) when
+ * it did not. */
+EXPORT unsigned int WinExec(const char *cmdLine, unsigned int cmdShow)
+{
+    char *argv[256];
+    char *buf;
+    int ok;
+    (void)cmdShow;
+    if (cmdLine == NULL)
+        return 0;
+    buf = malloc(strlen(cmdLine) + 1);
+    if (buf == NULL)
+        return 0;
+    split(cmdLine, buf, argv, 0, 256);
+    ok = start(argv) == 0;
+    free(buf);
+    return ok ? 33 : 2;
+}
+
+/* ShellExecute: a program (a file that may be executed) is started with the parameters; more than
+ * 32 when it started. A document would open with the program its type is associated with, and
+ * there are no associations here: 31 (SE_ERR_NOASSOC), as Windows answers without one; 2 when the
+ * file is missing. */
+EXPORT void *ShellExecute(void *hwnd, const char *operation, const char *file, const char *parameters,
+                          const char *directory, int showCmd)
+{
+    char *argv[256];
+    char *fbuf, *pbuf;
+    struct stat st;
+    intptr_t result;
+    (void)hwnd; (void)operation; (void)directory; (void)showCmd;
+    if (file == NULL)
+        return (void *)(intptr_t)2;
+    fbuf = malloc(strlen(file) + 4096);
+    pbuf = malloc((parameters ? strlen(parameters) : 0) + 1);
+    if (fbuf == NULL || pbuf == NULL)
+    {
+        free(fbuf);
+        free(pbuf);
+        return (void *)(intptr_t)8;
+    }
+    /* the file is one name, quoted or not */
+    argv[0] = fbuf;
+    {
+        char *o = fbuf;
+        const char *i;
+        for (i = file; *i != '\0'; i++)
+            if (*i != '"')
+                *o++ = *i;
+        *o = '\0';
+    }
+    split(parameters, pbuf, argv, 1, 256);
+    {
+        char path[4096];
+        const char *found = resolve(fbuf, path, sizeof path);
+        if (found != fbuf)
+            memmove(fbuf, found, strlen(found) + 1);
+    }
+    if (stat(fbuf, &st) != 0)
+        result = 2;
+    else if (S_ISDIR(st.st_mode) || access(fbuf, X_OK) != 0)
+        result = 31;
+    else
+        result = start(argv) == 0 ? 42 : 2;
+    free(fbuf);
+    free(pbuf);
+    return (void *)result;
 }
