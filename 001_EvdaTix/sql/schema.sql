@@ -342,3 +342,31 @@ CREATE TABLE hl7_patient (
     VitalSigns_Height_Unit nvarchar(10) NULL
 )
 GO
+-- Clinical studies (File > Import studies, StudyView); column names are Study.initFields' (Common.RES_*).
+CREATE TABLE Studies (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    StudyID nvarchar(100) NOT NULL DEFAULT '',
+    Title nvarchar(255) NULL,
+    Summary ntext NULL,
+    Status nvarchar(100) NULL,
+    StartDate datetime NULL,
+    CompletionDate datetime NULL,
+    Sponsor nvarchar(100) NULL,
+    SponsorID int NULL,
+    Investigator nvarchar(100) NULL,
+    InvestigatorID int NULL,
+    Facility nvarchar(100) NULL,
+    FacilityID int NULL,
+    Classification nvarchar(100) NULL,
+    Remarks ntext NULL,
+    RelatedInfo ntext NULL,
+    Purpose nvarchar(100) NULL,
+    Protocol nvarchar(100) NULL,
+    Phase nvarchar(100) NULL,
+    Masking nvarchar(100) NULL,
+    Allocation nvarchar(100) NULL,
+    Active bit NULL,
+    Deleted bit NULL,
+    TotalSubjects int NULL
+)
+GO

@@ -65,6 +65,6 @@ namespace EvdaTix
         public enum Exporter { EXPORT_TO_PDF = 0, OPEN = 1, EXPORT_TO_XML = 2 }
 
         /// <summary>Import results (ImportFiles.ImportFile) the main window counts.</summary>
-        public enum ErrorCodes { ERROR_UNKNOWN_SITE_NUMBER = ERROR_FINDRECORD }
+        public enum ErrorCodes { ERROR_UNKNOWN_SITE_NUMBER = ERROR_PROPERTY }
     }
 }

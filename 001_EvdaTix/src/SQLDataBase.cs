@@ -1150,5 +1150,23 @@ namespace EvdaTix
         }
 
         #endregion
+
+        #region clinical studies
+
+        /// <summary>Writes a study (File ▸ Import studies) as a row of Studies.</summary>
+        public override bool insertStudy(Study studyobj)
+        {
+            return run(studyobj, "INSERT INTO Studies (StudyID, Title, Summary, Status, StartDate, CompletionDate, Sponsor, SponsorID, " +
+                "Investigator, InvestigatorID, Facility, FacilityID, Classification, Remarks, RelatedInfo, Purpose, Protocol, Phase, " +
+                "Masking, Allocation, Active, Deleted, TotalSubjects) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, " +
+                "@p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19, @p20, @p21, @p22)",
+                studyobj.StudyID, studyobj.Title, studyobj.Summary, studyobj.Status, studyobj.StartDate, studyobj.CompletionDate,
+                studyobj.Sponsor, studyobj.SponsorID, studyobj.Investigator, studyobj.InvestigatorID, studyobj.Facility,
+                studyobj.Facility_ID, studyobj.Classification, studyobj.Remarks, studyobj.RelatedInfo, studyobj.Purpose,
+                studyobj.Protocol, studyobj.Phase, studyobj.Masking, studyobj.Allocation, studyobj.Active != 0, studyobj.Deleted != 0,
+                studyobj.TotalSubjects);
+        }
+
+        #endregion
     }
 }

@@ -318,7 +318,8 @@ namespace EMSApplication
         private delegate void GDTCollectionReceivedDelegate(QUADEBEX.Handlers.DataHandlers.ImportEventArgs e);
         private void GDTWorker_ParseCompleteHandler(object sender, QUADEBEX.Handlers.DataHandlers.ImportEventArgs e)
         {
-            Dispatcher.CurrentDispatcher.Invoke(new GDTCollectionReceivedDelegate(GDTdCollectionReceived), new object[] { e });
+            // Mono's Dispatcher has no Invoke; on Windows it ran the handler on this same thread
+            new GDTCollectionReceivedDelegate(GDTdCollectionReceived)(e);
         }
 
         private void initImageButtons()
@@ -935,7 +936,7 @@ namespace EMSApplication
                 {
                     Directory.CreateDirectory(errPath);
                 }
-                errFileName = errPath + "\\ErrorFiles.log";
+                errFileName = Path.Combine(errPath, "ErrorFiles.log");
                 errContent = string.Format("{0} {1} {2}", DateTime.Now.ToString(), fName, errline);
                 using (FileStream fs = new FileStream(errFileName, FileMode.Append, FileAccess.Write))
                 using (StreamWriter sw = new StreamWriter(fs))
@@ -1130,7 +1131,7 @@ namespace EMSApplication
                             Directory.CreateDirectory(tmpPath2);
                         }
 
-                        Common.unZipFile(fileName, tmpPath, false);
+                        Common.unZipFile(fileName, tmpPath2, false);
                         string[] fArray = Directory.GetFiles(tmpPath2, "*.*");
                         int count = fArray.Length;
                         if (!count.Equals(0))
@@ -1403,6 +1404,7 @@ namespace EMSApplication
                     initGDTSettings();
                     QUADEBEX.Handlers.DataHandlers.ImportComplete += GDTWorker_ParseCompleteHandler;
                     ImportManager.Start();
+                    DispatcherPump.Start();
 
                     ProcessMessageBoxForm frm = new ProcessMessageBoxForm(this, "");
                     frm.lblMessage.Visible = true;
@@ -1443,7 +1445,11 @@ namespace EMSApplication
                 {
                     if (m_patientViewGDT)
                     {
+                        PatientView loginView = m_patView;
                         m_patView = new PatientView(btnPatients, m_GDTPatient);
+                        // the list columns are read into the view the log-in made (initViews)
+                        m_patView.m_ListColumnsPatients = loginView.m_ListColumnsPatients;
+                        m_patView.m_ListColumnsRecords = loginView.m_ListColumnsRecords;
                         m_patView.Size = new Size(pictureBoxNorav.Width, pictureBoxNorav.Height+30);
                         initWindow(m_patView, btnPatients);
                         timerGDT.Stop();

@@ -1370,7 +1370,7 @@ namespace EMSApplication
         private void btnTrash_Click(object sender, EventArgs e)
         {
             string sourceFileName1 = "";
-            string path = Program.m_DataDir + "\\Trash";
+            string path = System.IO.Path.Combine(Program.m_DataDir, "Trash");
             try
             {
                 if (!System.IO.File.Exists(this.m_FileName))
