@@ -46,6 +46,9 @@ namespace Utility.NiceMenu
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
+            // Mono asks a hidden item to draw itself too (over its neighbours)
+            if (!Visible)
+                return;
             bool selected = (e.State & DrawItemState.Selected) != 0;
             Color back = selected ? SystemColors.Highlight : SystemColors.Menu;
             Color fore = !Enabled ? SystemColors.GrayText : (selected ? SystemColors.HighlightText : SystemColors.MenuText);
