@@ -16,6 +16,7 @@ namespace App.Tests
     public sealed class ProgramRun
     {
         public readonly AppDomain Domain;
+        private readonly Thread m_ui;
 
         /// <summary>Starts the program with these settings.xml elements added (element name to inner XML).</summary>
         public ProgramRun(AppFixture fixture, string uploaderXml, string dalledorXml, params string[] args)
@@ -31,7 +32,12 @@ namespace App.Tests
                 Domain.SetData("user", fixture.User);
                 Domain.SetData("password", AppFixture.Password);
                 Domain.DoCallBack(ProgramDriver.Install);
-                Thread ui = new Thread(() => Domain.ExecuteAssembly(typeof(Program).Assembly.Location, args));
+                Thread ui = m_ui = new Thread(() =>
+                {
+                    // (the runner unloads the domains it leaves at its end)
+                    try { Domain.ExecuteAssembly(typeof(Program).Assembly.Location, args); }
+                    catch (AppDomainUnloadedException) { }
+                });
                 ui.SetApartmentState(ApartmentState.STA);
                 ui.IsBackground = true;
                 ui.Start();
@@ -57,9 +63,12 @@ namespace App.Tests
             Domain.DoCallBack(step);
         }
 
+        /// <summary>Closes the main window and waits until the program has ended.</summary>
         public void Close()
         {
             Domain.DoCallBack(ProgramDriver.CloseMain);
+            if (!m_ui.Join(30000))
+                throw new TimeoutException("the program did not end: " + Domain.GetData("boxes"));
         }
     }
 
@@ -81,15 +90,12 @@ namespace App.Tests
             {
                 if (!f.Visible || f.IsDisposed)
                     continue;
-                if (f is Login)
+                if (f is Login && !s_loggedIn)
                 {
-                    if (!s_loggedIn)
-                    {
-                        s_loggedIn = true;
-                        ((Login)f).txtUserName.Text = (string)AppDomain.CurrentDomain.GetData("user");
-                        f.Controls["txtPassword"].Text = (string)AppDomain.CurrentDomain.GetData("password");
-                        ((Button)f.Controls["btnOK"]).PerformClick();
-                    }
+                    s_loggedIn = true;
+                    ((Login)f).txtUserName.Text = (string)AppDomain.CurrentDomain.GetData("user");
+                    f.Controls["txtPassword"].Text = (string)AppDomain.CurrentDomain.GetData("password");
+                    ((Button)f.Controls["btnOK"]).PerformClick();
                     return;
                 }
                 Func<Form, bool> answer = Answer;
