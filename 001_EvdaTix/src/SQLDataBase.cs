@@ -17,7 +17,7 @@ namespace EvdaTix
     /// its parameters. The schema is sql/schema.sql (embedded), created by checkIfAddTables.
     /// </summary>
     [Serializable]
-    public class SQLDataBase : DataBase
+    public partial class SQLDataBase : DataBase
     {
         [NonSerialized]
         private SqlConnection m_db;
@@ -304,7 +304,7 @@ namespace EvdaTix
             {
                 foreach (string statement in Regex.Split(reader.ReadToEnd(), @"^\s*GO\s*$", RegexOptions.Multiline))
                 {
-                    Match m = Regex.Match(statement, @"^\s*CREATE\s+TABLE\s+(\w+)", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+                    Match m = Regex.Match(statement, @"^\s*CREATE\s+(?:TABLE|VIEW)\s+(\w+)", RegexOptions.IgnoreCase | RegexOptions.Multiline);
                     if (m.Success)
                         tables.Add(new KeyValuePair<string, string>(m.Groups[1].Value, statement.Trim()));
                 }
@@ -527,7 +527,9 @@ namespace EvdaTix
         private void searchTestList(string sqlselect, string order)
         {
             string sql = TESTS_SELECT;
-            if (!sqlselect.Equals(""))
+            if (isStatement(sqlselect))
+                sql = String.Format(TESTS_OF_STATEMENT, sqlselect);
+            else if (!sqlselect.Equals(""))
                 sql = String.Format("{0} WHERE {1}", sql, sqlselect);
             sql += order;
             m_sqlstr = sql;
@@ -595,6 +597,8 @@ namespace EvdaTix
         {
             if (sql.Equals(""))
                 return exists(test, "SELECT * FROM Tests WHERE ID = @p0", test.ID);
+            if (isStatement(sql))
+                return exists(test, TESTS_OF_REPORTPHYS + sql);
             // the callers hand a condition over the tests list (getSQLForSameTestName)
             return exists(test, String.Format("{0} WHERE {1}", TESTS_SELECT, sql));
         }
@@ -699,12 +703,17 @@ namespace EvdaTix
             return String.Format("SELECT {0} FROM Users", column);
         }
 
+        /// <summary>
+        /// The users as ManageTests lists them: ID, the user name (Aspect) and the number of stored tests
+        /// the user reports (Test.ReportPhysician).
+        /// </summary>
         public override void initUsers(string sqlselect)
         {
-            string sql = "SELECT * FROM Users";
+            string sql = "SELECT u.ID, u.UserName AS Aspect, (SELECT COUNT(*) FROM Test t WHERE t.ReportPhysician = u.UserName " +
+                "AND t.deleted = 0) AS Tests FROM Users u";
             if (!sqlselect.Equals(""))
                 sql = String.Format("{0} WHERE {1}", sql, sqlselect);
-            list("Users", sql + " ORDER BY UserName", "", Properties.Resources.USER);
+            list("Users", sql + " ORDER BY u.UserName", "Aspect", "");
         }
 
         private static object[] userValues(User user)
@@ -835,6 +844,8 @@ namespace EvdaTix
 
         public override bool isPropertyExist(Property pr, int param)
         {
+            if (isStudyProperty(param))
+                return studyPropertyExist(pr, param);
             if (param == (int)ObjectDB.PROPERTY.FieldSetup)
             {
                 if (pr.ID > 0)
@@ -853,6 +864,8 @@ namespace EvdaTix
 
         public override bool updateProperty(Property pr, int param)
         {
+            if (isStudyProperty(param))
+                return studyPropertyUpdate(pr, param);
             string table = propertyTable(param);
             if (table.Equals(""))
                 return false;
@@ -862,6 +875,8 @@ namespace EvdaTix
 
         public override bool insertProperty(Property pr, int param)
         {
+            if (isStudyProperty(param))
+                return studyPropertyInsert(pr, param);
             string table = propertyTable(param);
             if (table.Equals(""))
                 return false;
@@ -871,6 +886,8 @@ namespace EvdaTix
 
         public override bool deleteProperty(Property pr, int param)
         {
+            if (isStudyProperty(param))
+                return studyPropertyDelete(pr, param);
             string table = propertyTable(param);
             if (table.Equals(""))
                 return false;

@@ -91,7 +91,7 @@ namespace EMSApplication {
         }
         protected override void WndProc(ref Message m)
         {
-            if ((this.Parent as Popup).ProcessResizing(ref m))
+            if (this.Parent is Popup && (this.Parent as Popup).ProcessResizing(ref m))
             {
                 return;
             }

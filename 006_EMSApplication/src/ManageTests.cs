@@ -392,7 +392,7 @@ namespace EMSApplication
                 //// get filter
                 str = ListObject.makeSQLStringfromCheckBoxCombo(checkBoxComboType, "TestType.DynamicProp.ID", str, 1);
                 if (str.Equals(""))
-                    str += "0";
+                    str += "1=1";
                 str = ListObject.makeSQLStringfromCheckBoxCombo(checkBoxRefDep, "RefDepartment.DynamicProp.ID", str, 0);
                 str = ListObject.makeSQLStringfromCheckBoxCombo(checkBoxComboClinic, "Clinic.DynamicProp.ID", str, 0);
                 str = ListObject.makeSQLStringfromCheckBoxCombo(checkBoxPriority, "TestPriority.DynamicProp.ID", str, 2);
@@ -527,7 +527,7 @@ namespace EMSApplication
                     /// in case, if no filters chosen, the default one is showed 
                     string str = getFilterSQL();
                     if (!str.Equals(""))
-                        sqlstr = string.Format("{0} {1}", sqlstr, str);
+                        sqlstr = string.Format("{0} AND {1}", sqlstr, str);
                     /// initialize the test list object     
                     initObjectList(m_TestList, sqlstr);
                     /// finally, initialize the grid and select random tets 

@@ -83,14 +83,6 @@ namespace EMSApplication
         }
     }
 
-    /// <summary>A site of a study with its number of subjects (StudyView site list).</summary>
-    public class Txp_Site_Subject
-    {
-        public string siteName = "";
-        public string Site_Address = "";
-        public int numberOfSubjects;
-    }
-
     /// <summary>Property kinds (ObjectDB.PROPERTY) of the study's questionnaire items.</summary>
     public enum EMR_TP
     {

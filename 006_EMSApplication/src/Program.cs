@@ -200,7 +200,8 @@ namespace EMSApplication
         /// </summary>
         private class FormResourceManager : ResourceManager
         {
-            public FormResourceManager() : base("EMSApplication.Strings", typeof(Program).Assembly) { }
+            // keys that differ only in case ("Add", "ADD") are compiled as one: the other finds it
+            public FormResourceManager() : base("EMSApplication.Strings", typeof(Program).Assembly) { IgnoreCase = true; }
 
             public override string GetString(string name, System.Globalization.CultureInfo culture)
             {

@@ -159,10 +159,10 @@ namespace EMSApplication
                 dataGridFields.ColumnCount = 2;
                 dataGridFields.Columns.Add(checkButtonVisible);
                 dataGridFields.Columns.Add(checkButtonMandatory);
-                dataGridFields.Columns[0].Name = "Key";
-                dataGridFields.Columns[1].Name = "VisibleHead";
-                dataGridFields.Columns[2].Name = "MandatoryHead";
-                dataGridFields.Columns[3].Name = "Field";
+                dataGridFields.Columns[0].Name = "fieldID";
+                dataGridFields.Columns[1].Name = "fieldName";
+                dataGridFields.Columns[2].Name = "fieldMeasurement";
+                dataGridFields.Columns[3].Name = "fieldMeasurement2";
                 dataGridFields.Columns[0].Visible = false;
                 dataGridFields.Columns[2].HeaderText = Program.m_FormResources.GetString("Options");
                 dataGridFields.Columns[3].HeaderText = Program.m_FormResources.GetString("Field");

@@ -308,8 +308,8 @@ namespace EMSApplication
             {
                 for (i = 0; i < this.dataGridFields.Rows.Count; i++)
                 {
-                    this.dataGridFields.Rows[i].Cells[this.dataGridFields.Columns["CheckOn"].Index].Value = "On";
-                    this.dataGridFields.Rows[i].Cells[this.dataGridFields.Columns["CheckOff"].Index].Value = "On";
+                    this.dataGridFields.Rows[i].Cells[this.dataGridFields.Columns["fieldMeasurement"].Index].Value = "True";
+                    this.dataGridFields.Rows[i].Cells[this.dataGridFields.Columns["fieldMeasurement2"].Index].Value = "True";
                 }
 
                 if (St_ID > 0)
@@ -320,17 +320,17 @@ namespace EMSApplication
                     {
                         for (i = 0; i < this.dataGridFields.Rows.Count; i++)
                         {
-                            if (this.dataGridFields[this.dataGridFields.Columns["FieldName"].Index, i].Value.ToString().Equals(obj.Name))
+                            if (this.dataGridFields[this.dataGridFields.Columns["fieldName"].Index, i].Value.ToString().Equals(obj.Name))
                             {
-                                stausOn = "Off";
-                                stausOff = "Off";
-                                if (obj.CombinedField.ToUpper().Equals("ON"))
-                                    stausOn = "On";
-                                if (obj.CombinedField2.ToUpper().Equals("ON"))
-                                    stausOff = "On";
-                                this.dataGridFields.Rows[i].Cells[this.dataGridFields.Columns["ID"].Index].Value = obj.ID;
-                                this.dataGridFields.Rows[i].Cells[this.dataGridFields.Columns["CheckOn"].Index].Value = stausOn;
-                                this.dataGridFields.Rows[i].Cells[this.dataGridFields.Columns["CheckOff"].Index].Value = stausOff;
+                                stausOn = "False";
+                                stausOff = "False";
+                                if (obj.CombinedField.ToUpper().Equals("TRUE"))
+                                    stausOn = "True";
+                                if (obj.CombinedField2.ToUpper().Equals("TRUE"))
+                                    stausOff = "True";
+                                this.dataGridFields.Rows[i].Cells[this.dataGridFields.Columns["fieldID"].Index].Value = obj.ID;
+                                this.dataGridFields.Rows[i].Cells[this.dataGridFields.Columns["fieldMeasurement"].Index].Value = stausOn;
+                                this.dataGridFields.Rows[i].Cells[this.dataGridFields.Columns["fieldMeasurement2"].Index].Value = stausOff;
                             }
                         }
                     }

@@ -479,7 +479,7 @@ namespace EMSApplication
             try
             {
                 Program.m_db.getFacilities("");
-                comboFacility.DisplayMember = "Name";
+                comboFacility.DisplayMember = "Text";
                 comboFacility.ValueMember = "Value";
                 comboFacility.Items.Clear();
                 comboFacility.Items.Add(new ComboItem<string, int>("", 0));

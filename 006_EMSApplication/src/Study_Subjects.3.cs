@@ -200,7 +200,7 @@ namespace EMSApplication
             {
                 objectListQuesioneer.ClearObjects();
 
-                colQuestion.AspectGetter = delegate (object x) { return ((EvdaTix.Property)x).CombinedField; };
+                colQuestion.AspectGetter = delegate (object x) { return ((EvdaTix.Property)x).Name; };
                 colAnswer.AspectGetter = delegate (object x) { return ((EvdaTix.Property)x).Value=="0" ? Program.m_FormResources.GetString("objectListView_QuestionFormatNA") : (((EvdaTix.Property)x).Value=="1" ? Program.m_FormResources.GetString("objectListView_QuestionFormatNAI") : ((EvdaTix.Property)x).Value); };
                 objectListQuesioneer.HeaderToolTipShowing += delegate (object sender, ToolTipShowingEventArgs args)
                 {
@@ -361,7 +361,7 @@ namespace EMSApplication
                         Program.m_db.getPlanTestsAnswers(ST_ID, (int)sub.ID);
                         foreach (PlanTest p in Program.m_db)
                         {
-                            EvdaTix.PlanTest t_test = m_PlanTestList.Find(x => x.TestID.Equals(p.TestID));
+                            EvdaTix.PlanTest t_test = m_PlanTestList.Find(x => x.ID.Equals(p.Plan_Raw_ID));
 
                             if (t_test != null)
                             {
@@ -535,7 +535,7 @@ namespace EMSApplication
                     obj_p.Plan_Raw_ID = obj_p.ID;
                     obj_p.ID = 0;
                 }
-                EvdaTix.PlanTest temp = existPlanTest.Find(x => x.TestID.Equals(obj_p.TestID));
+                EvdaTix.PlanTest temp = existPlanTest.Find(x => x.Plan_Raw_ID.Equals(obj_p.Plan_Raw_ID));
 
                 if (temp!=null && temp.TestType!=27)
                 {
@@ -543,7 +543,7 @@ namespace EMSApplication
                 }
                 if (Program.m_db.insertPlanTestAnswers(orgTest, ST_ID, SiteID, subjectID))
                 {
-                    Program.m_db.updateSubjects_Status(ST_ID, subjectID, SiteID);
+                    Program.m_db.updateSubjects_Status(ST_ID, SiteID, subjectID);
                 }
             }
         }

@@ -26,7 +26,7 @@ namespace EMSApplication
         private const string BIN_RECORD = "LOGGER.BIN";
 
         private enum Gender { FEMALE = 0, MALE = 1, UNDEF = 2 }
-        private enum gridEditDetails { STUDY_NUM = 0, STUDY_NAME = 1, STUDY_SUMMARY = 2, STUDY_PROGRESS = 3 }
+        private enum gridEditDetails { STUDY_NUM = 0, STUDY_NAME = 1, STUDY_PROGRESS = 11, STUDY_SUMMARY = 15 }
         private enum SubjectFields { VISITNUMBER = Study_Subjects.VISITNUMBER }
         private enum AddEditFlag { None = 0, Add = 1, Edit = 2 }
 
@@ -203,6 +203,7 @@ namespace EMSApplication
             dataGridPrerequisites = new DataGridView();
             dataGridStudies = new DataGridView();
             objectListPlanTest = new ObjectListView();
+            m_listViewSubjects = new ObjectListView();
             comboRace = new ComboBox();
             txtLast = new TextBox();
             txtRandomization = new TextBox();
@@ -353,14 +354,27 @@ namespace EMSApplication
             btnImport.Location = new Point(428, 64); btnImport.Size = new Size(120, 22);
             panelHeader.Controls.Add(btnImport);
             dataGridStudies.Dock = DockStyle.Fill; dataGridStudies.AllowUserToAddRows = false; dataGridStudies.ReadOnly = true; dataGridStudies.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            dataGridStudies.Columns.Add("colNum", "#"); dataGridStudies.Columns.Add("colStudy", ""); dataGridStudies.Columns.Add("colSummary", ""); dataGridStudies.Columns.Add("colProgress", "");
+            // the values initStudyGrid adds to a study's row, in its order; colNum is the number of subjects the study takes
+            string[] studyColumns = { "colID", "colStudy", "colTitle", "colStatus", "colSponsor", "colStart", "colEnd", "colProtocol", "colPurpose",
+                "colPhase", "colFacility", "colProgress", "colEmpty", "colToday", "colNum", "colSummary" };
+            string[] studyCaptions = { "", "StudyIDColumnCaption", "TitleColumnCaption", "StatusColumnCaption", "SponsorOrTitle", "StartColumnOrTitle",
+                "EndColumnOrTitle", "ProtocolOrTitle", "PurposeOrTitle", "PhaseOrTitle", "FacilityOrTitle", "STATUS_SUBJECTS", "", "", "TotalSubjectsOrTitle", "SummaryOrTitle" };
+            for (int i = 0; i < studyColumns.Length; i++)
+                dataGridStudies.Columns.Add(studyColumns[i], studyCaptions[i].Equals("") ? "" : Program.m_FormResources.GetString(studyCaptions[i]));
+            dataGridStudies.Columns["colID"].Visible = dataGridStudies.Columns["colEmpty"].Visible = dataGridStudies.Columns["colToday"].Visible = false;
             dataGridStudies.CellClick += new DataGridViewCellEventHandler(dataGridStudies_CellClick);
             panelData.Dock = DockStyle.Fill; panelData.Controls.Add(dataGridStudies);
             splitContainerCenter_Subjects.Panel1.Controls.Add(panelData);
             splitContainerCenter_Subjects.Panel1.Controls.Add(panelHeader);
             splitContainerDetails.Dock = DockStyle.Fill;
             splitContainerDetails.SplitterMoved += new SplitterEventHandler(splitContainerDetails_SplitterMoved);
-            toolSubject.Buttons.AddRange(new ToolBarButton[] { toolEditSubject, toolDeleteSubject });
+            ToolBarButton toolNewSubject = new ToolBarButton(), toolImportSubjects = new ToolBarButton();
+            toolEditSubject.Text = Program.m_FormResources.GetString("strModify");
+            toolDeleteSubject.Text = Program.m_FormResources.GetString("strRemove");
+            toolNewSubject.Text = Program.m_FormResources.GetString("strNewLBL");
+            toolImportSubjects.Text = Program.m_FormResources.GetString("strImport");
+            toolSubject.Buttons.AddRange(new ToolBarButton[] { toolNewSubject, toolEditSubject, toolDeleteSubject, toolImportSubjects });
+            toolSubject.Appearance = ToolBarAppearance.Flat; toolSubject.TextAlign = ToolBarTextAlign.Right;
             toolSubject.Dock = DockStyle.Top; toolSubject.ShowToolTips = true;
             toolSubject.ButtonClick += new ToolBarButtonClickEventHandler(toolSubject_ButtonClick);
             m_listViewSubjects.AllColumns.AddRange(new OLVColumn[] { colSubjectID, colSubName, colInitials, colSequence, colRandomization, colSex, colAge, colRace, colSubjectProgress, colWeight, colHeight }); m_listViewSubjects.Columns.AddRange(new ColumnHeader[] { colSubjectID, colSubName, colInitials, colSequence, colRandomization, colSex, colAge, colRace, colSubjectProgress, colWeight, colHeight });
@@ -454,7 +468,16 @@ namespace EMSApplication
             textAttachment.Dock = DockStyle.Top; textAttachment.TextChanged += new System.EventHandler(textAttachment_TextChanged);
             btnBrowse.Dock = DockStyle.Top; btnBrowse.Text = "..."; btnBrowse.Click += new System.EventHandler(btnBrowse_Click);
             lblSideEffects.Dock = DockStyle.Top; textSide_Effects.Dock = DockStyle.Top;
-            tabPrerequisites.Controls.AddRange(new Control[] { btnBrowse, textAttachment, objectListAttachment, textRemark, objectListRemarks, textSide_Effects, lblSideEffects, dataGridPrerequisites });
+            ToolBar toolBarRemark = new ToolBar(), toolBarAttachment = new ToolBar();
+            toolBarAdd.Text = toolBarAddAttach.Text = Program.m_FormResources.GetString("ADD");
+            toolBarDel.Text = toolBarDelAttach.Text = Program.m_FormResources.GetString("REMOVE");
+            toolBarRemark.Buttons.AddRange(new ToolBarButton[] { toolBarAdd, toolBarDel }); toolBarRemark.Dock = DockStyle.Top;
+            toolBarRemark.Appearance = ToolBarAppearance.Flat; toolBarRemark.TextAlign = ToolBarTextAlign.Right;
+            toolBarRemark.ButtonClick += new ToolBarButtonClickEventHandler(toolBarRemark_ButtonClick);
+            toolBarAttachment.Buttons.AddRange(new ToolBarButton[] { toolBarAddAttach, toolBarDelAttach }); toolBarAttachment.Dock = DockStyle.Top;
+            toolBarAttachment.Appearance = ToolBarAppearance.Flat; toolBarAttachment.TextAlign = ToolBarTextAlign.Right;
+            toolBarAttachment.ButtonClick += new ToolBarButtonClickEventHandler(toolBarAttachment_ButtonClick);
+            tabPrerequisites.Controls.AddRange(new Control[] { btnBrowse, textAttachment, objectListAttachment, toolBarAttachment, textRemark, objectListRemarks, toolBarRemark, textSide_Effects, lblSideEffects, dataGridPrerequisites });
             splitContainerDetails.Panel2.Controls.Add(customTabPatDetails);
             splitContainerCenter_Subjects.Panel2.Controls.Add(splitContainerDetails);
             splitContainerCenter_Subjects.Panel2.Controls.Add(txtSearchAnything); splitContainerCenter_Subjects.Panel2.Controls.Add(lblSearchSubject);
@@ -469,6 +492,7 @@ namespace EMSApplication
             txtWeight.TextChanged += new System.EventHandler(txtWeight_TextChanged);
             txt_ID.TextChanged += new System.EventHandler(txt_ID_TextChanged);
             textSequence.TextChanged += new System.EventHandler(textSequence_TextChanged);
+            initTexts();
             ClientSize = new Size(1100, 700);
             Name = "Study_Subjects";
             Load += new System.EventHandler(Study_Subjects_Load);
@@ -476,6 +500,40 @@ namespace EMSApplication
             SizeChanged += new System.EventHandler(Study_Subjects_SizeChanged);
             ResumeLayout(false);
             PerformLayout();
+        }
+    }
+
+    public partial class Study_Subjects
+    {
+        /// <summary>The captions of the form's labels, buttons, tabs and list columns.</summary>
+        private void initTexts()
+        {
+            Text = Program.m_FormResources.GetString("NEWTEST.Text");
+            lblStudyName.Text = Program.m_FormResources.GetString("StudyIDColumnCaption");
+            lblSite.Text = Program.m_FormResources.GetString("SiteLabelCaption");
+            lblSite_Summary.Text = Program.m_FormResources.GetString("TotalSubjectsOrTitle");
+            lblStSummary.Text = Program.m_FormResources.GetString("SummaryOrTitle");
+            lblOverall.Text = Program.m_FormResources.GetString("STATUS_SUBJECTS");
+            lblSearch.Text = lblSearchSubject.Text = Program.m_FormResources.GetString("Find");
+            Label[] labels = { lblID, lblLast, lblFirst, lblInitials, lblBirth, lblSex, lblWeight, lblHeight, lblRace, lblRandomization, lblSequence, lblVisit, lblProgress };
+            string[] keys = { "Field_SubjectID", "Field_Last", "Field_First", "Field_Initials", "Field_Birth", "Field_Sex", "Field_Weight", "Field_Height",
+                "Field_Race", "Field_Randomization", "Field_Sequence", "Field_VisitNumber", "STATUS_SUBJECTS" };
+            for (int i = 0; i < labels.Length; i++)
+                labels[i].Text = Program.m_FormResources.GetString(keys[i]);
+            rbM.Text = Program.m_FormResources.GetString("MALE");
+            rbF.Text = Program.m_FormResources.GetString("FEMALE");
+            btnOK.Text = Program.m_FormResources.GetString("Ok");
+            btnTest.Text = Program.m_FormResources.GetString("EMSGUITablets_GoTest");
+            tabDetails.Text = Program.m_FormResources.GetString("Plan");
+            tabPrerequisites.Text = Program.m_FormResources.GetString("PropertiesBar");
+            OLVColumn[] columns = { colSubjectID, colSubName, colInitials, colSequence, colRandomization, colSex, colAge, colRace, colSubjectProgress, colWeight, colHeight,
+                colPlan, colVisit, colType, colStage, colOptional, colStart, colEnd, colTestDate, colUpload, colFile, colQuestion, colAnswer, colRemark, colRemDate, colAttachment, colAttachDate };
+            string[] captions = { "Field_SubjectID", "NameColumnCaption", "Field_Initials", "Field_Sequence", "Field_Randomization", "Field_Sex", "Age", "Field_Race",
+                "STATUS_SUBJECTS", "Field_Weight", "Field_Height", "PlanColumnCaption", "Field_VisitNumber", "TEST_TYPE", "StageColumnCaption", "OptionColumnCaption",
+                "StartColumnOrTitle", "EndColumnCaption", "colTestDate.Text", "hyperLink_Browse", "File", "Question", "strAnswer", "Remarks", "colDate.Text",
+                "File", "colDate.Text" };
+            for (int i = 0; i < columns.Length; i++)
+                columns[i].Text = Program.m_FormResources.GetString(captions[i]);
         }
     }
 
