@@ -37,7 +37,7 @@ namespace App.Tests
                         s_user = null;
                         ((Button)f.Controls["btnOK"]).PerformClick();
                     }
-                    else if (f.GetType().Name.Contains("MessageBox") && f.Visible)
+                    else if (f.GetType().DeclaringType == typeof(MessageBox) && f.Visible)
                     {
                         Boxes.Add(f.GetType().GetField("msgbox_text", Any)?.GetValue(f) as string);
                         f.Close();
@@ -139,6 +139,8 @@ namespace App.Tests
         public static Study_Subjects Subjects(MainFrame main, string tag)
         {
             Study_Subjects form = Open<Study_Subjects>(main, "btnNewTest_Click", "m_Study_SubjectsView");
+            // its listener of the plan answers refreshes the screen from its own thread when the table changes
+            ((ServiceBrokerListener.Domain.SqlDependencyEx)Get(form, "listener")).Stop();
             Get<TextBox>(form, "txtSiteName").Text = "Site " + tag;
             Get<TextBox>(form, "txtSearchAnything").Text = "S" + tag;
             Call(form, "txtSearchAnything_KeyDown", null, new KeyEventArgs(Keys.Enter));
@@ -173,9 +175,6 @@ namespace App.Tests
         /// <summary>Closes the main window with the form; the form's pop-ups are disposed here, not left to the finalizer.</summary>
         public static void Close(MainFrame main, Form form)
         {
-            // the subjects screen's change listener of the plan answers reads the table on its own thread
-            if (form is Study_Subjects)
-                ((ServiceBrokerListener.Domain.SqlDependencyEx)Get(form, "listener")).Stop();
             for (Type t = form.GetType(); t != null; t = t.BaseType)
                 foreach (PopupControl.Popup popup in t.GetFields(Any).Where(f => typeof(PopupControl.Popup).IsAssignableFrom(f.FieldType))
                     .Select(f => f.GetValue(form)).OfType<PopupControl.Popup>())
