@@ -227,6 +227,8 @@ namespace EMSApplication
 		private void StudyView_Load(object sender, EventArgs e)
 		{
 			MaximizeBox = true;
+			// under Mono the form is sized before its split container has laid out its panels
+			StudyView_SizeChanged(sender, e);
 			initColumnWidthStudy();
 		}
 

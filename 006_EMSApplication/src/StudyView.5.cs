@@ -418,9 +418,9 @@ namespace EMSApplication
                             }
                         }
                     }
-                    initListBox();
                     initRemainSubjects();
                 }
+                initListBox();
                 initializeListSites();
             }
             catch

@@ -74,25 +74,25 @@ namespace ECGFormats
 
                             }
                             subject.Race = fields[9];
-                            // Matching ignores case, so "female" and "f" both map to 1. Any value
+                            // Matching ignores case, so "female" and "f" both map to 0 (Site_Subject.Gender.Female). Any value
                             // outside these six leaves Sex at its default.
                             sex = fields[10].ToUpper();
                             switch (sex)
                             {
                                 case "MALE":
-                                    subject.Sex = 0;
+                                    subject.Sex = 1;
                                     break;
                                 case "FEMALE":
-                                    subject.Sex = 1;
+                                    subject.Sex = 0;
                                     break;
                                 case "UNKNOWN":
                                     subject.Sex = 2;
                                     break;
                                 case "M":
-                                    subject.Sex = 0;
+                                    subject.Sex = 1;
                                     break;
                                 case "F":
-                                    subject.Sex = 1;
+                                    subject.Sex = 0;
                                     break;
                                  case "U":
                                     subject.Sex = 2;

@@ -15,7 +15,7 @@ namespace EMSApplication
         public MedicalStudySummary(VistaButton bt)
         {
             m_btn = bt;
-            gridStudies = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+            gridStudies = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false };
             gridStudies.Columns.Add("Study", Program.m_FormResources.GetString("STUDIES.Text"));
             gridStudies.Columns.Add("Title", Program.m_FormResources.GetString("TitleColumnCaption"));
             gridStudies.Columns.Add("Status", Program.m_FormResources.GetString("STATUS_STUDIES"));

@@ -18,9 +18,10 @@ namespace EMSApplication
         {
             m_btn = bt;
             lblPatients = new Label { Dock = DockStyle.Top, Height = 28, Font = new Font(Font.FontFamily, 11F, FontStyle.Bold) };
-            gridStat = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+            gridStat = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false };
             gridStat.Columns.Add("Type", Program.m_FormResources.GetString("colType.Text"));
             gridStat.Columns.Add("Count", Program.m_FormResources.GetString("STAT_COUNT"));
+            gridStat.Columns["Type"].Width = 250;
             Controls.Add(gridStat);
             Controls.Add(lblPatients);
             ClientSize = new Size(600, 400);
