@@ -311,6 +311,8 @@ namespace EMSApplication
             this.multiEditDataGridViewTable.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             this.multiEditDataGridViewTable.RowTemplate.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.TopLeft;
             this.multiEditDataGridViewTable.RowTemplate.DefaultCellStyle.Padding = new System.Windows.Forms.Padding(5, 0, 0, 5);
+            // Mono paints a cell's text only where a whole line fits above the bottom padding: one pixel more than the default height
+            this.multiEditDataGridViewTable.RowTemplate.Height = 23;
             this.multiEditDataGridViewTable.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.multiEditDataGridViewTable.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.multiEditDataGridViewTable.Size = new System.Drawing.Size(223, 366);

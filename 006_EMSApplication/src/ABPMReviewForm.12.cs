@@ -13,13 +13,19 @@ namespace EMSApplication
     {
         /// <summary>
         /// The systolic (systflag) or diastolic value of a measurement, the patient's limit for the part
-        /// of the day it was taken in, and whether that part is the awake time.
+        /// of the day it was taken in, and whether that part is the awake time. A measurement is asleep
+        /// between the asleep and the awake time of the record (m_date_time_asleep, m_date_time_awake),
+        /// the rule by which the table marks its rows and ABPMGraph its points.
         /// </summary>
         private void getPoint(bool systflag, MeasPoint point, ref int value, ref int limit, ref bool isAwake)
         {
             if (point == null)
                 return;
-            isAwake = point.Day_Status;
+            DateTime t = point.MeasDateTime;
+            if (m_date_time_awake > m_date_time_asleep)
+                isAwake = !(t >= m_date_time_asleep && t <= m_date_time_awake);
+            else
+                isAwake = !((t >= m_begin.MeasDateTime && t < m_date_time_awake) || (t > m_date_time_asleep && t <= m_end.MeasDateTime));
             Patient pat = m_file.Patient;
             if (systflag)
             {
@@ -34,14 +40,22 @@ namespace EMSApplication
         }
 
         /// <summary>
-        /// The x (XDate) where the profile's marked area begins (the measurement itself) or ends (the
-        /// last measurement of the record).
+        /// The x (XDate) of the awake (flag_day) or asleep time that bounds the night area drawn behind a
+        /// graph: the day before when that time lies after the given measurement or after the last one, and
+        /// 0 when it lies outside the record (as ABPMGraph.getLimitXPoint places it).
         /// </summary>
-        private double getLimitXPoint(MeasPoint point, bool end)
+        private double getLimitXPoint(MeasPoint point, bool flag_day)
         {
-            if (!end || m_graph == null || m_graph.m_BPlist.Count == 0)
-                return new XDate(point.MeasDateTime).XLDate;
-            return new XDate(m_graph.m_BPlist[m_graph.m_BPlist.Count - 1].MeasDateTime).XLDate;
+            DateTime x = flag_day ? m_date_time_awake : m_date_time_asleep;
+            if (x > point.MeasDateTime || x > m_graph.m_BPlist[m_meas_count - 1].MeasDateTime)
+            {
+                DateTime before = x.Subtract(TimeSpan.FromDays(1));
+                if (m_graph.m_BPlist[0].MeasDateTime < before)
+                    x = before;
+            }
+            if (m_begin.MeasDateTime < x && x < m_end.MeasDateTime)
+                return new XDate(x).XLDate;
+            return 0;
         }
 
         /// <summary>

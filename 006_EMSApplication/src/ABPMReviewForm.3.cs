@@ -157,7 +157,7 @@ namespace EMSApplication
 
             try
             {
-                arrCustRepStr = Program.m_custReports.Split(new string[] { "," }, StringSplitOptions.None);
+                arrCustRepStr = Program.m_custReports.Split(new string[] { ";" }, StringSplitOptions.None);
 
                 List<Control> lstControls = getAllControls(m_complexPopup.panelReports).Cast<Control>().Where(c =>
                     c.Text != null &&
@@ -167,9 +167,9 @@ namespace EMSApplication
                     c.Name != "cbxPrintOptRhythm" ||  
                     c.TabIndex > 32770).OrderBy(c => c.TabIndex).ToList();
 
-                foreach (CheckBox c in lstControls)
+                foreach (CheckBox c in lstControls.OfType<CheckBox>())
                 {
-                    if ((arrCustRepStr[iCustInd] != null) && (arrCustRepStr[iCustInd] != "Full"))
+                    if ((arrCustRepStr[iCustInd] != null) && (arrCustRepStr[iCustInd] == "True"))
                     {
                         c.Checked = true;
                     }
@@ -196,10 +196,6 @@ namespace EMSApplication
                     foreach (var grandchild in getAllControls(child))
                         yield return grandchild;
                 }
-            }
-            else
-            {
-                yield return parent;
             }
         }
 

@@ -723,7 +723,7 @@ namespace EMSApplication
 
                     for (int j = 0; j < multiEditDataGridViewTable.Rows.Count; j++)
                     {
-                        dateOfLine = (DateTime)multiEditDataGridViewTable.Rows[j].Cells["MeasTime"].Value;
+                        dateOfLine = (DateTime)multiEditDataGridViewTable.Rows[j].Cells[colTestDate.Name].Value;
                         if (dateOfLine.Equals(xDate.DateTime))
                         {
                             multiEditDataGridViewTable.Rows[j].Selected = true;
@@ -810,9 +810,9 @@ namespace EMSApplication
 
                 if (row >= 0)
                 {
-                    if (!multiEditDataGridViewTable.Rows[row].Cells["MeasTime"].EditedFormattedValue.ToString().Equals(""))
+                    if (!multiEditDataGridViewTable.Rows[row].Cells[colTestDate.Name].EditedFormattedValue.ToString().Equals(""))
                     {
-                        dateOfLine = (DateTime)multiEditDataGridViewTable.Rows[row].Cells["MeasTime"].Value;
+                        dateOfLine = (DateTime)multiEditDataGridViewTable.Rows[row].Cells[colTestDate.Name].Value;
                         for (int i = 0; i < m_file.BPlist.Count; i++)
                         {
                             curLineDate = new XDate(m_file.BPlist[i].MeasDateTime);

@@ -596,7 +596,7 @@ namespace EMSApplication
             {
                 if (currentRow >= 0 && currentCol == -1)  // No column selected
                 {
-                    strComment = multiEditDataGridViewTable.Rows[currentRow].Cells["colRemarks"].EditedFormattedValue.ToString();
+                    strComment = multiEditDataGridViewTable.Rows[currentRow].Cells[colRemarks.Name].EditedFormattedValue.ToString();
                     m_file.BPlist[currentRow].Comment = strComment;
                     m_editingFlag = true;
                 }

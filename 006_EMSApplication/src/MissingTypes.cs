@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -181,13 +180,22 @@ namespace EvdaTix.Interfaces
 
 namespace Lanrivia.MAPI
 {
-    /// <summary>Sends a file by e-mail through the mail program of the machine (a mailto: link).</summary>
+    /// <summary>
+    /// Sends a file by e-mail as Simple MAPI does: the message (recipient, subject, attachment) is handed to the
+    /// machine's mail program, which shows it for sending. The mail program is the one the desktop names
+    /// (freedesktop's xdg-email), started through ShellExecute as the program starts its other outside programs.
+    /// </summary>
     public static class MailSender
     {
+        public const string MAIL_PROGRAM = "xdg-email";
+
         public static void Send(string to, string subject, string attachment)
         {
-            string body = attachment ?? "";
-            Process.Start(string.Format("mailto:{0}?subject={1}&body={2}", Uri.EscapeDataString(to ?? ""), Uri.EscapeDataString(subject ?? ""), Uri.EscapeDataString(body)));
+            string args = "--subject \"" + subject + "\" --attach \"" + attachment + "\"";
+            if (!string.IsNullOrEmpty(to))
+                args += " \"" + to + "\"";
+            if (EvdaTix.ShellApi.ShellExecute(IntPtr.Zero, "open", MAIL_PROGRAM, args, "", 1).ToInt32() <= 32)
+                throw new Exception(EMSApplication.Program.m_FormResources.GetString("MAIL_PROGRAM_ERROR"));
         }
     }
 }

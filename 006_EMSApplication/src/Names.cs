@@ -21,8 +21,9 @@ namespace EMSApplication
         public const string REPORT_OPEN_ERROR = "The report could not be opened.";
         public const string CSV_FORMAT_FILE = "CSV files (*.csv)|*.csv";
         public const string PDF_FORMAT_FILE = "PDF files (*.pdf)|*.pdf";
-        public const string SUB_FOLDER_REPORT_TMP = "EMSReport";
-        public const string CUST_REPORT_FILE_NAME = "CustomReport.pdf";
+        // the custom report is the PDF ReportViewForm writes silently (its m_PDFFileName, %TEMP%\BP\EMS.pdf)
+        public const string SUB_FOLDER_REPORT_TMP = @"BP\";
+        public const string CUST_REPORT_FILE_NAME = "EMS.pdf";
         public const string CUST_REPORT_PREVIEW = "CustReportPreview";
         public const string SHELL_OPEN_VERB = "open";
         public const string QUOTE_MARK = "\"";

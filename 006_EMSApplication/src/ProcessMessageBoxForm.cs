@@ -269,6 +269,19 @@ namespace EMSApplication
                                         result = 12;
                                 }
                             }
+                            else if (m_infoParam.Equals(Names.CUST_REPORT_PREVIEW))
+                            {
+                                // the custom report of the ABPM window that asked for it, written as a PDF without showing it
+                                // (on the window's thread, which draws its graphs)
+                                try
+                                {
+                                    m_form.Invoke(new Action(() => ((EMSApplication.ABPMReviewForm)m_form).makeReprt(true, false)));
+                                    result = 0;
+                                }
+                                catch
+                                {
+                                }
+                            }
                             else
                             {
                                 if (m_test.ID > 0)

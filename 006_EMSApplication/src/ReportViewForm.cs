@@ -790,10 +790,6 @@ namespace EMSApplication
                         m_curPageIndexToShow = count;
                         break;
                     }
-                    else if (count + 1 < reports.Count())
-                    {
-                        count++;
-                    }
                 }
                 if (reports.Count() < m_curPageIndexToShow)
                 {
@@ -865,10 +861,6 @@ namespace EMSApplication
                     {
                         m_curPageIndexToShow = count;
                         break;
-                    }
-                    else if (count > 0)
-                    {
-                        count--;
                     }
                 }
                 if (reports.Count() < m_curPageIndexToShow)

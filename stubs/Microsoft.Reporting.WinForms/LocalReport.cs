@@ -1,9 +1,12 @@
 // Stand-in for the Microsoft ReportViewer WinForms control (Microsoft.Reporting.WinForms; proprietary,
-// Windows-only). This file: LocalReport, a plain renderer. There are no report definitions (.rdlc) to lay
-// out, so Render writes what the program gave the report - its display name, the parameters and, for each
-// data source, the rows (public properties of the bound objects, columns of a DataTable) - as plain text
-// pages of a PDF made with PDFsharp. The "Image" (EMF) format used for printing needs a metafile recorder,
-// which Mono's System.Drawing lacks: it writes no streams.
+// Windows-only). This file: LocalReport, a plain renderer. It reads the report definition (.rdlc) the program
+// embedded under ReportEmbeddedResource for the data sets and parameters it declares, and fails as the viewer
+// does when the definition, a declared data source or a declared parameter is missing; it does not lay out the
+// definition's body. Render writes the report's display name, the declared parameters and, for each declared
+// data set, the rows of its data source (public properties of the bound objects, columns of a DataTable) and
+// the external images they name (file:/// paths, when EnableExternalImages is set) as plain pages of a PDF
+// made with PDFsharp. The "Image" (EMF) format used for printing needs a metafile recorder, which Mono's
+// System.Drawing lacks: it writes no streams.
 namespace Microsoft.Reporting.WinForms
 {
     using System;
@@ -13,13 +16,20 @@ namespace Microsoft.Reporting.WinForms
     using System.Data;
     using System.Globalization;
     using System.IO;
+    using System.Linq;
     using System.Reflection;
+    using System.Runtime.CompilerServices;
     using System.Text;
+    using System.Xml.Linq;
 
     public class LocalReport
     {
         private readonly ReportDataSourceCollection m_DataSources = new ReportDataSourceCollection();
         private readonly List<ReportParameter> m_Parameters = new List<ReportParameter>();
+
+        private string m_ReportEmbeddedResource;
+        private Assembly m_DefinitionAssembly;
+        private XElement m_Definition;
 
         internal event EventHandler Refreshed;
 
@@ -28,8 +38,18 @@ namespace Microsoft.Reporting.WinForms
             get { return m_DataSources; }
         }
 
-        /// <summary>Name of the report definition among the program's resources.</summary>
-        public string ReportEmbeddedResource { get; set; }
+        /// <summary>Name of the report definition among the resources of the assembly that sets it.</summary>
+        public string ReportEmbeddedResource
+        {
+            get { return m_ReportEmbeddedResource; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                m_ReportEmbeddedResource = value;
+                m_DefinitionAssembly = Assembly.GetCallingAssembly();
+                m_Definition = null;
+            }
+        }
 
         public string DisplayName { get; set; }
 
@@ -37,6 +57,8 @@ namespace Microsoft.Reporting.WinForms
 
         public void SetParameters(ReportParameter parameter)
         {
+            if (!Declared("ReportParameter").Contains(parameter.Name))
+                throw new LocalProcessingException("An attempt was made to set a report parameter '" + parameter.Name + "' that is not defined in this report.");
             m_Parameters.RemoveAll(p => p.Name == parameter.Name);
             m_Parameters.Add(parameter);
         }
@@ -89,20 +111,34 @@ namespace Microsoft.Reporting.WinForms
         {
             List<ReportLine> lines = new List<ReportLine>();
             lines.Add(new ReportLine(string.IsNullOrEmpty(DisplayName) ? ReportEmbeddedResource ?? string.Empty : DisplayName, 2));
-            if (!string.IsNullOrEmpty(ReportEmbeddedResource)) lines.Add(new ReportLine("Report: " + ReportEmbeddedResource, 0));
-            if (m_Parameters.Count > 0)
+            XElement description = Definition().Elements().FirstOrDefault(e => e.Name.LocalName == "Description");
+            lines.Add(new ReportLine("Report: " + ReportEmbeddedResource + (description != null ? " - " + description.Value : string.Empty), 0));
+            List<string> parameters = Declared("ReportParameter");
+            if (parameters.Count > 0)
             {
                 lines.Add(new ReportLine("Parameters", 1));
-                foreach (ReportParameter p in m_Parameters) lines.Add(new ReportLine(p.Name + ": " + p.Value, 0));
+                foreach (string name in parameters)
+                {
+                    ReportParameter p = m_Parameters.Find(x => x.Name == name);
+                    lines.Add(new ReportLine(name + ": " + (p != null ? p.Value : string.Empty), 0));
+                }
             }
-            foreach (ReportDataSource ds in m_DataSources)
+            foreach (string name in Declared("DataSet"))
             {
+                ReportDataSource ds = m_DataSources.FirstOrDefault(d => d.Name == name);
+                if (ds == null)
+                    throw new LocalProcessingException("A data source instance has not been supplied for the data source '" + name + "'.");
                 List<List<KeyValuePair<string, string>>> rows = new List<List<KeyValuePair<string, string>>>();
                 foreach (object item in Items(ds.Value)) rows.Add(Fields(item));
-                lines.Add(new ReportLine(ds.Name ?? string.Empty, 1));
+                lines.Add(new ReportLine(name, 1));
                 if (rows.Count == 1)
                 {
-                    foreach (KeyValuePair<string, string> f in rows[0]) lines.Add(new ReportLine(f.Key + ": " + f.Value, 0));
+                    foreach (KeyValuePair<string, string> f in rows[0])
+                    {
+                        lines.Add(new ReportLine(f.Key + ": " + f.Value, 0));
+                        if (EnableExternalImages && f.Value.StartsWith("file:///") && File.Exists(f.Value.Substring(8)))
+                            lines.Add(new ReportLine(f.Value.Substring(8), 3));
+                    }
                     continue;
                 }
                 for (int i = 0; i < rows.Count; i++)
@@ -114,6 +150,28 @@ namespace Microsoft.Reporting.WinForms
                 }
             }
             return lines;
+        }
+
+        /// <summary>
+        /// The report definition (RDL) embedded under ReportEmbeddedResource in the assembly that named it; the
+        /// viewer's error when there is none.
+        /// </summary>
+        private XElement Definition()
+        {
+            if (m_Definition != null) return m_Definition;
+            Stream s = string.IsNullOrEmpty(m_ReportEmbeddedResource) || m_DefinitionAssembly == null
+                ? null : m_DefinitionAssembly.GetManifestResourceStream(m_ReportEmbeddedResource);
+            if (s == null)
+                throw new LocalProcessingException("The report definition for report '" + (m_ReportEmbeddedResource ?? string.Empty) + "' has not been specified");
+            using (s) m_Definition = XDocument.Load(s).Root;
+            return m_Definition;
+        }
+
+        /// <summary>The names of the data sets ("DataSet") or parameters ("ReportParameter") the definition declares.</summary>
+        private List<string> Declared(string element)
+        {
+            return Definition().Descendants().Where(e => e.Name.LocalName == element)
+                .Select(e => (string)e.Attribute("Name")).ToList();
         }
 
         private static IEnumerable Items(object value)
@@ -167,7 +225,7 @@ namespace Microsoft.Reporting.WinForms
 
         internal string Text { get; private set; }
 
-        /// <summary>0 for text, 1 for a heading, 2 for the title.</summary>
+        /// <summary>0 for text, 1 for a heading, 2 for the title, 3 for an image (Text is its file).</summary>
         internal int Level { get; private set; }
     }
 }

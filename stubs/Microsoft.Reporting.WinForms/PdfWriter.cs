@@ -1,5 +1,5 @@
 // Stand-in for the Microsoft ReportViewer WinForms control (Microsoft.Reporting.WinForms; proprietary,
-// Windows-only). This file: writes the report's lines as A4 text pages with PDFsharp. The fonts are the
+// Windows-only). This file: writes the report's lines and images as A4 pages with PDFsharp. The fonts are the
 // ones PDFsharp ships (PdfSharp.WPFonts), so no system font is needed.
 namespace Microsoft.Reporting.WinForms
 {
@@ -32,6 +32,22 @@ namespace Microsoft.Reporting.WinForms
                     bool first = true;
                     foreach (ReportLine line in lines)
                     {
+                        if (line.Level == 3)
+                        {
+                            using (XImage image = XImage.FromFile(line.Text))
+                            {
+                                double w = Math.Min(width, image.PointWidth);
+                                double h = image.PointHeight * w / image.PointWidth;
+                                if (y + h > bottom)
+                                {
+                                    gfx.Dispose();
+                                    gfx = NewPage(doc, out y, out width, out bottom);
+                                }
+                                gfx.DrawImage(image, Margin, y, w, h);
+                                y += h;
+                            }
+                            continue;
+                        }
                         XFont font = fonts[Math.Max(0, Math.Min(2, line.Level))];
                         double height = font.GetHeight() * 1.2;
                         if (line.Level > 0 && !first) y += height / 2;

@@ -1,8 +1,10 @@
 // Stand-in for the Microsoft ReportViewer WinForms control (Microsoft.Reporting.WinForms; proprietary,
 // Windows-only). This file: the report's inputs as 006_EMSApplication's ReportViewForm gives them
-// (ReportDataSource, ReportParameter, Warning, the DataSources collection and the stream callback).
+// (ReportDataSource, ReportParameter, Warning, the DataSources collection and the stream callback) and its
+// processing error.
 namespace Microsoft.Reporting.WinForms
 {
+    using System;
     using System.Collections.ObjectModel;
     using System.IO;
     using System.Text;
@@ -43,6 +45,14 @@ namespace Microsoft.Reporting.WinForms
         internal string Name { get; private set; }
 
         internal string Value { get; private set; }
+    }
+
+    /// <summary>An error of local report processing: a missing definition, data source or parameter.</summary>
+    public class LocalProcessingException : Exception
+    {
+        public LocalProcessingException(string message) : base(message)
+        {
+        }
     }
 
     /// <summary>A problem found while rendering; this renderer reports none.</summary>

@@ -46,11 +46,24 @@ namespace Microsoft.Reporting.WinForms
         public void RefreshReport()
         {
             List<string> text = new List<string>();
-            foreach (ReportLine line in m_LocalReport.Lines())
+            try
             {
-                if (line.Level > 0 && text.Count > 0) text.Add(string.Empty);
-                text.Add(line.Text);
-                if (line.Level > 0) text.Add(new string('-', Math.Max(3, line.Text.Length)));
+                foreach (ReportLine line in m_LocalReport.Lines())
+                {
+                    if (line.Level == 3)
+                    {
+                        text.Add("[" + line.Text + "]");
+                        continue;
+                    }
+                    if (line.Level > 0 && text.Count > 0) text.Add(string.Empty);
+                    text.Add(line.Text);
+                    if (line.Level > 0) text.Add(new string('-', Math.Max(3, line.Text.Length)));
+                }
+            }
+            catch (LocalProcessingException e)
+            {
+                // the viewer shows a processing error in place of the report
+                text.Add(e.Message);
             }
             m_Text.Text = string.Join(Environment.NewLine, text.ToArray());
             m_Text.Select(0, 0);

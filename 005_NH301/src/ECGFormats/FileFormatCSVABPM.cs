@@ -47,7 +47,7 @@ namespace ECGFormats
 
                     foreach (EvdaTix.MeasPoint subject in m_Meas_Subjects)
                     {
-                        strMeasDateTime = subject.MeasDateTime.ToString("yyyy-MM-dd hh:mm:ss");
+                        strMeasDateTime = subject.MeasDateTime.ToString("yyyy-MM-dd HH:mm:ss");
                         // Fields are joined as they are, with no quoting or escaping. Comment is
                         // the last column.
                         line = subject.BPSystolic + "," + subject.BPDiastolic + "," + subject.HR + "," + strMeasDateTime + "," + subject.ErrorCode + "," + subject.Comment;
