@@ -48,7 +48,8 @@ namespace EMSApplication
                     multiEditDataGridViewTable.Columns[5].Width = iColWidth1;
 
                     multiEditDataGridViewTable.Columns[6].Width = iColWidthOut;
-                    multiEditDataGridViewTable.Columns[7].Width = iHeight - iColWidth - iColWidthOut - iColWidth1 * 5;
+                    // the remarks take what is left, at least their column's minimum when the table is narrow
+                    multiEditDataGridViewTable.Columns[7].Width = Math.Max(multiEditDataGridViewTable.Columns[7].MinimumWidth, iHeight - iColWidth - iColWidthOut - iColWidth1 * 5);
                 }
             }
             catch (Exception ex)
@@ -265,7 +266,8 @@ namespace EMSApplication
                     Program.m_mainframe.panelNEMSA.Visible = true;
                 }
                 Program.m_mainframe.m_ReviewMode = false;
-                if (!(m_f is MessageBoxForm))
+                // when the main window closes, Mono disposes its MDI children one by one: the list window may be gone
+                if (!(m_f is MessageBoxForm) && !m_f.IsDisposed)
                 {
                     m_f.Size = new Size(Program.m_mainframe.pictureBoxLanrivia.Width, Program.m_mainframe.pictureBoxLanrivia.Height + 30);
                     m_f.WindowState = FormWindowState.Maximized;

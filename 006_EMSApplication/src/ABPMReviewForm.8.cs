@@ -621,6 +621,8 @@ namespace EMSApplication
         {
             try
             {
+                // Mono lays out the split panels of a tab page only once it shows: their sizes are taken then
+                BeginInvoke(new MethodInvoker(changePatInfoSize));
                 Program.findMaximalXLocation(null, panelMedHistory);
                 Program.findMaximalXLocation(null, panelMedAll);
                 tabPInfo.Invalidate();

@@ -312,8 +312,16 @@ namespace App.Tests
             MainFrame main = m_fx.Start();
             try
             {
-                ABPMReviewForm form = m_fx.Review(new Form(), main);
-                Priv.Call(form, "btnExit_Click", null, EventArgs.Empty);
+                // the list the review was opened from is a window of the main window too
+                Form list = new Form { MdiParent = main };
+                list.Show();
+                ABPMReviewForm form = m_fx.Review(list, main);
+                using (Modal modal = new Modal())
+                {
+                    Priv.Call(form, "btnExit_Click", null, EventArgs.Empty);
+                    Application.DoEvents();
+                    Assert.Empty(modal.Boxes);
+                }
                 Assert.True(main.IsDisposed);
             }
             finally

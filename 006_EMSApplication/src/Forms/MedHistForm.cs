@@ -34,9 +34,9 @@ namespace EMSApplication
             }
             txtDesease.Text = m_hist.Desease;
             txtNotes.Text = m_hist.Notes;
-            if (m_hist.FromDate > dateFrom.MinDate)
+            if (m_hist.FromDate.Year > Common.DEFAULTDATETIME.Year)
                 dateFrom.Value = m_hist.FromDate;
-            if (m_hist.ToDate > dateTo.MinDate)
+            if (m_hist.ToDate.Year > Common.DEFAULTDATETIME.Year)
                 dateTo.Value = m_hist.ToDate;
         }
 

@@ -36,9 +36,9 @@ namespace EMSApplication
             txtAgent.Text = m_med.Agent;
             txtDosage.Text = m_med.Dosage;
             txtNotes.Text = m_med.Notes;
-            if (m_med.FromDate > dateFrom.MinDate)
+            if (m_med.FromDate.Year > Common.DEFAULTDATETIME.Year)
                 dateFrom.Value = m_med.FromDate;
-            if (m_med.ToDate > dateTo.MinDate)
+            if (m_med.ToDate.Year > Common.DEFAULTDATETIME.Year)
                 dateTo.Value = m_med.ToDate;
         }
 
