@@ -20,7 +20,8 @@ namespace EvdaTix
             public const int RESTING = FILETYPE_REST;
             public const int PC_TT = FILETYPE_STR;
             public const int SAECG = FILETYPE_LP;
-            public const int HOLTER = FILETYPE_HLT;
+            // the patient form's Holter-recorder mode (PatientDet param 1, as Device.initDevice(1) prepares a Holter card)
+            public const int HOLTER = 1;
             public const int NBP_NG = FILETYPE_NBPNG;
             public const int PDF_APPLICATION = FILETYPE_PDF;
         }

@@ -209,6 +209,17 @@ namespace EvdaTix
         {
             recordFileInfo = null;
             recordDriveInfo = null;
+            // Under Mono a drive's volume label is its mount path: the folder that the settings name as the
+            // recorder card (RecorderCard) is a removable drive labelled with the folder's own name.
+            ISettings uploader = Common.m_settingsObject != null ? Common.m_settingsObject.getSettingObject("UPLOADER") : null;
+            string card = uploader != null ? uploader.GetSetting("", "RecorderCard", "") : "";
+            if (driveType == DriveType.Removable && !string.IsNullOrEmpty(card) && !fileName.Equals("")
+                && volumeNames.Contains(Path.GetFileName(card.TrimEnd(Path.DirectorySeparatorChar)), StringComparer.InvariantCultureIgnoreCase)
+                && File.Exists(Path.Combine(card, fileName)))
+            {
+                recordFileInfo = new FileInfo(Path.Combine(card, fileName));
+                return true;
+            }
             foreach (DriveInfo drive in DriveInfo.GetDrives())
             {
                 if (drive.DriveType == driveType && drive.IsReady == true)

@@ -76,6 +76,8 @@ namespace EvdaTix
         public string ZipPackage;
         public string SQL_ACCESS;
         public string TxtFileDirectory;
+        /// <summary>A folder that stands for a mounted recorder card (FileHelper.TryToFindHolterRecord).</summary>
+        public string RecorderCard;
         public uint UploaderIntervalRetry;
         public PatientValidation ValidatePatient;
         public TransferCaller TransferCaller;
@@ -241,6 +243,9 @@ namespace EvdaTix
                         break;
                     case "TxtFileDirectory":
                         l_sSetting = TxtFileDirectory;
+                        break;
+                    case "RecorderCard":
+                        l_sSetting = RecorderCard;
                         break;
                     case "enabled":
                     case "CheckID":

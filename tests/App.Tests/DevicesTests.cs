@@ -1,10 +1,14 @@
-// The Devices button's download: a programmed ABPM recorder (the M250Dll stand-in) read back into one record
-// with its record file, as the Devices form does it through ProcessMessageBoxForm and NBPOneDevice.readData.
+// The Devices button's download (J50): a programmed ABPM recorder (the M250Dll stand-in) read back by the Devices
+// window through ProcessMessageBoxForm and NBPOneDevice.readData, and imported as a test of the patient whose ID
+// the recorder holds.
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ECGFormats;
 using EMSApplication;
-using WelteVio.DeviceCommunication;
-using WelteVio.DeviceCommunication.NBP;
+using EMSDB_dll;
+using EvdaTix;
 using Xunit;
 
 namespace App.Tests
@@ -12,30 +16,48 @@ namespace App.Tests
     public class DevicesTests : IClassFixture<AppFixture>
     {
         [Fact]
-        public void DownloadGivesTheRecorderStudyAsOneRecord()
+        public void DownloadSavesTheStudyAcrossNightfallAsATestOfThePatientTheRecorderHolds()
         {
-            Environment.SetEnvironmentVariable("M250DLL_STATE", Path.Combine(Path.GetTempPath(), "M250Dll-" + Guid.NewGuid().ToString("N") + ".state"));
-            Environment.SetEnvironmentVariable("M250DLL_ELAPSED_HOURS", "2");
-            // two awake hours, 15-minute readings: no day/night change, so no awake/asleep prompt
-            var prms = new TM250Params { schedule = new TM250ScheduleTableEntry[30], TO250ScratchpadEx = new char[924] };
-            prms.clock = new TM250TimeStampEntry { year = 2024, month = 3, day = 10, hour = 10 };
-            prms.schedule[0] = new TM250ScheduleTableEntry { hour = 7, interval = 6, flags = 1 };
-            prms.schedule[1] = new TM250ScheduleTableEntry { hour = 22, interval = 0, flags = 0 };
-            prms.schedule[2] = new TM250ScheduleTableEntry { hour = 24, interval = 6, flags = 1 };
-            for (int i = 3; i < 30; i++)
-                prms.schedule[i] = new TM250ScheduleTableEntry { hour = 24, interval = 0xFF };
-            "ID-4711".CopyTo(0, prms.TO250ScratchpadEx, 0, 7);
-            var wrapper = new UNutmegdllWrapper();
-            wrapper.OpenPort(64250);
-            Assert.True(wrapper.UploadConfig(prms));
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            string state = Path.Combine(Path.GetTempPath(), "M250Dll-" + tag + ".state");
+            Environment.SetEnvironmentVariable("M250DLL_STATE", state);
+            Environment.SetEnvironmentVariable("M250DLL_ELAPSED_HOURS", "3");
+            try
+            {
+                Patient pat = RecorderJobsTests.NewPatient(tag);
+                // 21:00 to midnight: the recorder logs the change to night at 22:00
+                RecorderJobsTests.ProgramRecorder(new DateTime(2024, 3, 10, 21, 0, 0), pat.IDNumber);
 
-            var devices = new Devices(null);
-            devices.initDataFromDevice();
+                var devices = new Devices(null);
+                var boxes = RecorderJobsTests.Answering(devices.initDataFromDevice, DialogResult.OK);
 
-            var record = Assert.Single(devices.m_TestList);
-            Assert.Equal(new DateTime(2024, 3, 10, 10, 0, 0), record.TestDateTime);
-            Assert.Equal("ID-4711", record.Patient.IDNumber.Trim());
-            Assert.True(File.Exists(record.FileName));
+                // the asleep time the recorder logged is taken once the user agrees
+                Assert.Equal(new[] { "#126948" }, boxes);
+                var record = (FileFormatBP)Assert.Single(devices.m_TestList);
+                Assert.Equal(new TimeSpan(22, 0, 0), record.AsleepTime);
+                Assert.Equal(new DateTime(2024, 3, 10, 21, 0, 0), record.TestDateTime);
+                Assert.Equal(pat.IDNumber, record.Patient.IDNumber.Trim());
+
+                // the user ticks the record's check cell, then Import
+                var grid = RecorderJobsTests.Field<MultiEditDataGridView>(devices, "dataGridDevice");
+                RecorderJobsTests.Call(grid, "MultiEditDataGridView_CellContentClick", grid, new DataGridViewCellEventArgs(0, 0));
+                RecorderJobsTests.Call(devices, "btnImport_Click", devices, EventArgs.Empty);
+                Assert.Empty(devices.m_TestList);
+                var dbc = new DataBaseClass(Program.m_paramDB, Program.m_db.ConnectionString);
+                dbc.searchTests(dbc.getSQLForTest(pat.ID));
+                var tests = new System.Collections.Generic.List<Test>();
+                foreach (object o in dbc)
+                    tests.Add((Test)o);
+                Test test = Assert.Single(tests);
+                Assert.Equal(record.TestDateTime, test.TestDateTime);
+                Assert.Equal(record.FileType, test.Type);
+                Assert.True(File.Exists(Common.getFullFilePath(Program.m_DataDir, test)));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("M250DLL_ELAPSED_HOURS", null);
+                File.Delete(state);
+            }
         }
     }
 }
