@@ -266,7 +266,7 @@ namespace App.Tests
                 }
                 string written = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(setup));
                 Assert.DoesNotContain("previous patient", written);
-                foreach (string value in new[] { pat.IDNumber, pat.LastName, pat.FirstName, "ORD" + m_tag, Config.ORDER2_DESCRIPTION })
+                foreach (string value in new[] { pat.IDNumber, pat.LastName, pat.FirstName, "06/05/1970", "ORD" + m_tag, Config.ORDER2_DESCRIPTION })
                     Assert.Contains(value, written);
             }
             finally

@@ -101,7 +101,7 @@ namespace EMSApplication.ECGDevices
                 nrRecorderDemographicsEntryList.Add(new KeyValuePair<NH301.IO.NR_Recorder.Record.Section2.Section2DescriptorType, string>(NH301.IO.NR_Recorder.Record.Section2.Section2DescriptorType.LastName, m_fileFormat.Patient.LastName));
                 nrRecorderDemographicsEntryList.Add(new KeyValuePair<NH301.IO.NR_Recorder.Record.Section2.Section2DescriptorType, string>(NH301.IO.NR_Recorder.Record.Section2.Section2DescriptorType.FirstName, m_fileFormat.Patient.FirstName));
 
-                string dateContent = string.Format("{0:d2}/{1:d2}/{2:d4}", m_fileFormat.Patient.BirthDate, m_fileFormat.Patient.BirthDate, m_fileFormat.Patient.BirthDate);
+                string dateContent = string.Format("{0:d2}/{1:d2}/{2:d4}", m_fileFormat.Patient.BirthDate.Day, m_fileFormat.Patient.BirthDate.Month, m_fileFormat.Patient.BirthDate.Year);
 
                 nrRecorderDemographicsEntryList.Add(new KeyValuePair<NH301.IO.NR_Recorder.Record.Section2.Section2DescriptorType, string>(NH301.IO.NR_Recorder.Record.Section2.Section2DescriptorType.Birth, dateContent));
                 nrRecorderDemographicsEntryList.Add(new KeyValuePair<NH301.IO.NR_Recorder.Record.Section2.Section2DescriptorType, string>(NH301.IO.NR_Recorder.Record.Section2.Section2DescriptorType.PatientID, m_fileFormat.Patient.IDNumber));
