@@ -13,7 +13,7 @@ using Xunit;
 
 namespace App.Tests
 {
-    public class PhysicianJobsTests : IClassFixture<AppFixture>
+    public class PhysicianJobsTests : IClassFixture<AppFixture>, IDisposable
     {
         private readonly string m_tag = Guid.NewGuid().ToString("N").Substring(0, 8);
         private readonly AppFixture m_fixture;
@@ -21,6 +21,12 @@ namespace App.Tests
         public PhysicianJobsTests(AppFixture fixture)
         {
             m_fixture = fixture;
+            Jobs.Active = true;
+        }
+
+        public void Dispose()
+        {
+            Jobs.Active = false;
         }
 
         /// <summary>A stored patient of tag with a stored Rest test (no reporting physician).</summary>

@@ -21,6 +21,8 @@ namespace App.Tests
     {
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
         public static readonly List<string> Boxes = new List<string>();
+        /// <summary>Set while a test of these jobs runs: other tests answer their dialogs themselves.</summary>
+        public static bool Active;
 
         private static string s_user;
 
@@ -29,6 +31,7 @@ namespace App.Tests
             // a modal dialog runs its own loop: answer the log-in there, close a message box and keep its text
             Application.Idle += (s, e) =>
             {
+                if (Active)
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                     if (f is Login && f.Visible && s_user != null)
                     {
@@ -187,7 +190,7 @@ namespace App.Tests
         }
     }
 
-    public class StudyJobsTests : IClassFixture<AppFixture>
+    public class StudyJobsTests : IClassFixture<AppFixture>, IDisposable
     {
         private readonly string m_tag = Guid.NewGuid().ToString("N").Substring(0, 8);
         private readonly AppFixture m_fixture;
@@ -195,6 +198,12 @@ namespace App.Tests
         public StudyJobsTests(AppFixture fixture)
         {
             m_fixture = fixture;
+            Jobs.Active = true;
+        }
+
+        public void Dispose()
+        {
+            Jobs.Active = false;
         }
 
         [Fact]
