@@ -123,6 +123,12 @@ namespace EvdaTix
                     case "DALLEDOR":
                         retVal = m_settingsManager.DALLEDORSettings;
                         break;
+                    // the ini settings Common reads (getApplicationName)
+                    case "EMS_Common.ini":
+                    case "EMS_Emp.ini":
+                    case "EMSPLAYER":
+                        retVal = m_settingsManager.EMSPlayerSettings;
+                        break;
                 }
             }
             catch (Exception e)

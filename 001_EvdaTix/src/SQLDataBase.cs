@@ -442,7 +442,8 @@ namespace EvdaTix
 
         public override bool searchPatients(string sqlselect)
         {
-            string sql = "SELECT * FROM Patients AS p";
+            // an empty CombinedField column: Patient shows itself as "ID;MRN;last;first" (the patient pop-up's list)
+            string sql = "SELECT *, '' AS CombinedField FROM Patients AS p";
             if (!sqlselect.Equals(""))
                 sql = String.Format("{0} WHERE {1}", sql, sqlselect);
             sql += " ORDER BY p.LastName, p.FirstName";

@@ -18,6 +18,7 @@ namespace EvdaTix
         public UploaderSettings UploaderSettings;
         public External_HIS External_HIS;
         public DALLEDORSettings DALLEDORSettings;
+        public EMSPlayerSettings EMSPlayerSettings;
 
         public static string settingsFile = Path.Combine(Environment.GetFolderPath(
             Environment.SpecialFolder.CommonApplicationData) +

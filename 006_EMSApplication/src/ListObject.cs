@@ -45,7 +45,7 @@ namespace EMSApplication
             int count = 0;
             EvdaTix.Test firstTest = null;
             string files = ProtectedStrings.Get(32660);
-            string fullPath, relativePath;
+            string fullPath;
             foreach (EvdaTix.Test test in m_listView.SelectedObjects)
             {
                 if (count == 0)
@@ -54,8 +54,7 @@ namespace EMSApplication
                 }
                 else
                 {
-                    relativePath = EvdaTix.Common.getDirType(test.Type) + test.FileName;
-                    fullPath = Program.m_DataDir + relativePath;
+                    fullPath = EvdaTix.Common.getFullFilePath(Program.m_DataDir, test);
                     files = files + ProtectedStrings.Get(56172) + fullPath + ProtectedStrings.Get(32660);
                 }
                 count++;

@@ -356,7 +356,7 @@ namespace EMSApplication
             settings.SaveSetting(Layout.Colors, Layout.Layout_PatientsRecordsList, m_PatientsRecordsList);
         }
 
-        /// <summary>Saves the column widths of the record list of ReviewTests.</summary>
+        /// <summary>Saves the column widths and the columns (list-view fields "LISTVIEW") of the record list of ReviewTests.</summary>
         public static void saveRecordsSettings(uint uid)
         {
             if (m_mainframe == null || m_mainframe.m_frmReview == null)
@@ -365,6 +365,7 @@ namespace EMSApplication
             m_ReviewListStr = getListWidthValues(list, list.Width);
             ISettings settings = new FromDatabase(m_paramDB, m_connectionStrLanriviaDB, uid);
             settings.SaveSetting(Layout.Colors, Layout.Layout_ReviewList, m_ReviewListStr);
+            new ListObject(list).saveListViewFields("LISTVIEW", uid);
         }
 
         /// <summary>Reads a registry value of section m_region into value (the data folder in Access mode).</summary>

@@ -434,15 +434,16 @@ namespace EMSApplication
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void initDateFilter()
         {
-            DateTime startDT = DateTime.Now;
-            DateTime endDT = DateTime.Now;
+            DateTime now = DateTime.Now;
+            DateTime startDT = now;
+            DateTime endDT = now;
             TimeSpan span;
             double totalDays = 0;
             try
             {
                 Program.initDateFilter("dateSQL", this.m_sqlString, ref startDT, ref endDT);
 
-                if (startDT != DateTime.Now && endDT != DateTime.Now)
+                if (startDT != now && endDT != now)
                 {
                     rbFromTo.Checked = true;
                     dateTimeTo.Value = endDT;

@@ -39,6 +39,7 @@ namespace EMSApplication
             btnSearch = new VistaButton();
             btnOK = new Button();
             btnClose = new Button();
+            btnFields = new Button();
 
             groupPatDet = new GroupBox();
             lblID = new Label(); txtID = new AutoCompleteTextControl();
@@ -153,7 +154,9 @@ namespace EMSApplication
             btnSearch.Click += new System.EventHandler(btnSearch_Click);
             btnOK.Click += new System.EventHandler(btnOK_Click);
             btnClose.Click += new System.EventHandler(btnClose_Click);
-            panelVertical.Controls.AddRange(new Control[] { btnSearch, btnOK, btnClose });
+            btnFields.Location = new Point(130, 9); btnFields.Size = new Size(120, 26); btnFields.Text = "Columns"; btnFields.Name = "btnFields";
+            btnFields.Click += new System.EventHandler(btnFields_Click);
+            panelVertical.Controls.AddRange(new Control[] { btnSearch, btnOK, btnClose, btnFields });
             panelVertical.Location = new Point(4, groupDate.Bottom + 4);
             panelVertical.Size = new Size(262, 80);
             textMessage.Multiline = true;
@@ -179,9 +182,11 @@ namespace EMSApplication
             toolBarMain.ShowToolTips = true;
             toolBarMain.Name = "toolBarMain";
             toolBarMain.ButtonClick += new ToolBarButtonClickEventHandler(toolBar1_ButtonClick);
-            OLVColumn[] cols = { colPatID, colType, colPatFirst, colPatLast, colBirthDate, colGender, colMRN, colTestDate, colLocation,
-                colRefPhys, colRefDepart, colPriority, colSuperPhys, colReportPhys, colTechn, colReported, colPrinted, colExported,
-                colCategory, colUploaded, colDuration, colEstimatedDuration, colAnalysisCenter, colAnalyzingTech, colOrder, colVisitNum };
+            // the order of the fields: the first COLUMNCOUNT are the columns of the first lists (m_listView_MouseUp
+            // takes the sub-items 6 to 8 for the site, the referring physician and the department)
+            OLVColumn[] cols = { colPatID, colType, colPatFirst, colPatLast, colBirthDate, colTestDate, colLocation, colRefPhys,
+                colRefDepart, colPriority, colSuperPhys, colReportPhys, colTechn, colReported, colPrinted, colExported, colCategory,
+                colUploaded, colDuration, colAnalysisCenter, colMRN, colGender, colEstimatedDuration, colAnalyzingTech, colOrder, colVisitNum };
             foreach (OLVColumn c in cols)
                 c.Width = 90;
             m_listView.AllColumns.AddRange(cols);
@@ -236,7 +241,11 @@ namespace EMSApplication
             contextMenuStrip1.Items.AddRange(new ToolStripItem[] { propertiesToolStripMenuItem, editToolStripMenuItem, selectAllToolStripMenuItem, deselectAllToolStripMenuItem });
             uploadRecordToolStripMenuItem.Click += new System.EventHandler(uploadRecordToolStripMenuItem_Click);
             cancelUploadToolStripMenuItem.Click += new System.EventHandler(cancelUploadToolStripMenuItem_Click);
+            uploadRecordToolStripMenuItem.Text = "Upload record";
+            cancelUploadToolStripMenuItem.Text = "Cancel upload";
             contextMenuRemote.Items.AddRange(new ToolStripItem[] { uploadRecordToolStripMenuItem, cancelUploadToolStripMenuItem });
+            // the upload menu opens from the records' context menu
+            contextMenuStrip1.Items.Add(new ToolStripMenuItem("Upload") { Name = "remoteToolStripMenuItem", DropDown = contextMenuRemote });
             checkBoxComboType.PreviewKeyDown += new PreviewKeyDownEventHandler(checkBoxComboType_PreviewKeyDown);
 
             statusStrip1.Items.Add(toolStripStatusLabel1);
@@ -260,6 +269,7 @@ namespace EMSApplication
         }
 
         private ToolStripMenuItem editToolStripMenuItem;
+        private Button btnFields;
 
         private static void row(GroupBox box, ref int y, Label label, Control input)
         {

@@ -207,8 +207,9 @@ namespace EMSApplication
                 dateTimeFrom.MaxDate = DateTime.Now.Add(ts);
                 dateTimeTo.IsNull = false;
                 dateTimeFrom.IsNull = false;
-                dateTimeTo.Value = DateTime.Now;
-                dateTimeFrom.Value = DateTime.Now;
+                DateTime now = DateTime.Now;
+                dateTimeTo.Value = now;
+                dateTimeFrom.Value = now;
                 initCombo();
                 initControlsFromSqlString();
                 initButtons(true);
