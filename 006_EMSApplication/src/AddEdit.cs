@@ -394,6 +394,8 @@ namespace EMSApplication
 
                 this.Text = Program.m_FormResources.GetString("msg_Edit");
                 comboProperty.Visible = true;
+                // over txtName, which it shares its place with (Mono stacks the later shown control below)
+                comboProperty.BringToFront();
 
                 if (m_param == (int)EvdaTix.DBConstants.TYPE_DB.LOCATION)
                     comboProperty.Text = tob.Location;

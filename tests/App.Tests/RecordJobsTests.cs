@@ -301,6 +301,23 @@ namespace App.Tests
         }
 
         [Fact]
+        public void CopyIntoABackupChosenFromTheBackupListAddsTheRecordToIt()
+        {
+            m_fx.ImportRest(m_last, First);
+            m_fx.ImportRest(m_last, Second);
+            string folder = Directory.CreateDirectory(Path.Combine(m_fx.Dir, "list" + m_last)).FullName;
+            Assert.Equal("", m_fx.Run("Backup", "copy|" + m_last + "|ls" + m_last + "|" + folder));
+
+            // BackupInfoForm lists the backups; the one chosen gives CopyMove its name and folder
+            Assert.Equal(folder + ";", m_fx.Run("CopyToChosen", m_last + "|ls" + m_last));
+
+            Test[] tests = m_fx.TestsOf(m_last);
+            Assert.Equal(backup("ls" + m_last).ID, tests[1].Backup);
+            Assert.Equal(tests[0].Backup, tests[1].Backup);
+            Assert.True(File.Exists(Path.Combine(folder, Path.GetFileName(tests[1].FileName))));
+        }
+
+        [Fact]
         public void MoveKeepsTheRecordsPropertiesAndTakesItsFileOutOfTheDataFolder()
         {
             m_fx.ImportRest(m_last, First);
@@ -477,7 +494,15 @@ namespace App.Tests
                     {
                         Action<Form> answer = Answers[0];
                         Answers.RemoveAt(0);
-                        answer(f);
+                        try
+                        {
+                            answer(f);
+                        }
+                        catch (Exception ex)
+                        {
+                            Boxes.Add("answer to " + f.GetType().Name + ": " + ex.Message);
+                            f.Close();
+                        }
                     }
                     return;
                 }
@@ -601,7 +626,7 @@ namespace App.Tests
         /// <summary>Records made again as the log-in makes it (MainFrame.initViews) and opened: its date choice.</summary>
         private static string Reopen(string arg)
         {
-            Program.m_mainframe.m_frmReview.Close();
+            Program.m_mainframe.m_frmReview.Hide();
             Program.m_mainframe.initViews();
             ReviewTests rt = records();
             return new[] { "rbAll", "rbToday", "rbWeek", "rbMonth", "rbFromTo" }.Single(n => ((RadioButton)get(rt, n)).Checked) + ";" + boxes();
@@ -705,6 +730,29 @@ namespace App.Tests
             });
             click(rt, a[0] == "copy" ? "toolBarCopy" : "toolBarMove");
             return boxes();
+        }
+
+        /// <summary>arg: last name|backup name; Copy of the second record into the backup chosen from the backup list.</summary>
+        private static string CopyToChosen(string arg)
+        {
+            string[] a = arg.Split('|');
+            ReviewTests rt = search(a[0], t => t.TestDateTime.Day == 9);
+            string listed = "";
+            Answers.Add(f =>
+            {
+                call(f, "btnBackup_Click", null, EventArgs.Empty);
+                ((Button)get(f, "btnOk")).PerformClick();
+            });
+            Answers.Add(f =>
+            {
+                DataGridView grid = f.Controls.OfType<DataGridView>().First();
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == a[1]);
+                row.Selected = true;
+                listed = row.Cells[3].Value + "";
+                call(f, "btnOK_Click", null, EventArgs.Empty);
+            });
+            click(rt, "toolBarCopy");
+            return listed + ";" + boxes();
         }
 
         private static string Delete(string last)
@@ -826,6 +874,15 @@ namespace App.Tests
             List<Property> fields = new List<Property>();
             foreach (object p in db)
                 fields.Add((Property)p);
+            // the rows this job saved go: read at the next log-in, they hide the columns (the visible flag is
+            // compared with a hidden marker), which would change the other jobs' Records
+            using (var conn = new System.Data.SqlClient.SqlConnection(Program.m_connectionStrLanriviaDB))
+            {
+                conn.Open();
+                var cmd = new System.Data.SqlClient.SqlCommand("DELETE FROM FieldSetup WHERE ListName = 'LISTVIEW' AND UID = @p0", conn);
+                cmd.Parameters.AddWithValue("@p0", (int)Program.m_UID);
+                cmd.ExecuteNonQuery();
+            }
             return result + ";" + string.Join(",", fields.Where(p => p.Name == arg || p.Name == "Listpatid").Select(p => p.Name + ":" + p.CombinedField)) +
                 ";" + (Program.m_ReviewListStr.Split(',').Length == rt.m_listView.AllColumns.Count - 1) + ";" + boxes();
         }

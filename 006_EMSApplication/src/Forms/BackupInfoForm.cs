@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using EvdaTix;
@@ -23,6 +24,7 @@ namespace EMSApplication
             m_BackupID = backupID;
             gridBackups = new DataGridView { Location = new Point(12, 12), Size = new Size(460, 220), ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersVisible = false };
             gridBackups.Columns.Add("ID", "ID");
+            gridBackups.Columns.Add("Name", Program.m_FormResources.GetString("lbl_BuName"));
             gridBackups.Columns.Add("Date", Program.m_FormResources.GetString("colDate.Text"));
             gridBackups.Columns.Add("Path", Program.m_FormResources.GetString("BACKUP_PATH"));
             gridBackups.Columns.Add("Remark", Program.m_FormResources.GetString("BACKUP_REMARK"));
@@ -46,12 +48,16 @@ namespace EMSApplication
         {
             if (!Program.m_db.searchBackups())
                 return;
+            // the list names the backups; each is read by its name
+            List<string> names = new List<string>();
             foreach (ObjectDB obj in Program.m_db)
+                names.Add(obj.Name);
+            foreach (string name in names)
             {
-                Backup b = obj as Backup;
-                if (b == null)
+                Backup b = new Backup(0, name, "", "");
+                if (!b.isExist(Program.m_db.ConnectionString))
                     continue;
-                int row = gridBackups.Rows.Add(b.ID, b.Date, b.Path, b.Remark);
+                int row = gridBackups.Rows.Add(b.ID, b.Name, b.Date, b.Path, b.Remark);
                 if (b.ID == m_BackupID)
                     gridBackups.Rows[row].Selected = true;
             }
