@@ -394,8 +394,8 @@ namespace EMSApplication
 
                 this.Text = Program.m_FormResources.GetString("msg_Edit");
                 comboProperty.Visible = true;
-                // over txtName, which it shares its place with (Mono stacks the later shown control below)
-                comboProperty.BringToFront();
+                // the combo takes the place of txtName, which Mono would still show and give the keys to
+                txtName.Visible = false;
 
                 if (m_param == (int)EvdaTix.DBConstants.TYPE_DB.LOCATION)
                     comboProperty.Text = tob.Location;

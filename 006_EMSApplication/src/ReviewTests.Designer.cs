@@ -134,6 +134,7 @@ namespace EMSApplication
                 groupDate.Controls.Add(periods[i]);
             }
             rbAll.Checked = true;
+            rbFromTo.Text = "From - To";
             lblFrom.Location = new Point(0, 4); lblFrom.Size = new Size(50, 20);
             dateTimeFrom.Location = new Point(54, 0); dateTimeFrom.Size = new Size(120, 22);
             lblTo.Location = new Point(0, 30); lblTo.Size = new Size(50, 20);
@@ -221,13 +222,11 @@ namespace EMSApplication
             zg1.Dock = DockStyle.Fill;
             zg1.Visible = false;
             zg1.Name = "zg1";
-            pictureBox1.Dock = DockStyle.Bottom;
-            pictureBox1.Height = 60;
             pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
             panel2.Controls.Add(zg1);
             panel2.Dock = DockStyle.Fill;
+            // the preview bar is as high as its tool bar (ecgPicture): nothing is docked over the tool bar
             panelPreview.Controls.Add(panel2);
-            panelPreview.Controls.Add(pictureBox1);
             panelPreview.Controls.Add(toolBarMeasurements);
             panelPreview.Dock = DockStyle.Bottom;
             panelPreview.Name = "panelPreview";

@@ -809,6 +809,7 @@ namespace App.Tests
 
         private static string Meas(string last)
         {
+            Program.m_ViewEcg = 1; // the ECG preview shown (the user's view setting)
             ReviewTests rt = search(last, first);
             string text = "";
             Answers.Add(f =>
