@@ -23,6 +23,7 @@ namespace App.Tests
     {
         public readonly AppDomain Domain;
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "records-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+        // the settings beside the program point at this machine's stand-in; the program's database is ready
         private readonly AppFixture m_app = new AppFixture();
 
         public RecordsFixture()
