@@ -200,7 +200,8 @@ namespace EMSApplication
         /// </summary>
         private class FormResourceManager : ResourceManager
         {
-            public FormResourceManager() : base("EMSApplication.Strings", typeof(Program).Assembly) { }
+            // keys that differ only in case ("Add", "ADD") are compiled as one: the other finds it
+            public FormResourceManager() : base("EMSApplication.Strings", typeof(Program).Assembly) { IgnoreCase = true; }
 
             public override string GetString(string name, System.Globalization.CultureInfo culture)
             {
@@ -356,7 +357,7 @@ namespace EMSApplication
             settings.SaveSetting(Layout.Colors, Layout.Layout_PatientsRecordsList, m_PatientsRecordsList);
         }
 
-        /// <summary>Saves the column widths of the record list of ReviewTests.</summary>
+        /// <summary>Saves the column widths and the columns (list-view fields "LISTVIEW") of the record list of ReviewTests.</summary>
         public static void saveRecordsSettings(uint uid)
         {
             if (m_mainframe == null || m_mainframe.m_frmReview == null)
@@ -365,6 +366,7 @@ namespace EMSApplication
             m_ReviewListStr = getListWidthValues(list, list.Width);
             ISettings settings = new FromDatabase(m_paramDB, m_connectionStrLanriviaDB, uid);
             settings.SaveSetting(Layout.Colors, Layout.Layout_ReviewList, m_ReviewListStr);
+            new ListObject(list).saveListViewFields("LISTVIEW", uid);
         }
 
         /// <summary>Reads a registry value of section m_region into value (the data folder in Access mode).</summary>
