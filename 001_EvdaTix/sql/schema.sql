@@ -307,6 +307,16 @@ CREATE TABLE MedUserConfigView (
     BinValue varbinary(max) NULL
 )
 GO
+-- The GDT values SetupForm keeps in the database (section "gdt").
+CREATE TABLE gdt (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    Name nvarchar(100) NOT NULL,
+    Title nvarchar(100) NULL,
+    TextValue nvarchar(4000) NULL,
+    IntValue int NULL,
+    BinValue varbinary(max) NULL
+)
+GO
 CREATE TABLE Data_DB (
     ID int IDENTITY(1,1) PRIMARY KEY,
     Name nvarchar(100) NOT NULL,

@@ -87,6 +87,8 @@ namespace EvdaTix
 
 		public GDT_Export GDT_Export;
 
+		private static readonly string[] SetupNames = { "PDFREADER", "ACROBATREADER", "NBPVIEWER", "NBP", "OSCARVIEWER", "OSCARBP", "SPIROVIEWER", "NSPIRO", "SPIRO", "CHECKNETKEY" };
+
 		public DALLEDORSettings()
 		{
 			this.Workspace = new Workspace();
@@ -100,7 +102,15 @@ namespace EvdaTix
 			// Keys are matched case-insensitively and must not be null. Section names are matched
 			// exactly and are case-sensitive.
 			Key = Key.ToUpper();
-			if (Key == "GDT_CODEPAGE")
+			// SetupForm saves the viewers, the net key check and the code page in its section
+			// "MainApplications" under names of its own: they go to the fields read at start.
+			int alias = Array.IndexOf(SetupNames, Key);
+			if (alias >= 0 && alias % 2 == 0)
+			{
+				Section = "Workspace";
+				Key = SetupNames[alias + 1];
+			}
+			if (Key == "GDT_CODEPAGE" || Key == "CODEPAGE")
 			{
 				this.GDT_CodePage = Setting;
 			}

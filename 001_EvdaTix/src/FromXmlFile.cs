@@ -85,6 +85,7 @@ namespace EvdaTix
                             m_settingsObject = m_settingsManager.External_HIS;
                             break;
                         case "DALLEDOR":
+                        case "MainApplications":
                             m_settingsObject = m_settingsManager.DALLEDORSettings;
                             break;
                     }
@@ -149,6 +150,7 @@ namespace EvdaTix
                     m_settingsObject = m_settingsManager.External_HIS;
                     break;
                 case "DALLEDOR":
+                case "MainApplications":
                     m_settingsObject = m_settingsManager.DALLEDORSettings;
                     break;
             }

@@ -694,9 +694,13 @@ namespace EvdaTix
 
         #region users, groups, backups, change mark
 
+        /// <summary>
+        /// The callers' columns and the user's description last: the Users list of TestProperties reads
+        /// its columns by position up to the fifth ("Description").
+        /// </summary>
         public override string getUsersSQL(string column)
         {
-            return String.Format("SELECT {0} FROM Users", column);
+            return String.Format("SELECT {0}, Description FROM Users", column);
         }
 
         public override void initUsers(string sqlselect)
@@ -856,6 +860,8 @@ namespace EvdaTix
             string table = propertyTable(param);
             if (table.Equals(""))
                 return false;
+            if (param == (int)ObjectDB.PROPERTY.Groups)
+                return run(pr, "UPDATE Groups SET Name = @p0 WHERE ID = @p1", pr.Name, pr.ID);
             return run(pr, String.Format("UPDATE {0} SET Name = @p0, Nick = @p1, Other = @p2 WHERE ID = @p3", table),
                 pr.Name, pr.Nick, pr.Other, pr.ID);
         }
@@ -865,6 +871,8 @@ namespace EvdaTix
             string table = propertyTable(param);
             if (table.Equals(""))
                 return false;
+            if (param == (int)ObjectDB.PROPERTY.Groups)
+                return run(pr, "INSERT INTO Groups (Name) VALUES (@p0)", pr.Name);
             return run(pr, String.Format("INSERT INTO {0} (Name, Nick, Other) VALUES (@p0, @p1, @p2)", table),
                 pr.Name, pr.Nick, pr.Other);
         }

@@ -54,6 +54,7 @@ namespace EMSApplication
             {
                 InitializeComponent();
                 m_Name = name;
+                m_param = param;
                 if (param == (int)EvdaTix.DBConstants.TYPE_DB.LOCATION)
                 {
                     m_param = param;

@@ -248,6 +248,7 @@ namespace EMSApplication
                 m_ExportXMLFile = dalledor.GetSetting("Workspace", "Export_XMLFile", m_ExportXMLFile);
                 m_ImportXMLFile = dalledor.GetSetting("Workspace", "Import_XMLFile", m_ImportXMLFile);
                 m_FDAXMLViewer = dalledor.GetSetting("Workspace", "FDA_XMLViewer", m_FDAXMLViewer);
+                m_NetHasp = dalledor.GetSetting("Workspace", "CheckNETKey", m_NetHasp);
                 m_GDTImportEnabled = dalledor.GetSetting("GDT_Import", "enabled", m_GDTImportEnabled);
                 m_GDTInputToken = dalledor.GetSetting("GDT_Import", "GDT_InputToken", m_GDTInputToken);
                 m_GDTInputFolder = dalledor.GetSetting("GDT_Import", "GDT_InputFolder", m_GDTInputFolder);
@@ -280,6 +281,7 @@ namespace EMSApplication
             m_SelectionAlert = settings.GetSetting(m_region, "alertsel", m_SelectionAlert);
             m_WorkListMode = settings.GetSetting(m_region, "hl7", m_WorkListMode);
             m_importFile = settings.GetSetting(m_region, b_keyfile, m_importFile);
+            m_GDTInputToken = settings.GetSetting("gdt", "export", m_GDTInputToken);
             m_custReports = settings.GetSetting("CustomPrint", "PrintList", m_custReports);
             m_Report_Header = settings.GetSetting("CustomPrint", "ReportHeader", m_Report_Header);
             m_Report_Footer = settings.GetSetting("CustomPrint", "ReportFooter", m_Report_Footer);

@@ -517,7 +517,7 @@ namespace EMSApplication
                 foreach (DataGridViewColumn column in (BaseCollection)this.dataGridTestProperties.Columns)
                 {
                     if (!column.Visible)
-                        column.Width = 0;
+                        column.Width = column.MinimumWidth;
                     else
                         ++num;
                 }
