@@ -200,7 +200,11 @@ namespace EMSApplication
         /// </summary>
         private class FormResourceManager : ResourceManager
         {
-            public FormResourceManager() : base("EMSApplication.Strings", typeof(Program).Assembly) { }
+            public FormResourceManager() : base("EMSApplication.Strings", typeof(Program).Assembly)
+            {
+                // keys the code spells in two cases (lblNickname, lblNickName) are one key in the built resources
+                IgnoreCase = true;
+            }
 
             public override string GetString(string name, System.Globalization.CultureInfo culture)
             {

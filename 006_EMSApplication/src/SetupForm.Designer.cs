@@ -605,6 +605,7 @@ namespace EMSApplication
             panelGDT.Location = new Point(8, 8);
             panelGDT.Size = new Size(546, 444);
             tabGDT.Controls.Add(panelGDT);
+            tabGDT.Text = "GDT";
             tabSetup.TabPages.Add(tabGDT);
             lblServer.Location = new Point(8, 20);
             lblServer.Size = new Size(130, 22);
@@ -656,6 +657,7 @@ namespace EMSApplication
             Controls.Add(tabSetup);
             btnDefault.Location = new Point(8, 8);
             btnDefault.Size = new Size(90, 22);
+            btnDefault.Visible = false;
             panelButtons.Controls.Add(btnDefault);
             btnOK.Location = new Point(104, 8);
             btnOK.Size = new Size(90, 22);

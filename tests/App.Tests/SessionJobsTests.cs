@@ -303,6 +303,7 @@ namespace App.Tests
         private static int s_logins;
         private static bool s_busy;
         private static string s_step;
+        private static readonly string s_formatError = formatError();
         private static Timer s_timeout;
 
         public static void Install()
@@ -317,6 +318,18 @@ namespace App.Tests
                     f.Close();
             };
             s_timeout.Start();
+        }
+
+        private static string formatError()
+        {
+            try
+            {
+                return int.Parse("x").ToString();
+            }
+            catch (FormatException e)
+            {
+                return e.Message;
+            }
         }
 
         private static void log(string key, string value)
@@ -346,10 +359,11 @@ namespace App.Tests
                 }
                 if (Dialogs.IsBox(f) && !Dialogs.Active)
                 {
-                    // a message outside the answered dialogs (at log-in, the record filters the hidden strings
-                    // keep from their work) is confirmed, and told under the step that shows it
-                    if (s_step != null)
-                        log(s_step, "box:" + f.GetType().GetField("msgbox_text", Dialogs.Any).GetValue(f));
+                    // a message outside the answered dialogs is confirmed and told under the step that shows
+                    // it, but for the format error of the record filters at log-in (their hidden marker texts)
+                    string text = f.GetType().GetField("msgbox_text", Dialogs.Any).GetValue(f) as string;
+                    if (s_step != null && text != s_formatError)
+                        log(s_step, "box:" + text);
                     f.Close();
                     return;
                 }
