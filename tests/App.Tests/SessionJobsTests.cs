@@ -104,7 +104,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void WizardIsOfferedInAccessModeOnly()
+        public void WizardIsNotOfferedInSqlServerMode()
         {
             // the program runs in SQL Server mode: no Wizard in the File menu (Access mode can't run here)
             Assert.Equal("menu=False,enabled=False", m_session.Result("wizard"));
