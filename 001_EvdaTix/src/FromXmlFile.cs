@@ -85,6 +85,7 @@ namespace EvdaTix
                             m_settingsObject = m_settingsManager.External_HIS;
                             break;
                         case "DALLEDOR":
+                        case "MainApplications":
                             m_settingsObject = m_settingsManager.DALLEDORSettings;
                             break;
                     }
@@ -155,6 +156,7 @@ namespace EvdaTix
                     m_settingsObject = m_settingsManager.External_HIS;
                     break;
                 case "DALLEDOR":
+                case "MainApplications":
                     m_settingsObject = m_settingsManager.DALLEDORSettings;
                     break;
             }
