@@ -2,7 +2,6 @@
 // File ▸ Import file(s) and Import directory with their dialogs answered, the results window, its Repair
 // button, the import folder, and the study import as File ▸ Import studies calls it.
 using System;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -247,20 +246,15 @@ namespace App.Tests
                 File.Delete(file);
             }
 
-            using (SqlConnection conn = new SqlConnection(Program.m_db.ConnectionString))
-            using (SqlCommand cmd = new SqlCommand("SELECT StudyID, Title, StartDate, TotalSubjects FROM Studies WHERE StudyID LIKE @p0 ORDER BY StudyID", conn))
-            {
-                cmd.Parameters.AddWithValue("@p0", "%" + m_tag);
-                conn.Open();
-                using (SqlDataReader r = cmd.ExecuteReader())
-                {
-                    Assert.True(r.Read());
-                    Assert.Equal(new object[] { "ST-" + m_tag, "Night pressure", new DateTime(2024, 1, 15), 12 }, new object[] { r[0], r[1], r[2], r[3] });
-                    Assert.True(r.Read());
-                    Assert.Equal("Day pressure", r[1]);
-                    Assert.False(r.Read());
-                }
-            }
+            // read back as the studies window's search reads them (StudyView: study ID, title, site)
+            EMSDB_dll.DataBaseClass db = new EMSDB_dll.DataBaseClass(Program.m_paramDB, Program.m_db.ConnectionString);
+            db.searchStudies(new object[] { m_tag, "", "" });
+            System.Collections.Generic.List<EvdaTix.Study> studies = new System.Collections.Generic.List<EvdaTix.Study>();
+            foreach (object st in db)
+                studies.Add((EvdaTix.Study)st);
+            Assert.Equal(new[] { "ST-" + m_tag, "ST2-" + m_tag }, studies.Select(st => st.StudyID));
+            Assert.Equal(new object[] { "Night pressure", new DateTime(2024, 1, 15), 12 }, new object[] { studies[0].Title, studies[0].StartDate, studies[0].TotalSubjects });
+            Assert.Equal("Day pressure", studies[1].Title);
         }
     }
 }
