@@ -427,6 +427,9 @@ namespace App.Tests
                     Assert.Empty(modal.Boxes);
                 }
                 string report = Path.Combine(Path.GetTempPath() + Names.SUB_FOLDER_REPORT_TMP, Names.CUST_REPORT_FILE_NAME);
+                // the mail program runs on its own: its line is waited for
+                for (int i = 0; i < 100 && !(File.Exists(args) && File.ReadAllText(args).EndsWith("\n")); i++)
+                    System.Threading.Thread.Sleep(50);
                 Assert.Equal("--subject\tABPM graph\t--attach\t" + report + "\n", File.ReadAllText(args));
                 Assert.True(File.Exists(report));
             }
