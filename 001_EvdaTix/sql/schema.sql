@@ -342,3 +342,6 @@ CREATE TABLE hl7_patient (
     VitalSigns_Height_Unit nvarchar(10) NULL
 )
 GO
+-- the records table under the name PatientView's change listener (SqlDependencyEx) watches
+CREATE VIEW egzFiles AS SELECT * FROM Tests
+GO

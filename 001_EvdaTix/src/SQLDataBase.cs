@@ -304,7 +304,7 @@ namespace EvdaTix
             {
                 foreach (string statement in Regex.Split(reader.ReadToEnd(), @"^\s*GO\s*$", RegexOptions.Multiline))
                 {
-                    Match m = Regex.Match(statement, @"^\s*CREATE\s+TABLE\s+(\w+)", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+                    Match m = Regex.Match(statement, @"^\s*CREATE\s+(?:TABLE|VIEW)\s+(\w+)", RegexOptions.IgnoreCase | RegexOptions.Multiline);
                     if (m.Success)
                         tables.Add(new KeyValuePair<string, string>(m.Groups[1].Value, statement.Trim()));
                 }
@@ -544,6 +544,43 @@ namespace EvdaTix
         public override void searchTestsHistory(string sqlselect)
         {
             searchTestList(sqlselect, " ORDER BY Pic_Record_DT");
+        }
+
+        /// <summary>
+        /// The orders of the work list that t names: tests that carry an order number and have no record
+        /// file yet, by t's order number, or else by its patient's ID and names; shown as CombinedField.
+        /// </summary>
+        public override bool searchOrders(Test t)
+        {
+            List<string> where = new List<string> { "o.Pic_Num1 <> ''", "(o.File_Name IS NULL OR o.File_Name = '')" };
+            List<object> values = new List<object>();
+            if (!t.Order.Equals(""))
+                values.Add(t.Order);
+            else
+            {
+                values.Add(t.PatientProp.IDNumber);
+                values.Add(t.PatientProp.LastName);
+                values.Add(t.PatientProp.FirstName);
+            }
+            string[] columns = t.Order.Equals("") ? new[] { "o.IDNum", "o.LastName", "o.FirstName" } : new[] { "o.Pic_Num1" };
+            for (int i = 0; i < columns.Length; i++)
+                if (!values[i].Equals(""))
+                    where.Add(String.Format("{0} = @p{1}", columns[i], i));
+            string sql = String.Format("SELECT o.*, o.Pic_Num1 + ';' + o.IDNum + ';' + o.LastName + ';' + o.FirstName AS CombinedField " +
+                "FROM ({0}) o WHERE {1} ORDER BY o.Pic_Record_DT", TESTS_SELECT, String.Join(" AND ", where));
+            try
+            {
+                m_sqlstr = sql;
+                m_ldb = new ListsObjectDB(ConnectionString, MainWindow.m_TEST, sql, sql, "", Properties.Resources.TEST);
+                m_ldb.m_objectParam = true;
+                m_ldb.m_Params = new object[] { sql }.Concat(values).ToArray();
+                m_ldb.m_initpat = true;
+                return m_ldb.initObjectList();
+            }
+            catch (Exception)
+            {
+            }
+            return false;
         }
 
         public override bool searchTestsOld()

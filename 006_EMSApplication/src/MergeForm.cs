@@ -6,8 +6,8 @@ using EvdaTix;
 namespace EMSApplication
 {
     /// <summary>
-    /// Confirms merging the given patient record. btnMerge carries DialogResult.OK and btnCancel
-    /// carries Cancel, so the caller reads the outcome from ShowDialog.
+    /// Confirms merging the given patient record. btnMerge_Click sets DialogResult.OK once the user is
+    /// confirmed and btnCancel carries Cancel, so the caller reads the outcome from ShowDialog.
     /// </summary>
     public class MergeForm : System.Windows.Forms.Form
     {
@@ -203,7 +203,6 @@ namespace EMSApplication
             // btnMerge
             // 
             this.btnMerge.AutoSize = true;
-            this.btnMerge.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnMerge.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.btnMerge.Image = global::EMSApplication.Properties.Resources.Ok_icon8;
             this.btnMerge.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;

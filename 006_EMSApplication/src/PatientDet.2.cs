@@ -245,7 +245,9 @@ namespace EMSApplication
 		{
 			try
 			{
-				ActiveControl = txtMed;
+				// under Mono the page's Enter also comes when the focus moves between its own fields
+				if (!tabOther.ContainsFocus)
+					ActiveControl = txtMed;
 			}
 			catch (Exception er)
 			{
@@ -257,7 +259,8 @@ namespace EMSApplication
 		{
 			try
 			{
-				ActiveControl = txtPhone1;
+				if (!tabAddress.ContainsFocus)
+					ActiveControl = txtPhone1;
 			}
 			catch (Exception er)
 			{
@@ -270,7 +273,7 @@ namespace EMSApplication
 		{
 			try
 			{
-				if (m_pat == null)
+				if (m_pat == null && !tabPersonal.ContainsFocus)
 				{
 					ActiveControl = txt_ID;
 				}

@@ -239,11 +239,10 @@ namespace EMSApplication
 
                         if (m_pat.BirthDate.Year == Common.DEFAULTDATETIME.Year) dateBirth.Enabled = false;
 
+                        m_complex = new Popup(m_complexPopup = new ComplexPopup());
+                        m_complex.Resizable = true;
                         if (param == 1)
                         {
-                            m_complex = new Popup(m_complexPopup = new ComplexPopup());
-                            m_complex.Resizable = true;
-
                             tabPatient.TabPages.Remove(tabAddress);
                             tabPatient.TabPages.Remove(tabOther);
 

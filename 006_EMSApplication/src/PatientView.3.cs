@@ -603,11 +603,11 @@ namespace EMSApplication
                 {
                     foreach (Patient patient3 in m_listViewPatient.SelectedObjects)
                     {
-                        if (patient3.Group > 0u && !text.Equals(""))
+                        if (!text.Equals(""))
                         {
                             text += " OR ";
                         }
-                        text += string.Format("ID = {0}", patient3.Group);
+                        text += string.Format("ID != {0}", patient3.Group);
                     }
                     Button button = new Button();
                     button.SetBounds(m_btn.Width + panel1.Location.X + toolBarMove.Rectangle.X + 10, 20 + Program.m_mainframe.toolBarMain.Height + panel1.Location.Y + toolBarMove.Rectangle.Height, 5, 5);

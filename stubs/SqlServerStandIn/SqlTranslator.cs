@@ -252,6 +252,7 @@ namespace SqlServerStandIn
                     {
                         bool inside = prev == "ON"
                             || (u == "SELECT" && ((verb == "INSERT" && !values) || verb == "WITH" || prev == "UNION" || prev == "ALL" || prev == "EXCEPT" || prev == "INTERSECT"))
+                            || (u == "SELECT" && verb == "CREATE" && prev == "AS")
                             || (u == "SET" && verb == "UPDATE" && !set)
                             || (u == "SET" && (prev == "DELETE" || prev == "UPDATE"))
                             || (u == "IF" && (prev == "TABLE" || prev == "INDEX" || prev == "VIEW"))
