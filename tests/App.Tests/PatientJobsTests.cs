@@ -139,10 +139,23 @@ namespace App.Tests
             Application.DoEvents();
         }
 
-        /// <summary>A patient view listing the patients whose last name starts with the tag.</summary>
-        private PatientView viewOf(string last)
+        private static List<Property> columns(BrightIdeasSoftware.ObjectListView list, string name)
+        {
+            object lo = Activator.CreateInstance(typeof(Program).Assembly.GetType("EMSApplication.ListObject"), list);
+            return (List<Property>)call(lo, "initListViewFields", name);
+        }
+
+        /// <summary>
+        /// The patient view as the Patients button shows it (its columns read as MainFrame.initViews reads
+        /// them), listing the patients whose last name contains the given text.
+        /// </summary>
+        private static PatientView viewOf(string last)
         {
             PatientView view = new PatientView(new VistaButton(), null);
+            view.m_ListColumnsPatients = columns(view.m_listViewPatient, "PATIENT");
+            view.m_ListColumnsRecords = columns(view.m_listViewTest, "RECORDS");
+            view.Show();
+            Application.DoEvents();
             get<TextBox>(view, "txtLast").Text = last;
             search(view);
             return view;
