@@ -92,16 +92,6 @@ namespace App.Tests
             return patients(db.getSQLByPatient(new Patient { LastName = last }, true));
         }
 
-        private static Test[] testsOf(Patient p)
-        {
-            DataBaseClass db = new DataBaseClass(Program.m_paramDB, Conn);
-            db.searchTests(db.getSQLForTest(p.ID));
-            List<Test> list = new List<Test>();
-            foreach (object o in db)
-                list.Add((Test)o);
-            return list.ToArray();
-        }
-
         /// <summary>A record without a file yet (an order) of the patient.</summary>
         private static Test record(Patient p, string order, string location)
         {
@@ -111,7 +101,9 @@ namespace App.Tests
             t.TestDateTime = new DateTime(2024, 5, 6, 7, 8, 0);
             t.Order = order;
             t.Location = location;
-            Assert.True(t.saveToDB(false, Conn) > 0);
+            int id = t.saveToDB(false, Conn);
+            Assert.True(id > 0);
+            t.ID = (uint)id;
             return t;
         }
 
@@ -399,7 +391,7 @@ namespace App.Tests
         {
             Patient withRecord = patient("W" + m_tag, "Del" + m_tag, "Wim");
             Patient without = patient("Z" + m_tag, "Del" + m_tag, "Zoe");
-            record(withRecord, "", "");
+            Test rec = record(withRecord, "", "");
             PatientView view = viewOf("Del" + m_tag);
             select(view, withRecord, without);
 
@@ -408,7 +400,12 @@ namespace App.Tests
                 toolPat(view, "toolBarDelete");
 
             Assert.Empty(patientsByLast("Del" + m_tag));
-            Assert.Empty(testsOf(withRecord));
+            using (System.Data.SqlClient.SqlConnection c = new System.Data.SqlClient.SqlConnection(Conn))
+            using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("SELECT COUNT(*) FROM Tests WHERE ID = " + rec.ID, c))
+            {
+                c.Open();
+                Assert.Equal(0, Convert.ToInt32(cmd.ExecuteScalar()));
+            }
             Assert.Empty(listed(view));
         }
 
