@@ -17,10 +17,11 @@ using Xunit;
 
 namespace App.Tests
 {
-    public class PatientJobsTests : IClassFixture<AppFixture>
+    public class PatientJobsTests : IClassFixture<AppFixture>, IDisposable
     {
         private readonly AppFixture m_fixture;
         private readonly string m_tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+        private readonly Driver m_stray = new Driver(f => isBox(f) && answer(f, DialogResult.OK));
 
         public PatientJobsTests(AppFixture fixture)
         {
@@ -31,6 +32,12 @@ namespace App.Tests
             Program.m_type = "Workstation";
             if (Program.m_mainframe == null)
                 new MainFrame();
+        }
+
+        public void Dispose()
+        {
+            m_stray.Dispose();
+            Assert.Empty(m_stray.Boxes);
         }
 
         #region helpers
@@ -153,9 +160,15 @@ namespace App.Tests
             return view;
         }
 
-        /// <summary>Answers the dialogs a handler opens while it runs (Application.Idle of its modal loop).</summary>
+        /// <summary>
+        /// Answers the dialogs a handler opens while it runs (Application.Idle of its modal loop). The last one
+        /// made acts; the test's own driver answers any other message box, so a failing step shows as a
+        /// failure instead of a box that waits.
+        /// </summary>
         private sealed class Driver : IDisposable
         {
+            private static Driver s_top;
+            private readonly Driver m_below;
             private readonly Func<Form, bool> m_act;
             private readonly HashSet<Form> m_done = new HashSet<Form>();
             public readonly List<string> Boxes = new List<string>();
@@ -164,11 +177,15 @@ namespace App.Tests
             public Driver(Func<Form, bool> act)
             {
                 m_act = act;
+                m_below = s_top;
+                s_top = this;
                 Application.Idle += onIdle;
             }
 
             private void onIdle(object sender, EventArgs e)
             {
+                if (s_top != this)
+                    return;
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                 {
                     if (!f.Visible || m_done.Contains(f))
@@ -189,6 +206,7 @@ namespace App.Tests
             public void Dispose()
             {
                 Application.Idle -= onIdle;
+                s_top = m_below;
             }
         }
 
@@ -273,11 +291,9 @@ namespace App.Tests
             Patient p = patient("R" + m_tag, "Brok" + m_tag, "Rita");
             // as the GDT hand-off opens the view on its patient: listed, selected, the change listener started
             PatientView view = new PatientView(new VistaButton(), p);
-            using (new Driver(f => isBox(f) && answer(f, DialogResult.OK)))
-            {
-                view.Show();
-                Application.DoEvents();
-            }
+            view.m_ListColumnsPatients = columns(view.m_listViewPatient, "PATIENT");
+            view.m_ListColumnsRecords = columns(view.m_listViewTest, "RECORDS");
+            view.Show();
             try
             {
                 Application.DoEvents();
