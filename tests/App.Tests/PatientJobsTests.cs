@@ -318,8 +318,22 @@ namespace App.Tests
         public void NewPatient_IsSavedFromThePatientDialogAndSelected()
         {
             PatientView view = viewOf("New" + m_tag);
-            using (new Driver(f => f is PatientDet && fillAndOk(f, "N" + m_tag, "New" + m_tag, "Nora")))
+            // each field the user goes to keeps the focus (under Mono the page's Enter comes on every move)
+            List<string> focused = new List<string>();
+            Func<Form, bool> fields = f =>
+            {
+                foreach (string name in new[] { "txtLast", "txtFirst", "txtMRN" })
+                {
+                    get<TextBox>(f, name).Focus();
+                    Application.DoEvents();
+                    focused.Add(((ContainerControl)f).ActiveControl.Name);
+                }
+                return fillAndOk(f, "N" + m_tag, "New" + m_tag, "Nora");
+            };
+            using (new Driver(f => f is PatientDet && fields(f)))
                 toolPat(view, "toolBarNew");
+
+            Assert.Equal(new[] { "txtLast", "txtFirst", "txtMRN" }, focused);
 
             Patient saved = patientsByLast("New" + m_tag).Single();
             Assert.Equal("N" + m_tag, saved.IDNumber);
