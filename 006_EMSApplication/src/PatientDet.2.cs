@@ -333,9 +333,9 @@ namespace EMSApplication
 				}
 				else
 				{
-					sqlText = String.Format("SELECT [name] FROM [Groups] WHERE Groups.[ID] = {0}", pat.Group);
+					sqlText = String.Format("Groups.[ID] = {0}", pat.Group);
 					dbc.searchGroups(sqlText);
-					foreach (ObjectDB obj in Program.m_db)
+					foreach (ObjectDB obj in dbc)
 					{
 						comboGroup.Text = obj.Name;
 					}

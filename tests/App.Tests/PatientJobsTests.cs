@@ -363,9 +363,10 @@ namespace App.Tests
         }
 
         [Fact]
-        public void EditedPatient_IsSavedFromThePatientDialog()
+        public void EditedPatient_IsSavedFromThePatientDialogInItsGroup()
         {
-            Patient p = patient("D" + m_tag, "Edit" + m_tag, "Dora");
+            uint gid = group("E" + m_tag);
+            Patient p = patient("D" + m_tag, "Edit" + m_tag, "Dora", new DateTime(1970, 1, 1), 0, gid);
             PatientView view = viewOf("Edit" + m_tag);
             select(view, p);
             using (new Driver(f => f is PatientDet && fillAndOk(f, null, null, "Dorothea")))
@@ -374,6 +375,7 @@ namespace App.Tests
             Patient saved = patientsByLast("Edit" + m_tag).Single();
             Assert.Equal(p.ID, saved.ID);
             Assert.Equal("Dorothea", saved.FirstName);
+            Assert.Equal(gid, saved.Group);
             Assert.Equal("Dorothea", ((Patient)view.m_listViewPatient.SelectedObjects[0]).FirstName);
         }
 
