@@ -161,7 +161,7 @@ namespace EvdaTix
             }
             else if (parameterValues.Length == 2)
             {
-                sqlresult = String.Format("(Tid != {0} AND Pid = {1})", parameterValues[0], parameterValues[1]);
+                sqlresult = String.Format("(Pid = {0} AND File_Type = {1})", parameterValues[0], parameterValues[1]);
             }
             return sqlresult;
         }

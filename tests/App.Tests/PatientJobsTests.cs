@@ -21,7 +21,7 @@ namespace App.Tests
     {
         private readonly AppFixture m_fixture;
         private readonly string m_tag = Guid.NewGuid().ToString("N").Substring(0, 8);
-        private readonly Driver m_stray = new Driver(f => isBox(f) && answer(f, DialogResult.OK));
+        private readonly Driver m_stray = new Driver(f => false);
 
         public PatientJobsTests(AppFixture fixture)
         {
@@ -30,6 +30,7 @@ namespace App.Tests
             Program.m_username = fixture.User;
             Program.m_password = AppFixture.Password;
             Program.m_type = "Workstation";
+            Driver.Stray.Clear();
             if (Program.m_mainframe == null)
                 new MainFrame();
         }
@@ -37,7 +38,7 @@ namespace App.Tests
         public void Dispose()
         {
             m_stray.Dispose();
-            Assert.Empty(m_stray.Boxes);
+            Assert.Empty(Driver.Stray);
         }
 
         #region helpers
@@ -100,11 +101,11 @@ namespace App.Tests
         }
 
         /// <summary>A record without a file yet (an order) of the patient.</summary>
-        private static Test record(Patient p, string order, string location)
+        private static Test record(Patient p, string order, string location, int type = Common.FILETYPE_NBP)
         {
             Test t = new Test();
             t.PatientID = p.ID;
-            t.Type = Common.FILETYPE_NBP;
+            t.Type = type;
             t.TestDateTime = new DateTime(2024, 5, 6, 7, 8, 0);
             t.Order = order;
             t.Location = location;
@@ -162,11 +163,12 @@ namespace App.Tests
 
         /// <summary>
         /// Answers the dialogs a handler opens while it runs (Application.Idle of its modal loop). The last one
-        /// made acts; the test's own driver answers any other message box, so a failing step shows as a
-        /// failure instead of a box that waits.
+        /// made acts; a message box it leaves is answered OK and counted as a stray box, so an unexpected
+        /// message shows as a failure instead of a box that waits.
         /// </summary>
         private sealed class Driver : IDisposable
         {
+            public static readonly List<string> Stray = new List<string>();
             private static Driver s_top;
             private readonly Driver m_below;
             private readonly Func<Form, bool> m_act;
@@ -197,6 +199,12 @@ namespace App.Tests
                     {
                         if (text != null)
                             Boxes.Add(text);
+                        return;
+                    }
+                    if (text != null)
+                    {
+                        Stray.Add(text);
+                        answer(f, DialogResult.OK);
                         return;
                     }
                     m_done.Remove(f);
@@ -377,6 +385,17 @@ namespace App.Tests
             Assert.Equal("Dorothea", saved.FirstName);
             Assert.Equal(gid, saved.Group);
             Assert.Equal("Dorothea", ((Patient)view.m_listViewPatient.SelectedObjects[0]).FirstName);
+
+            // a patient with ABPM records is saved only when the user confirms the question
+            Patient abpm = patient("A" + m_tag, "Edit" + m_tag, "Abe");
+            record(abpm, "", "", Common.FILETYPE_ABPM);
+            search(view);
+            select(view, abpm);
+            Driver asked = new Driver(f => isBox(f) ? answer(f, DialogResult.Cancel) : f is PatientDet && fillAndOk(f, null, null, "Abraham"));
+            using (asked)
+                toolPat(view, "toolBarOpen");
+            Assert.Equal(new[] { Program.m_FormResources.GetString("idDeleteExists.Text") }, asked.Boxes);
+            Assert.Equal("Abe", patientsByLast("Edit" + m_tag).Single(x => x.ID == abpm.ID).FirstName);
         }
 
         [Fact]
@@ -451,8 +470,7 @@ namespace App.Tests
             PatientView view = viewOf("Move" + m_tag);
             select(view, p);
 
-            using (new Driver(f => isBox(f) && answer(f, DialogResult.OK)))
-                toolPat(view, "toolBarMove");
+            toolPat(view, "toolBarMove");
             ComplexPopup popup = get<ComplexPopup>(view, "m_complexPopup");
             ListBox groups = get<ListBox>(popup, "listUsers");
             Assert.Contains(to, groups.Items.Cast<object>().Select(o => o.ToString()));
