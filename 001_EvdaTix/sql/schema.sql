@@ -574,3 +574,6 @@ CREATE TABLE StudyAttachments (
     AttachDate nvarchar(50) NULL
 )
 GO
+-- the records table under the name PatientView's change listener (SqlDependencyEx) watches
+CREATE VIEW egzFiles AS SELECT * FROM Tests
+GO
