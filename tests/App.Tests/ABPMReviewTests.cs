@@ -59,11 +59,13 @@ namespace App.Tests
             MainFrame main;
             using (new Modal(f =>
             {
-                if (!(f is Login))
+                if (!(f is Login) || f.Tag != null)
                     return false;
+                f.Tag = "answered";
                 ((Login)f).txtUserName.Text = User;
                 f.Controls["txtPassword"].Text = Password;
-                ((Button)f.Controls["btnOK"]).PerformClick();
+                // clicked after this idle handler: a box the log-in shows runs a loop of its own
+                f.BeginInvoke((MethodInvoker)((Button)f.Controls["btnOK"]).PerformClick);
                 return true;
             }))
             {

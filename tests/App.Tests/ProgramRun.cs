@@ -95,7 +95,8 @@ namespace App.Tests
                     s_loggedIn = true;
                     ((Login)f).txtUserName.Text = (string)AppDomain.CurrentDomain.GetData("user");
                     f.Controls["txtPassword"].Text = (string)AppDomain.CurrentDomain.GetData("password");
-                    ((Button)f.Controls["btnOK"]).PerformClick();
+                    // clicked after this idle handler: a box the log-in shows runs a loop of its own
+                f.BeginInvoke((MethodInvoker)((Button)f.Controls["btnOK"]).PerformClick);
                     return;
                 }
                 Func<Form, bool> answer = Answer;

@@ -348,7 +348,8 @@ namespace App.Tests
                     f.Tag = "answered";
                     ((Login)f).txtUserName.Text = ((string)AppDomain.CurrentDomain.GetData("users")).Split(',')[Math.Min(s_logins++, 1)];
                     f.Controls["txtPassword"].Text = (string)AppDomain.CurrentDomain.GetData("password");
-                    ((Button)f.Controls["btnOK"]).PerformClick();
+                    // clicked after this idle handler: a box the log-in shows runs a loop of its own
+                f.BeginInvoke((MethodInvoker)((Button)f.Controls["btnOK"]).PerformClick);
                     return;
                 }
                 if (f is AboutBox)

@@ -38,7 +38,8 @@ namespace App.Tests
                         ((Login)f).txtUserName.Text = s_user;
                         f.Controls["txtPassword"].Text = AppFixture.Password;
                         s_user = null;
-                        ((Button)f.Controls["btnOK"]).PerformClick();
+                        // clicked after this idle handler: a box the log-in shows runs a loop of its own
+                f.BeginInvoke((MethodInvoker)((Button)f.Controls["btnOK"]).PerformClick);
                     }
                     else if (f.GetType().DeclaringType == typeof(MessageBox) && f.Visible)
                     {
