@@ -130,7 +130,7 @@ namespace App.Tests
                     continue;
                 if (f.GetType().Name == "MessageBoxForm")
                 {
-                    Boxes.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    Boxes.Add(MessageBoxText.Of(f));
                     f.DialogResult = DialogResult.OK;
                     f.Close();
                 }

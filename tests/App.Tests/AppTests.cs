@@ -121,8 +121,7 @@ namespace App.Tests
                 if (f.GetType().Name.Contains("MessageBox"))
                 {
                     // a message of a step the hidden strings keep from its work (the record filters): confirmed
-                    object text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f);
-                    AppDomain.CurrentDomain.SetData("boxes", AppDomain.CurrentDomain.GetData("boxes") + "|" + text);
+                    AppDomain.CurrentDomain.SetData("boxes", AppDomain.CurrentDomain.GetData("boxes") + "|" + MessageBoxText.Of(f));
                     f.Close();
                     return;
                 }
@@ -136,6 +135,30 @@ namespace App.Tests
                 AppDomain.CurrentDomain.SetData("result", string.Format("menu={0};bar={1};patients={2};user={3}",
                     menu, main.panelDALLEDOR.Visible, main.Controls.Find("btnPatients", true)[0].Enabled, Program.m_username));
                 main.Close();
+            }
+        }
+    }
+    /// <summary>Mono's message box form (System.Windows.Forms.MessageBox+MessageBoxForm) as the drivers read it.</summary>
+    public static class MessageBoxText
+    {
+        /// <summary>The box's text; null for another form.</summary>
+        public static string Of(Form f)
+        {
+            return f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f) as string;
+        }
+
+        /// <summary>The format error the record filters show at log-in with a group in the database (their hidden marker texts).</summary>
+        public static readonly string FormatError = formatError();
+
+        private static string formatError()
+        {
+            try
+            {
+                return int.Parse("x").ToString();
+            }
+            catch (FormatException e)
+            {
+                return e.Message;
             }
         }
     }

@@ -192,7 +192,7 @@ namespace App.Tests
                 {
                     if (!f.Visible || m_done.Contains(f))
                         continue;
-                    string text = isBox(f) ? (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f) : null;
+                    string text = isBox(f) ? MessageBoxText.Of(f) : null;
                     // marked before it acts: the handler it runs may open the next dialog in a loop of its own
                     m_done.Add(f);
                     if (m_act(f))

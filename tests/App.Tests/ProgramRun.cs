@@ -107,8 +107,7 @@ namespace App.Tests
                 }
                 if (f.GetType().DeclaringType == typeof(MessageBox))
                 {
-                    object text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                    AppDomain.CurrentDomain.SetData("boxes", AppDomain.CurrentDomain.GetData("boxes") + "|" + text);
+                    AppDomain.CurrentDomain.SetData("boxes", AppDomain.CurrentDomain.GetData("boxes") + "|" + MessageBoxText.Of(f));
                     f.Close();
                     return;
                 }

@@ -462,14 +462,6 @@ namespace App.Tests
         public static readonly List<string> Boxes = new List<string>();
         public static readonly List<string> Dialogs = new List<string>();
 
-        private static readonly string s_formatError = formatError();
-
-        private static string formatError()
-        {
-            try { return int.Parse("x").ToString(); }
-            catch (FormatException e) { return e.Message; }
-        }
-
         public static void Install()
         {
             Application.Idle += onIdle;
@@ -492,10 +484,10 @@ namespace App.Tests
                 }
                 if (f.GetType().Name.Contains("MessageBox"))
                 {
-                    object text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f);
+                    string text = MessageBoxText.Of(f);
                     // the record filters' format error (their hidden marker texts, with a group in the database) is not told
-                    if (!s_formatError.Equals(text))
-                        Boxes.Add(text as string);
+                    if (text != MessageBoxText.FormatError)
+                        Boxes.Add(text);
                     f.Close();
                     return;
                 }

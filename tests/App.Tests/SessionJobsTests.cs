@@ -303,7 +303,6 @@ namespace App.Tests
         private static int s_logins;
         private static bool s_busy;
         private static string s_step;
-        private static readonly string s_formatError = formatError();
         private static Timer s_timeout;
 
         public static void Install()
@@ -318,18 +317,6 @@ namespace App.Tests
                     f.Close();
             };
             s_timeout.Start();
-        }
-
-        private static string formatError()
-        {
-            try
-            {
-                return int.Parse("x").ToString();
-            }
-            catch (FormatException e)
-            {
-                return e.Message;
-            }
         }
 
         private static void log(string key, string value)
@@ -362,8 +349,8 @@ namespace App.Tests
                 {
                     // a message outside the answered dialogs is confirmed and told under the step that shows
                     // it, but for the format error of the record filters at log-in (their hidden marker texts)
-                    string text = f.GetType().GetField("msgbox_text", Dialogs.Any).GetValue(f) as string;
-                    if (s_step != null && text != s_formatError)
+                    string text = MessageBoxText.Of(f);
+                    if (s_step != null && text != MessageBoxText.FormatError)
                         log(s_step, "box:" + text);
                     f.Close();
                     return;

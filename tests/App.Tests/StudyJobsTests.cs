@@ -43,7 +43,7 @@ namespace App.Tests
                     }
                     else if (f.GetType().DeclaringType == typeof(MessageBox) && f.Visible)
                     {
-                        Boxes.Add(f.GetType().GetField("msgbox_text", Any)?.GetValue(f) as string);
+                        Boxes.Add(MessageBoxText.Of(f));
                         f.Close();
                     }
             };
