@@ -216,8 +216,9 @@ namespace App.Tests
             {
                 bool awake = times[i - 1].Hour >= 7 && times[i - 1].Hour < 22;
                 double gap = (times[i] - times[i - 1]).TotalMinutes;
-                // a period that ends starts the next one's count at its end
-                Assert.True(awake ? gap == 15 : gap == 60 || times[i].Hour == 7 && times[i].Minute == 0, times[i - 1] + " -> " + times[i]);
+                // a period that ends (7:00, 22:00, midnight) starts the next one's count at its end
+                bool periodEnd = times[i].Minute == 0 && times[i].Second == 0 && new[] { 0, 7, 22 }.Contains(times[i].Hour);
+                Assert.True(gap == (awake ? 15 : 60) || periodEnd && gap < (awake ? 15 : 60), times[i - 1] + " -> " + times[i]);
             }
         }
 
