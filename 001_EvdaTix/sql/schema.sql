@@ -577,3 +577,8 @@ GO
 -- the records table under the name PatientView's change listener (SqlDependencyEx) watches
 CREATE VIEW egzFiles AS SELECT * FROM Tests
 GO
+-- the notifications (messages received) Records' change listener (SqlDependencyEx) watches; a change of it is told
+CREATE TABLE NotificationTable (
+    ID int IDENTITY(1,1) PRIMARY KEY
+)
+GO

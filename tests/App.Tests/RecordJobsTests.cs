@@ -450,6 +450,13 @@ namespace App.Tests
             Assert.Equal("Listpatid,Listtesttype,Listpatfirst,Listpatlast,Listbirth,Listtestdate;False;Listpatid:1,Listmrn:0;True;",
                 m_fx.Run("Columns", "Listmrn"));
         }
+
+        [Fact]
+        public void ANotificationAddedWhileRecordsIsOpenIsTold()
+        {
+            // ReviewTests.onTableChange tells of the change of the notification table it listens to
+            Assert.Equal(new[] { "A new e-mail was received." }, m_fx.Run("Notified", "").Split('|').Distinct());
+        }
     }
 
     /// <summary>Runs in the program's domain: logs in, answers the dialogs the jobs open, does the jobs.</summary>
@@ -890,6 +897,30 @@ namespace App.Tests
             }
             return result + ";" + string.Join(",", fields.Where(p => p.Name == arg || p.Name == "Listpatid").Select(p => p.Name + ":" + p.CombinedField)) +
                 ";" + (Program.m_ReviewListStr.Split(',').Length == rt.m_listView.AllColumns.Count - 1) + ";" + boxes();
+        }
+
+        /// <summary>
+        /// Records open (its change listener started as the program starts it), a row added to the notification table:
+        /// the boxes shown while the listener reads it (each listener of the session within two readings of a second).
+        /// </summary>
+        private static string Notified(string arg)
+        {
+            records();
+            using (var conn = new System.Data.SqlClient.SqlConnection(Program.m_db.ConnectionString))
+            {
+                conn.Open();
+                new System.Data.SqlClient.SqlCommand("INSERT INTO NotificationTable DEFAULT VALUES", conn).ExecuteNonQuery();
+            }
+            for (int i = 0; i < 100 && Boxes.Count == 0; i++)
+                pump(100);
+            pump(2500);
+            return boxes();
+        }
+
+        private static void pump(int ms)
+        {
+            for (DateTime end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end; Thread.Sleep(20))
+                Application.DoEvents();
         }
 
         #endregion
