@@ -1,10 +1,12 @@
 // The GDT coupling (J13) in the running program (ProgramRun): started in GDT mode (/gdt) with GDT import set
 // in settings.xml, the program logs the GDT user in, reads the order file the practice software left in the
-// input folder (QUADEBEX), saves its patient, opens the patient view and copies the result file back.
+// input folder (QUADEBEX), saves its patient, opens the patient view (or, for an order with a reading date, the
+// patient form) and copies the result file back.
 using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using EMSApplication;
 using EMSDB_dll;
 using EvdaTix;
@@ -36,13 +38,13 @@ namespace App.Tests
             return (3 + 4 + content.Length + 2).ToString("000") + field + content + "\r\n";
         }
 
-        /// <summary>An order (8000 = 6226: show the patient) for patient "G" + tag, in the input folder.</summary>
-        private string order(string birth, string sex)
+        /// <summary>An order (8000 = sentence, 6226: show the patient; more: further lines) for patient "G" + tag, in the input folder.</summary>
+        private string order(string birth, string sex, string sentence = "6226", string more = "")
         {
             string file = Path.Combine(m_dir, "in", "EMS1SN33.gdt");
-            File.WriteAllText(file, line("8000", "6226") + line("8100", "00200") + line("9218", "02.10") + line("3000", "G" + m_tag) +
+            File.WriteAllText(file, line("8000", sentence) + line("8100", "00200") + line("9218", "02.10") + line("3000", "G" + m_tag) +
                 line("3101", "Müller" + m_tag) + line("3102", "Anna") + line("3103", birth) + line("3110", sex) +
-                line("8402", "de20201.14"), Encoding.GetEncoding(1252));
+                line("8402", "de20201.14") + more, Encoding.GetEncoding(1252));
             return file;
         }
 
@@ -102,6 +104,44 @@ namespace App.Tests
             // the result the outside program left is handed to the output folder as <out token><in token>.gdt
             Assert.Equal("result " + m_tag, File.ReadAllText(Path.Combine(m_dir, "out", "SN33EMS1.gdt")));
             Assert.False(File.Exists(token));
+        }
+
+        /// <summary>
+        /// The patient form the next order opens: its Review and Cancel buttons shown, the record type's image, the
+        /// boxes shown before it ("form"); handed back as Review's "Yes" does, so the patient view opens.
+        /// </summary>
+        public static void PatientFormStep()
+        {
+            ProgramDriver.Answer = f =>
+            {
+                PatientDet det = f as PatientDet;
+                if (det == null)
+                    return false;
+                AppDomain.CurrentDomain.SetData("form", string.Join("/", ProgramDriver.Field<Button>(det, "btnReview").Visible,
+                    ProgramDriver.Field<Button>(det, "btnCancelReview").Visible, ProgramDriver.Field<PictureBox>(det, "pictureBoxTypeReview").Image != null,
+                    AppDomain.CurrentDomain.GetData("boxes")));
+                det.DialogResult = DialogResult.OK;
+                return true;
+            };
+            for (int i = 0; i < 300 && AppDomain.CurrentDomain.GetData("form") == null; i++)
+                System.Threading.Thread.Sleep(100);
+        }
+
+        [Fact]
+        public void AnOrderWithAReadingDateOpensThePatientFormWithTheRecordTypesImage()
+        {
+            ProgramRun run = start();
+            try
+            {
+                // 6228 with reading date and time (8432/8439): the patient form to review a Rest ECG record (8402)
+                order("14031965", "2", "6228", line("8432", "01022024") + line("8439", "101500"));
+                run.Run(PatientFormStep);
+                Assert.Equal("True/True/True/", run["form"]);
+            }
+            finally
+            {
+                run.Close();
+            }
         }
 
         [Fact]
