@@ -182,10 +182,10 @@ namespace EMSApplication
             try
             {
                 m_listViewPatient.ClearObjects();
-                olvID.AspectGetter = ((object rowObject) => ((Patient)rowObject).ID.ToString());
+                olvID.AspectGetter = ((object rowObject) => ((Patient)rowObject).IDNumber);
                 olvMRN.AspectGetter = ((object rowObject) => ((Patient)rowObject).ClinicID);
                 olvLast.AspectGetter = ((object rowObject) => ((Patient)rowObject).Surname);
-                olvFirst.AspectGetter = ((object rowObject) => ((Patient)rowObject).Name);
+                olvFirst.AspectGetter = ((object rowObject) => ((Patient)rowObject).FirstName);
                 olvBirth.AspectGetter = ((object rowObject) => ((Patient)rowObject).BirthDate.Year.ToString());
                 olvSex.AspectGetter = ((object rowObject) => ((Patient)rowObject).GenderName);
                 olvWeight.AspectGetter = ((object rowObject) => ((Patient)rowObject).Weight.ToString());

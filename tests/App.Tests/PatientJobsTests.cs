@@ -261,6 +261,9 @@ namespace App.Tests
             get<CheckBox>(view, "checkMale").Checked = true;
             search(view);
             Assert.Equal(new[] { ben.IDNumber }, listed(view));
+            // the list's ID and First columns show the patient's ID and first name
+            BrightIdeasSoftware.OLVListItem row = view.m_listViewPatient.GetItem(0);
+            Assert.Equal(new[] { ben.IDNumber, "Ben" }, new[] { "olvID", "olvFirst" }.Select(c => row.SubItems[get<ColumnHeader>(view, c).Index].Text));
         }
 
         [Fact]
@@ -482,20 +485,30 @@ namespace App.Tests
         }
 
         [Fact]
-        public void NewRestTest_StartsTheAcquisitionProgramWithUserAndPatient()
+        public void NewTest_StartsTheAcquisitionProgramForEachSelectedPatient()
         {
             string args = Path.Combine(Path.GetTempPath(), "ext-" + m_tag + ".args");
             Environment.SetEnvironmentVariable("EMS_EXTERNAL_ARGS", args);
+            Func<int, string[]> started = n =>
+            {
+                for (DateTime end = DateTime.Now.AddSeconds(10); (File.Exists(args) ? File.ReadAllLines(args).Length : 0) < n && DateTime.Now < end; )
+                    System.Threading.Thread.Sleep(100);
+                return File.Exists(args) ? File.ReadAllLines(args) : new string[0];
+            };
             try
             {
                 Patient p = patient("S" + m_tag, "Start" + m_tag, "Sam");
+                Patient q = patient("T" + m_tag, "Start" + m_tag, "Tom");
                 PatientView view = viewOf("Start" + m_tag);
                 select(view, p);
                 click(view, "toolStripMenuRest_Click");
-                DateTime end = DateTime.Now.AddSeconds(10);
-                while (!File.Exists(args) && DateTime.Now < end)
-                    System.Threading.Thread.Sleep(100);
-                Assert.Equal(new[] { Program.m_username + "\t" + p.ID }, File.ReadAllLines(args));
+                Assert.Equal(new[] { Program.m_username + "\t" + p.ID }, started(1));
+
+                // Stress takes no arguments: one start for each of two patients
+                File.Delete(args);
+                select(view, p, q);
+                click(view, "toolStripMenuStress_Click");
+                Assert.Equal(new[] { "", "" }, started(2));
             }
             finally
             {
