@@ -105,7 +105,7 @@ namespace EMSApplication
                     catch
                     {
                     }
-                    if ((rowNum > 0) && (rowNum >= m_Site_Subjects.Count()))
+                    if ((rowNum > 0) && (rowNum > m_Site_Subjects.Count()))
                     {
                         List<Site_Subject> l_Site_Subjects = new List<Site_Subject>();
                         Site_Subject obj = null;

@@ -88,7 +88,7 @@ namespace EMSApplication
           }
           else if (plan.TestType == (uint)ENUM_APP_TYPES.ENUM_APP_CLIENT_CARDIO_STRESS)//open exercise
           {
-            testFile = string.Format(@"{0}", plan.ID);
+            testFile = string.Format(@" {0}", plan.ID);
             testFile = Common.getApplicationName((int)plan.TestType) + testFile;
 
             if (!testFile.Equals(""))

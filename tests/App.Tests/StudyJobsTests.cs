@@ -155,11 +155,17 @@ namespace App.Tests
             return form;
         }
 
-        /// <summary>A new subject entered in the subjects screen and saved (OK).</summary>
-        public static void NewSubject(Study_Subjects form, string id, string last)
+        /// <summary>The New button of the subjects screen's subject tool bar clicked.</summary>
+        public static void New(Study_Subjects form)
         {
             ToolBarButton add = Get<ToolBar>(form, "toolSubject").Buttons.Cast<ToolBarButton>().First(b => b.Text == Program.m_FormResources.GetString("strNewLBL"));
             Call(form, "toolSubject_ButtonClick", null, new ToolBarButtonClickEventArgs(add));
+        }
+
+        /// <summary>A new subject entered in the subjects screen and saved (OK).</summary>
+        public static void NewSubject(Study_Subjects form, string id, string last)
+        {
+            New(form);
             Get<TextBox>(form, "txt_ID").Text = id;
             Get<TextBox>(form, "txtLast").Text = last;
             Get<TextBox>(form, "txtFirst").Text = "Anna";
@@ -293,11 +299,12 @@ namespace App.Tests
         }
 
         [Fact]
-        public void ASubjectEnteredForAStudyAtItsSiteIsStoredWithTheStudysPlannedTests()
+        public void ASubjectEnteredForAStudyAtItsSiteIsStoredWithTheStudysPlannedTestsAndItsStressVisitStarts()
         {
             Property site = Jobs.Site(m_tag);
             Study st = Jobs.Study(m_tag, site, 2);
-            Assert.True(Program.m_db.insertPlanTest(new PlanTest { PlanName = "Visit 1", StageNumber = 1 }, (int)st.ID));
+            // a cardio stress visit (PlanTestTypes 1)
+            Assert.True(Program.m_db.insertPlanTest(new PlanTest { PlanName = "Visit 1", StageNumber = 1, TestType = 1 }, (int)st.ID));
             MainFrame main = Jobs.Main(m_fixture);
             Study_Subjects form = Jobs.Subjects(main, m_tag);
 
@@ -310,6 +317,41 @@ namespace App.Tests
             Program.m_db.getPlanTestsAnswers((int)st.ID, (int)subject.ID);
             Assert.Equal("Visit 1", Assert.Single(Jobs.Items<PlanTest>()).PlanName);
             Assert.Contains(Jobs.Get<List<Site_Subject>>(form, "m_Site_Subjects"), s => s.SubjectID == "pat-" + m_tag);
+
+            // the visit's Test starts the stress program with the visit's ID
+            string args = Path.Combine(Path.GetTempPath(), "ext-" + m_tag + ".args");
+            Environment.SetEnvironmentVariable("EMS_EXTERNAL_ARGS", args);
+            try
+            {
+                ObjectListView plans = Jobs.Get<ObjectListView>(form, "objectListPlanTest");
+                plans.SelectObjects(plans.Objects.Cast<object>().ToList());
+                Jobs.Click(form, "btnTest_Click");
+                for (DateTime end = DateTime.Now.AddSeconds(10); !File.Exists(args) && DateTime.Now < end; )
+                    System.Threading.Thread.Sleep(100);
+                Assert.Equal(new[] { ((PlanTest)plans.SelectedObjects[0]).ID.ToString() }, File.Exists(args) ? File.ReadAllLines(args) : null);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("EMS_EXTERNAL_ARGS", null);
+                File.Delete(args);
+            }
+            Jobs.Close(main, form);
+        }
+
+        [Fact]
+        public void AStudyOfOneSubjectTakesNoSecond()
+        {
+            Property site = Jobs.Site(m_tag);
+            Jobs.Study(m_tag, site, 1);
+            MainFrame main = Jobs.Main(m_fixture);
+            Study_Subjects form = Jobs.Subjects(main, m_tag);
+            Jobs.NewSubject(form, "pat-" + m_tag, "First");
+            Jobs.Boxes.Clear();
+
+            Jobs.New(form);
+
+            Assert.Equal(new[] { Program.m_FormResources.GetString("strSubjectLicenseMsg") }, Jobs.Boxes);
+            Assert.Equal(new[] { "pat-" + m_tag }, Jobs.Get<List<Site_Subject>>(form, "m_Site_Subjects").Select(s => s.SubjectID));
             Jobs.Close(main, form);
         }
 
