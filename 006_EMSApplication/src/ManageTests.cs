@@ -226,9 +226,9 @@ namespace EMSApplication
                 gridWidth = Location.X + Size.Width - dataGridResults.Location.X - MARGIN;
                 if (dataGridResults.DataSource != null)
                 {
-                    dataGridResults.Columns[1].Width = (gridWidth - MARGIN) / 3;
-                    dataGridResults.Columns[2].Width = (gridWidth - MARGIN) / 3;
-                    dataGridResults.Columns[3].Width = (gridWidth - MARGIN) / 3;
+                    dataGridResults.Columns[1].Width = Math.Max((gridWidth - MARGIN) / 3, dataGridResults.Columns[1].MinimumWidth);
+                    dataGridResults.Columns[2].Width = Math.Max((gridWidth - MARGIN) / 3, dataGridResults.Columns[2].MinimumWidth);
+                    dataGridResults.Columns[3].Width = Math.Max((gridWidth - MARGIN) / 3, dataGridResults.Columns[3].MinimumWidth);
                 }
                 if (itemHeight != 0)
                 {

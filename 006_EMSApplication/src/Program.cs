@@ -449,12 +449,27 @@ namespace EMSApplication
                 box.Width = width;
         }
 
-        /// <summary>Returns the largest right edge of the children; widens the container to it.</summary>
+        /// <summary>
+        /// Places each child that reaches over a child on its left (in the same rows) after that child's right
+        /// edge, as its callers widen one child and expect the next beside it; returns the largest right edge of
+        /// the children and widens the container to it.
+        /// </summary>
         public static int findMaximalXLocation(Control reference, Control container)
         {
             int max = 0;
             if (container == null)
                 return max;
+            List<Control> placed = new List<Control>();
+            List<int> lefts = new List<int>();
+            foreach (Control c in container.Controls.Cast<Control>().Where(x => (x.Visible || !container.Visible) && x.Dock == DockStyle.None).OrderBy(x => x.Left).ToList())
+            {
+                int left = c.Left;
+                for (int i = 0; i < placed.Count; i++)
+                    if (lefts[i] < left && c.Left < placed[i].Right && placed[i].Left < c.Right && placed[i].Top < c.Bottom && c.Top < placed[i].Bottom)
+                        c.Left = placed[i].Right + 6;
+                placed.Add(c);
+                lefts.Add(left);
+            }
             foreach (Control c in container.Controls)
                 max = Math.Max(max, c.Right);
             if (reference != null)

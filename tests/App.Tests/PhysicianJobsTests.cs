@@ -70,6 +70,24 @@ namespace App.Tests
         }
 
         [Fact]
+        public void AWideManageShowsItsButtonsAndPhysiciansBesideTheTestsAndGivesWayToAnotherWindow()
+        {
+            MainFrame main = Jobs.Main(m_fixture);
+            ManageTests manage = Jobs.Open<ManageTests>(main, "btnManage_Click_1", "m_frmSel");
+            main.Width = 1600;
+            Application.DoEvents();
+
+            Panel list = Jobs.Get<Panel>(manage, "panelList"), buttons = Jobs.Get<Panel>(manage, "panelButtons");
+            Panel physicians = Jobs.Get<Panel>(manage, "panelPhysicians");
+            Assert.True(manage.Width > 1200 && list.Right <= buttons.Left && buttons.Right <= physicians.Left,
+                manage.Width + ": " + list.Bounds + " " + buttons.Bounds + " " + physicians.Bounds);
+            Jobs.Boxes.Clear();
+            Jobs.Open<Statistics>(main, "btnStat_Click", "m_frmStat").Dispose();
+            Assert.Empty(Jobs.Boxes);
+            Jobs.Close(main, manage);
+        }
+
+        [Fact]
         public void TheStatisticsCountThePatientsAndTheRecordsOfEachType()
         {
             RestTest();
