@@ -290,7 +290,7 @@ namespace EMSApplication
                     this.btnDelete.Enabled = false;
                 }
                 else
-                    this.btnUpdate.Enabled = true;
+                    this.btnUpdate.Enabled = this.btnAdd.Enabled = this.btnDelete.Enabled = true;
             }
             catch (Exception ex)
             {

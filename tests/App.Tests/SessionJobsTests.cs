@@ -38,7 +38,7 @@ namespace App.Tests
                 domain.SetData("users", User + "," + OtherUser);
                 domain.SetData("password", Password);
                 domain.SetData("tag", Tag);
-                domain.SetData("steps", "toolbar,toolbar,about,wizard,change,masterdata,duplicate,users,autosave,exit");
+                domain.SetData("steps", "toolbar,toolbar,about,wizard,properties,change,properties,masterdata,duplicate,users,autosave,exit");
                 domain.DoCallBack(SessionDriver.Install);
                 domain.ExecuteAssembly(typeof(Program).Assembly.Location, new string[0]);
                 foreach (string part in ((domain.GetData("result") as string) ?? "").Split(';'))
@@ -80,6 +80,13 @@ namespace App.Tests
         public void ChangeUserLogsTheOtherUserInAndShowsThem()
         {
             Assert.Equal(m_session.OtherUser + ",Other " + m_session.OtherUser + ",True", m_session.Result("change"));
+        }
+
+        [Fact]
+        public void PropertiesOffersAddAndDeleteToTheAdministratorWhomChangeUserLogsIn()
+        {
+            // Properties opened by the first user (a physician) and again after Change user to the administrator
+            Assert.Equal("False,False|True,True", m_session.Result("properties"));
         }
 
         [Fact]
@@ -452,6 +459,11 @@ namespace App.Tests
                     select(props, 1, userName);
                     Dialogs.Answering(f => false, () => Dialogs.Call(props, "btnDelete_Click"));
                     log(step, !column(props, 1).Contains(userName) && Login.findUser(user, "pw-2") == null ? "deleted" : "not deleted");
+                    break;
+                case "properties":
+                    props = properties(main);
+                    Dialogs.Call(props, "btnUsers_Click");
+                    log(step, Dialogs.Field<Control>(props, "btnAdd").Enabled + "," + Dialogs.Field<Control>(props, "btnDelete").Enabled);
                     break;
                 case "autosave":
                     Program.m_AutoSaveSettings = 1;
