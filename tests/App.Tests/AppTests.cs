@@ -53,6 +53,8 @@ namespace App.Tests
             Assert.Equal("menu=File,View,Help;bar=True;patients=True;user=" + m_fixture.User, domain.GetData("result") as string);
             // a user32 call of the program that its .exe.config does not map onto the stand-in shows its error in a box
             Assert.DoesNotContain("assembly:", domain.GetData("boxes") as string);
+            // and it keeps the exception of a dialog left to Mono's finalizer (a finalized owner's font) from ending the process
+            Assert.Contains("<legacyUnhandledExceptionPolicy enabled=\"1\" />", File.ReadAllText(typeof(Program).Assembly.Location + ".config"));
         }
 
         [Fact]
