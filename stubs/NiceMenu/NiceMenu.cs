@@ -1,6 +1,7 @@
 // Stand-in for Utility.NiceMenu.NiceMenu, the CodeProject "NiceMenu" (outside code that was compiled into the
 // program; its class is gone). Written from 006_EMSApplication's MainFrame: a MenuItem drawn with an image
-// beside its text (new NiceMenu(text, image)), and the nested class `language` with the menu captions.
+// beside its text (new NiceMenu(text, image)), cloned with both, and the nested class `language` with the
+// menu captions.
 // The delegate NiceMenuClickEvent of the same namespace is the program's own (006 Utility/NiceMenu) and is
 // not defined here.
 namespace Utility.NiceMenu
@@ -34,6 +35,14 @@ namespace Utility.NiceMenu
         {
             m_Image = img;
             OwnerDraw = true;
+        }
+
+        // Mono clones the main menu's items to merge them with a maximized view's menu: a clone draws as its item
+        public override MenuItem CloneMenu()
+        {
+            NiceMenu item = new NiceMenu(Text, m_Image);
+            item.CloneMenu(this);
+            return item;
         }
 
         protected override void OnMeasureItem(MeasureItemEventArgs e)
