@@ -454,8 +454,10 @@ namespace App.Tests
         [Fact]
         public void ANotificationAddedWhileRecordsIsOpenIsTold()
         {
-            // ReviewTests.onTableChange tells of the change of the notification table it listens to
-            Assert.Equal(new[] { "A new e-mail was received." }, m_fx.Run("Notified", "").Split('|').Distinct());
+            // ReviewTests.onTableChange tells of the change of the notification table it listens to; the Records the
+            // other jobs' log-ins made in this domain listen too, and their boxes are closed here
+            using (new Modal())
+                Assert.Equal(new[] { "A new e-mail was received." }, m_fx.Run("Notified", "").Split('|').Distinct());
         }
     }
 
