@@ -112,9 +112,12 @@ namespace App.Tests
                     return;
                 }
             }
+            // ready once the main window's Shown handler (the log-in, the GDT start) has returned: a box it shows
+            // runs a loop of its own, and the next dialog it opens comes after that loop
             MainFrame main = Program.m_mainframe;
             if (AppDomain.CurrentDomain.GetData("ready") == null && main != null && main.Visible && !Program.m_username.Equals("") &&
-                !Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible))
+                !Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible) &&
+                !new System.Diagnostics.StackTrace().GetFrames().Any(frame => frame.GetMethod().Name == "OnShown"))
                 AppDomain.CurrentDomain.SetData("ready", "1");
         }
 
