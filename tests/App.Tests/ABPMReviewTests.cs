@@ -70,6 +70,7 @@ namespace App.Tests
             }))
             {
                 main = new MainFrame();
+                Jobs.Mains.Add(main);
                 main.Show();
                 Application.DoEvents();
             }

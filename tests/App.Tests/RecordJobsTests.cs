@@ -455,9 +455,10 @@ namespace App.Tests
         public void ANotificationAddedWhileRecordsIsOpenIsTold()
         {
             // ReviewTests.onTableChange tells of the change of the notification table it listens to; the Records the
-            // other jobs' log-ins made in this domain listen too, and their boxes are closed here
-            using (new Modal())
-                Assert.Equal(new[] { "A new e-mail was received." }, m_fx.Run("Notified", "").Split('|').Distinct());
+            // other jobs' log-ins made in this domain stop listening first, or their main windows would tell of it too
+            foreach (MainFrame main in Jobs.Mains.Where(m => m.m_frmReview != null))
+                Jobs.Call(Jobs.Get(main.m_frmReview, "listener"), "Stop");
+            Assert.Equal(new[] { "A new e-mail was received." }, m_fx.Run("Notified", "").Split('|').Distinct());
         }
     }
 
@@ -913,9 +914,11 @@ namespace App.Tests
                 conn.Open();
                 new System.Data.SqlClient.SqlCommand("INSERT INTO NotificationTable DEFAULT VALUES", conn).ExecuteNonQuery();
             }
+            // the window thread waits unpumped: the listener shows its box from a thread of its own, and libgdiplus
+            // crashed when both drew at once
             for (int i = 0; i < 100 && Boxes.Count == 0; i++)
-                pump(100);
-            pump(2500);
+                Thread.Sleep(100);
+            Thread.Sleep(2500);
             return boxes();
         }
 

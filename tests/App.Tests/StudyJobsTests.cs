@@ -90,11 +90,15 @@ namespace App.Tests
             return Get<T>(main, field);
         }
 
+        /// <summary>The main windows the jobs of the runner's domain logged in to.</summary>
+        public static readonly List<MainFrame> Mains = new List<MainFrame>();
+
         /// <summary>The main window shown, the fixture's user logged in through its log-in dialog.</summary>
         public static MainFrame Main(AppFixture fixture)
         {
             s_user = fixture.User;
             MainFrame main = new MainFrame();
+            Mains.Add(main);
             main.Show();
             for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end && (s_user != null || Application.OpenForms.OfType<Login>().Any()); )
             {
