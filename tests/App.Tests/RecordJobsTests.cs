@@ -922,12 +922,6 @@ namespace App.Tests
             return boxes();
         }
 
-        private static void pump(int ms)
-        {
-            for (DateTime end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end; Thread.Sleep(20))
-                Application.DoEvents();
-        }
-
         #endregion
     }
 }
