@@ -107,8 +107,8 @@ namespace App.Tests
         }
 
         /// <summary>
-        /// The patient form the next order opens: its Review and Cancel buttons shown and the record type's image
-        /// ("form"); handed back as Review's "Yes" does, so the patient view opens.
+        /// The patient form the next order opens: its Review and Cancel buttons shown, the record type's image, the
+        /// boxes shown before it ("form"); handed back as Review's "Yes" does, so the patient view opens.
         /// </summary>
         public static void PatientFormStep()
         {
@@ -118,7 +118,8 @@ namespace App.Tests
                 if (det == null)
                     return false;
                 AppDomain.CurrentDomain.SetData("form", string.Join("/", ProgramDriver.Field<Button>(det, "btnReview").Visible,
-                    ProgramDriver.Field<Button>(det, "btnCancelReview").Visible, ProgramDriver.Field<PictureBox>(det, "pictureBoxTypeReview").Image != null));
+                    ProgramDriver.Field<Button>(det, "btnCancelReview").Visible, ProgramDriver.Field<PictureBox>(det, "pictureBoxTypeReview").Image != null,
+                    AppDomain.CurrentDomain.GetData("boxes")));
                 det.DialogResult = DialogResult.OK;
                 return true;
             };
@@ -135,7 +136,7 @@ namespace App.Tests
                 // 6228 with reading date and time (8432/8439): the patient form to review a Rest ECG record (8402)
                 order("14031965", "2", "6228", line("8432", "01022024") + line("8439", "101500"));
                 run.Run(PatientFormStep);
-                Assert.Equal("True/True/True", run["form"]);
+                Assert.Equal("True/True/True/", run["form"]);
             }
             finally
             {

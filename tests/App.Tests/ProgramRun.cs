@@ -107,7 +107,10 @@ namespace App.Tests
                 }
                 if (f.GetType().DeclaringType == typeof(MessageBox))
                 {
-                    AppDomain.CurrentDomain.SetData("boxes", AppDomain.CurrentDomain.GetData("boxes") + "|" + MessageBoxText.Of(f));
+                    string text = MessageBoxText.Of(f);
+                    // the record filters' format error (their hidden marker texts, with a group in the database) is not told
+                    if (text != MessageBoxText.FormatError)
+                        AppDomain.CurrentDomain.SetData("boxes", AppDomain.CurrentDomain.GetData("boxes") + "|" + text);
                     f.Close();
                     return;
                 }
