@@ -305,6 +305,7 @@ namespace EvdaTix
             try
             {
                 this.Open();
+                this.m_SQLCommand.CommandText = base.SQLString;
                 this.m_SQLCommand.Connection = this.m_db;
                 OleDbDataAdapter adapter = new OleDbDataAdapter(this.m_SQLCommand);
                 adapter.Fill(dataTable, table);
@@ -760,10 +761,10 @@ namespace EvdaTix
                     this.convertCommaToPoint(pat.Weight),
                     pat.Height,
                     pat.Group,
-                    pat.Phone1,
-                    pat.Phone2,
-                    pat.Fax,
-                    pat.EMail,
+                    DataBase.antiGeresh(pat.Phone1),
+                    DataBase.antiGeresh(pat.Phone2),
+                    DataBase.antiGeresh(pat.Fax),
+                    DataBase.antiGeresh(pat.EMail),
                     DataBase.antiGeresh(pat.Address),
                     DataBase.antiGeresh(pat.Medications),
                     DataBase.antiGeresh(pat.Other),
@@ -786,10 +787,10 @@ namespace EvdaTix
                     this.convertCommaToPoint(pat.Weight),
                     pat.Height,
                     pat.Group,
-                    pat.Phone1,
-                    pat.Phone2,
-                    pat.Fax,
-                    pat.EMail,
+                    DataBase.antiGeresh(pat.Phone1),
+                    DataBase.antiGeresh(pat.Phone2),
+                    DataBase.antiGeresh(pat.Fax),
+                    DataBase.antiGeresh(pat.EMail),
                     DataBase.antiGeresh(pat.Address),
                     DataBase.antiGeresh(pat.Medications),
                     DataBase.antiGeresh(pat.Other),
@@ -825,10 +826,10 @@ namespace EvdaTix
                 this.convertCommaToPoint(pat.Weight),
                 pat.Height,
                 pat.Group,
-                pat.Phone1,
-                pat.Phone2,
-                pat.Fax,
-                pat.EMail,
+                DataBase.antiGeresh(pat.Phone1),
+                DataBase.antiGeresh(pat.Phone2),
+                DataBase.antiGeresh(pat.Fax),
+                DataBase.antiGeresh(pat.EMail),
                 DataBase.antiGeresh(pat.Address),
                 DataBase.antiGeresh(pat.Medications),
                 DataBase.antiGeresh(pat.Other),
@@ -1215,7 +1216,7 @@ namespace EvdaTix
                 }
                 else
                 {
-                    text = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(34904), back.Name);
+                    text = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(34904), DataBase.antiGeresh(back.Name));
                 }
                 return back.isExist(base.ConnectionString, text, null);
             }
@@ -1229,7 +1230,7 @@ namespace EvdaTix
         {
             try
             {
-                return back.executeReq(base.ConnectionString, string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(34988), back.Remark, back.ID), null);
+                return back.executeReq(base.ConnectionString, string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(34988), DataBase.antiGeresh(back.Remark), back.ID), null);
             }
             catch (Exception)
             {
@@ -1243,10 +1244,10 @@ namespace EvdaTix
             {
                 return back.executeReq(base.ConnectionString, string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(35094), new object[]
                 {
-                back.Name,
-                back.Path,
+                DataBase.antiGeresh(back.Name),
+                DataBase.antiGeresh(back.Path),
                 back.Date,
-                back.Remark
+                DataBase.antiGeresh(back.Remark)
                 }), null);
             }
             catch (Exception)
