@@ -868,7 +868,7 @@ namespace EvdaTix
                         }
                     }
                 }
-                if (!getStringType(tob.Type).ToUpper().Equals(Common.UPPER_STR_HLT) &&
+                if (!getStringType(tob.Type).ToUpper().Equals(Common.DIR_NAME_HLT4.Substring(1).ToUpper()) &&
                     tob.Type != Common.FILETYPE_MNR &&
                     tob.Type != Common.FILETYPE_LP &&
                     tob.Type != Common.FILETYPE_HRV &&
@@ -1949,7 +1949,7 @@ namespace EvdaTix
                 if (!strRes.Equals(""))
                 {
                     hl7DataBase = m_settingsObject.GetSetting("", "SQLServerType", "");
-                    if (hl7DataBase.Equals(@"MSSQL") )
+                    if (!hl7DataBase.ToLower().Equals(@"mssql") )
                     {
                         strUser = m_settingsObject.GetSetting("", "ServerUser", "");
                         strPassword = m_settingsObject.GetSetting("", "ServerPassword", "");
@@ -1968,7 +1968,7 @@ namespace EvdaTix
                 }
                 else
                 {
-                    strDataSource = string.Format("Provider=SQLOLEDB.1;Server={0};User ID={1};Password={2};Initial Catalog={3}", strRes, strPassword, strUser, strDataSource);
+                    strDataSource = string.Format("Provider=SQLOLEDB.1;Server={0};User ID={1};Password={2};Initial Catalog={3}", strRes, strUser, strPassword, strDataSource);
                 }
             }
             return strDataSource;
@@ -2110,7 +2110,7 @@ namespace EvdaTix
             try
             {
                 NumberFormatInfo aNumberInfo = new NumberFormatInfo();
-                d = Convert.ToDouble(str);
+                double.TryParse(str, out d);
                 char pointSear = Convert.ToChar(Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                 if (pointSear == '.' && str.Contains(@"."))
                 {
@@ -2121,6 +2121,12 @@ namespace EvdaTix
                 if (pointSear == ',' && str.Contains(@","))
                 {
                     aNumberInfo.NumberDecimalSeparator = @",";
+                    d = Convert.ToDouble(str, aNumberInfo);
+                }
+                else
+                if (str.Contains(@"."))
+                {
+                    aNumberInfo.NumberDecimalSeparator = @".";
                     d = Convert.ToDouble(str, aNumberInfo);
                 }
             }catch
