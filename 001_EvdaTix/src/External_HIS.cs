@@ -80,7 +80,7 @@ namespace EvdaTix
         public string ExternalFacility;
         internal string GetKeyValue(string p, string Default)
         {
-            string Result = Default;
+            string Result = "";
             try
             {
                 if (p==rsStatic.xcENABLE) Result = this.enabled;
@@ -91,7 +91,7 @@ namespace EvdaTix
 
                 if (Result.Equals(""))
                 {
-                    if (this.SharedFolder != null) Result = this.SharedFolder.GetKeyValue(p, Default);
+                    Result = this.SharedFolder != null ? this.SharedFolder.GetKeyValue(p, Default) : Default;
                 }
             }
             catch (Exception) { }
