@@ -121,6 +121,7 @@ namespace EvdaTix
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AppendBuffer(ushort[] buffer)
         {
+            _stream.Seek(0, SeekOrigin.End);
             foreach (var item in buffer)
             {
                 _stream.WriteByte((byte)(item & 0x00FF));
@@ -220,8 +221,8 @@ namespace EvdaTix
                     _stream.Seek(startIndex * 2, SeekOrigin.Begin);
                 }
                 byte[] buffer = new byte[targetArray.Length * 2];
-                _stream.Read(buffer, 0, buffer.Length);
-                Buffer.BlockCopy(buffer, 0, targetArray, 0, buffer.Length);
+                int count = _stream.Read(buffer, 0, buffer.Length);
+                Buffer.BlockCopy(buffer, 0, targetArray, 0, count);
             }
         }
 
@@ -250,14 +251,18 @@ namespace EvdaTix
                 int StartPosition = 0;
                 while (Lenght > 0)
                 {
-                    int count = _stream.Read(buffer, 0, bufferSize);
-                    Buffer.BlockCopy(buffer, 0, targetArray, StartPosition, buffer.Length);
+                    int count = _stream.Read(buffer, 0, Math.Min(bufferSize, Lenght));
+                    if (count == 0)
+                    {
+                        return;
+                    }
+                    Buffer.BlockCopy(buffer, 0, targetArray, StartPosition, count);
                     StartPosition += count;
                     Lenght -= count;
                     if ((Lenght != 0) && (Lenght < bufferSize))
                     {
-                        _stream.Read(buffer, 0, Lenght);
-                        Buffer.BlockCopy(buffer, 0, targetArray, StartPosition, Lenght);
+                        count = _stream.Read(buffer, 0, Lenght);
+                        Buffer.BlockCopy(buffer, 0, targetArray, StartPosition, count);
                         return;
                     }
                 }
@@ -288,13 +293,16 @@ namespace EvdaTix
             [MethodImpl(MethodImplOptions.NoInlining)]
 			set
             {
-                if (_stream.Position != index * 2)
+                lock (_stream)
                 {
-                    _stream.Seek(index * 2, SeekOrigin.Begin);
-					_stream.Flush();
+                    if (_stream.Position != index * 2)
+                    {
+                        _stream.Seek(index * 2, SeekOrigin.Begin);
+                        _stream.Flush();
+                    }
+                    _stream.WriteByte((byte)(value & 0x00FF));
+                    _stream.WriteByte((byte)((value & 0xFF00) >> 8));
                 }
-                _stream.WriteByte((byte)(value & 0x00FF));
-                _stream.WriteByte((byte)((value & 0xFF00) >> 8));
             }
         }
 
