@@ -45,9 +45,15 @@ namespace EvdaTix
                         p.StartInfo.CreateNoWindow = true;
                         dtStart = DateTime.Now;
                         p.Start();
-                       
+                        p.BeginOutputReadLine();
 
-                        p.WaitForInputIdle();
+                        try
+                        {
+                            p.WaitForInputIdle();
+                        }
+                        catch (InvalidOperationException)
+                        {
+                        }
                         p.WaitForExit(processTimeout);
                         try
                         {
