@@ -144,6 +144,8 @@ namespace EvdaTix
                 // This will raise an exception if the path is read only or do not have access to view the permissions. 
                 System.IO.Directory.GetAccessControl(folderPath);
                 System.IO.Directory.GetFiles(folderPath);
+                // Create and remove a temporary file to confirm that the folder can be written to.
+                using (System.IO.File.Create(System.IO.Path.Combine(folderPath, System.IO.Path.GetRandomFileName()), 1, System.IO.FileOptions.DeleteOnClose)) { }
                 return true;
             }
             catch (UnauthorizedAccessException ex)
