@@ -87,7 +87,7 @@ namespace EvdaTix
             }
             if (registryKey == null)
             {
-                registryKey = openRegistryKey(Section);
+                registryKey = openRegistryKey(regKey);
             }
             return registryKey;
         }
