@@ -88,6 +88,9 @@ namespace EvdaTix
                         case "MainApplications":
                             m_settingsObject = m_settingsManager.DALLEDORSettings;
                             break;
+                        default:
+                            m_settingsObject = null;
+                            break;
                     }
                 }
                 else
