@@ -124,7 +124,7 @@ namespace EvdaTix
             m_ID = ds.Tables[0].Rows[row][StringsManager.EMS_LANG_DICT[128] /*"ID"*/].ToString();
             double tempWeight = 0;
             double tempHeight  = 0;
-            DateTime tempBirthDate = DateTime.Now;
+            DateTime tempBirthDate = Common.DEFAULTDATETIME;
 
             m_LastName = ds.Tables[0].Rows[row][StringsManager.EMS_LANG_DICT[125] /*"LastName"*/].ToString();
             m_FirstName = ds.Tables[0].Rows[row][StringsManager.EMS_LANG_DICT[126] /*"FirstName"*/].ToString();
