@@ -311,7 +311,7 @@ namespace EvdaTix
                     s = ds.Tables[0].Rows[row][Resource.c_strOther_fld].ToString();
                     subnick = ds.Tables[0].Rows[row][Resource.c_strNick_fld].ToString();
                     
-                    if (subname.Equals(Name))
+                    if (subname.Equals(Name) || Name.Equals(""))
                     {
                         Name = subname;   
                         Other = s;
@@ -329,7 +329,7 @@ namespace EvdaTix
                     ID = Convert.ToUInt16(ds.Tables[0].Rows[row][Resource.c_stSectionID_fld].ToString());
                     subname = ds.Tables[0].Rows[row][Resource.c_strName_fld].ToString();
                     s = ds.Tables[0].Rows[row][Resource.c_strOther_fld].ToString();
-                    if (subname.Equals(Name))
+                    if (subname.Equals(Name) || Name.Equals(""))
                     {
                         Name = subname;   
                         Other = s;
@@ -445,7 +445,7 @@ namespace EvdaTix
                     subname = ds.Tables[0].Rows[row][Resource.m_stTransfomerModuleNumber].ToString();
                     s = ds.Tables[0].Rows[row][Resource.c_strCapacity_fld].ToString();
 
-                    if (subname.Equals(Name))
+                    if (subname.Equals(Name) || Name.Equals(""))
                     {
                         Name = subname;
                         Other = s;
@@ -464,7 +464,7 @@ namespace EvdaTix
                     subname = ds.Tables[0].Rows[row][Resource.m_stSwitchgearModuleNumber].ToString();
                     s = ds.Tables[0].Rows[row][Resource.c_strCapacity_fld].ToString();
 
-                    if (subname.Equals(Name))
+                    if (subname.Equals(Name) || Name.Equals(""))
                     {
                         Name = subname;
                         Other = s;
@@ -483,7 +483,7 @@ namespace EvdaTix
                     subname = ds.Tables[0].Rows[row][Resource.m_stUpssModuleNumber].ToString();
                     s = ds.Tables[0].Rows[row][Resource.c_strCapacity_fld].ToString();
 
-                    if (subname.Equals(Name))
+                    if (subname.Equals(Name) || Name.Equals(""))
                     {
                         Name = subname;
                         Other = s;
@@ -502,7 +502,7 @@ namespace EvdaTix
                     subname = ds.Tables[0].Rows[row][Resource.m_stSwitchModuleNumber].ToString();
                     s = ds.Tables[0].Rows[row][Resource.c_strCapacity_fld].ToString();
 
-                    if (subname.Equals(Name))
+                    if (subname.Equals(Name) || Name.Equals(""))
                     {
                         Name = subname;
                         Other = s;
@@ -521,7 +521,7 @@ namespace EvdaTix
                     subname = ds.Tables[0].Rows[row][Resource.m_stJointBoxModuleNumber].ToString();
                     s = ds.Tables[0].Rows[row][Resource.c_strCapacity_fld].ToString();
 
-                    if (subname.Equals(Name))
+                    if (subname.Equals(Name) || Name.Equals(""))
                     {
                         Name = subname;
                         Other = s;
@@ -540,7 +540,7 @@ namespace EvdaTix
                     subname = ds.Tables[0].Rows[row][Resource.c_strMonitorModuleNumber_fld].ToString();
                     s = ds.Tables[0].Rows[row][Resource.c_strCapacity_fld].ToString();
 
-                    if (subname.Equals(Name))
+                    if (subname.Equals(Name) || Name.Equals(""))
                     {
                         Name = subname;
                         Other = s;
@@ -559,7 +559,7 @@ namespace EvdaTix
                     subname = ds.Tables[0].Rows[row][Resource.c_strAirconditionerModuleNumber_fld].ToString();
                     s = ds.Tables[0].Rows[row][Resource.c_strCapacity_fld].ToString();
 
-                    if (subname.Equals(Name))
+                    if (subname.Equals(Name) || Name.Equals(""))
                     {
                         Name = subname;
                         Other = s;
@@ -579,7 +579,7 @@ namespace EvdaTix
                     s = ds.Tables[0].Rows[row][Resource.c_strSpecification_fld].ToString();
                     subnick = ds.Tables[0].Rows[row][Resource.c_strCapacity_fld].ToString();
 
-                    if (subname.Equals(Name))
+                    if (subname.Equals(Name) || Name.Equals(""))
                     {
                         Name = subname;
                         Other = s;
@@ -598,7 +598,7 @@ namespace EvdaTix
                     m_id = Convert.ToUInt16(ds.Tables[0].Rows[row][Resource.c_strID_fld].ToString());
                     subname = ds.Tables[0].Rows[row][Resource.c_strBatteryGroupsNumber_fld].ToString();
 
-                    if (subname.Equals(Name))
+                    if (subname.Equals(Name) || Name.Equals(""))
                     {
                         Name = subname;
                         ID = m_id;
