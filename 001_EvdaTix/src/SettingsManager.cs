@@ -181,6 +181,7 @@ namespace EvdaTix
             }
             catch
             {
+                throw;
             }
         }
 
