@@ -61,6 +61,9 @@ namespace EvdaTix
             Test retTest = new Test
             {
                 ID = this.ID,
+                m_PatientID = this.m_PatientID,
+                m_uploadStatus = this.m_uploadStatus,
+                m_UploadedDate = this.m_UploadedDate,
                 m_Status = this.m_Status,
                 m_BackupID = this.m_BackupID,
                 m_PrintedDate = this.m_PrintedDate,
@@ -134,7 +137,7 @@ namespace EvdaTix
                 {
                     m_Location = ds.Tables[0].Rows[row]["Location"].ToString();
                 }
-                if (ds.Tables[0].Columns.Contains("Test_Date"))
+                if (ds.Tables[0].Columns.Contains("Test_Date") && !ds.Tables[0].Rows[row]["Test_Date"].ToString().Equals(""))
                 {
                     m_TestDate = (DateTime)ds.Tables[0].Rows[row]["Test_Date"];
                 }
