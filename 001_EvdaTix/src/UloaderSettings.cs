@@ -88,7 +88,7 @@ namespace EvdaTix
 
             try
             {
-                switch (Key)
+                switch ("TransferCaller".Equals(Section) ? string.Empty : Key)
                 {
                     case "UploadName":
                         UploadName = l_sSetting;
