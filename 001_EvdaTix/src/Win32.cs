@@ -134,6 +134,8 @@ namespace EvdaTix
             public IntPtr wParam;
             public IntPtr lParam;
             public uint time;
+            public int ptX;
+            public int ptY;
         }
 
         /// <summary>
