@@ -506,7 +506,7 @@ namespace EMSDB_dll
     #region isTestExist
     public bool isTestExist(Test test, string sql)
     {
-      return m_db.isTestExist(test, "");
+      return m_db.isTestExist(test, sql);
     }
     #endregion
 
