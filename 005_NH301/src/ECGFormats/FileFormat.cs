@@ -923,7 +923,7 @@ namespace ECGFormats
                 }
                 byte[] ascii16bytes = utfEncode.GetBytes(theUnicode);
                 byte[] asciibytes = System.Text.Encoding.Convert(utfEncode, asciiEncoding, ascii16bytes);
-                char[] asciichars = new char[asciiEncoding.GetCharCount(asciibytes, 0, asciibytes.Length)];
+                char[] asciichars = new char[asciibytes.Length];
                 for (int i = 0; i < asciibytes.Length; i++)
                 {
                     asciichars[i] = (char)asciibytes[i];
@@ -1991,7 +1991,7 @@ namespace ECGFormats
             string[] strValue;
             string value = "";
             strValue = m_strAppVer.Split('_');
-            if (!strValue[1].Equals(""))
+            if (strValue.Length > 1 && !strValue[1].Equals(""))
             {
                 strValue = strValue[1].Split('.');
                 foreach (string strVal in strValue)
@@ -2074,7 +2074,7 @@ namespace ECGFormats
             for (index = 0; index < Length; index++)
             {
                 tmpY[index] = Source[index];                
-                PosY[index] = index  * DestSampleRate / SourceSampleRate;
+                PosY[index] = (double)index  * DestSampleRate / SourceSampleRate;
             }
 
             spline(PosY, tmpY, Length, 1.0E30, 1.0E30, Y2);
