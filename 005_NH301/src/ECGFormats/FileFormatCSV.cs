@@ -121,6 +121,11 @@ namespace ECGFormats
             catch
             {
             }
+            finally
+            {
+                if (csv != null)
+                    csv.Close();
+            }
         }
     }
 }
