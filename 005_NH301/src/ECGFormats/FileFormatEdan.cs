@@ -861,23 +861,26 @@ namespace ECGFormats
                     case 2:
                         // For example, 14 months from record month 6 moves back one year and gives
                         // month 4.
-                        BD_Year = BD_Year - m_FileStruct.PatientInfo.tAge.iValue / 12;
-                        BD_Month = BD_Month - m_FileStruct.PatientInfo.tAge.iValue % 12;
+                        DateTime bdByMonth = new DateTime(BD_Year, BD_Month, BD_Day).AddMonths(-m_FileStruct.PatientInfo.tAge.iValue);
+                        BD_Year = bdByMonth.Year;
+                        BD_Month = bdByMonth.Month;
+                        BD_Day = bdByMonth.Day;
                         break;
                     case 3:
-                        // For example, 400 days from record day 30 moves back one year and 35/30 =
-                        // 1 month. The day goes back 400 % 31 = 28, giving day 2.
-                        BD_Year = BD_Year - m_FileStruct.PatientInfo.tAge.iValue / 365;
-                        BD_Month = BD_Month - (m_FileStruct.PatientInfo.tAge.iValue % 365) / 30;
-                        BD_Day = BD_Day - m_FileStruct.PatientInfo.tAge.iValue % 31;
+                        // The days are counted back on the calendar, borrowing from month and
+                        // year as needed.
+                        DateTime bdByDay = new DateTime(BD_Year, BD_Month, BD_Day).AddDays(-m_FileStruct.PatientInfo.tAge.iValue);
+                        BD_Year = bdByDay.Year;
+                        BD_Month = bdByDay.Month;
+                        BD_Day = bdByDay.Day;
                         break;
                     case 4:
-                        // For example, 30 hours: 30/8760 and 30/720 are both 0, so only the hour
-                        // moves back, by 30 % 24 = 6.
-                        BD_Year = BD_Year - m_FileStruct.PatientInfo.tAge.iValue / 8760;
-                        BD_Month = BD_Month - (m_FileStruct.PatientInfo.tAge.iValue % 8760) / 720;
-                        BD_Day = BD_Day - ((m_FileStruct.PatientInfo.tAge.iValue % 8760) / 720) / 24;
-                        BD_Hour = BD_Hour - m_FileStruct.PatientInfo.tAge.iValue % 24;
+                        // For example, 30 hours moves back one day and 6 hours on the calendar.
+                        DateTime bdByHour = new DateTime(BD_Year, BD_Month, BD_Day, BD_Hour, 0, 0).AddHours(-m_FileStruct.PatientInfo.tAge.iValue);
+                        BD_Year = bdByHour.Year;
+                        BD_Month = bdByHour.Month;
+                        BD_Day = bdByHour.Day;
+                        BD_Hour = bdByHour.Hour;
                         break;
                 }
                 // On this path minute and second come from the record time; the birthday path uses
@@ -971,9 +974,9 @@ namespace ECGFormats
                     Diastolic = m_FileStruct.PatientInfo.tBP.iDiastolicValue;
                     break;
                 case 2:
-                    // The int cast truncates the double quotient toward zero.
-                    Systolic = (int)(m_FileStruct.PatientInfo.tBP.iSystolicValue / 0.0075);//Kpa
-                    Diastolic = (int)(m_FileStruct.PatientInfo.tBP.iDiastolicValue / 0.0075);
+                    // The int cast truncates the double product toward zero.
+                    Systolic = (int)(m_FileStruct.PatientInfo.tBP.iSystolicValue * 7.5);//Kpa
+                    Diastolic = (int)(m_FileStruct.PatientInfo.tBP.iDiastolicValue * 7.5);
                     break;
             }
             SystStr = String.Format("{0}", Systolic);
