@@ -164,7 +164,7 @@ namespace ECGFormats
 				array[14].code = "8419";
 				array[14].valueLength = 6;
 				ref FileFormatGDTBDT.GDTBDT reference5 = ref array[14];
-				reference5.value = this.TestDateTime.ToString("hhmmss");
+				reference5.value = this.TestDateTime.ToString("HHmmss");
 			}
 			array[12].code = "8410";
 			array[12].value = text2;
