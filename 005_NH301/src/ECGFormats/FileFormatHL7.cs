@@ -990,17 +990,17 @@ namespace ECGFormats
             if (m_db.initMessageArraylist(m_HL7Message, m_segmentNameIn, m_segNamesOut, m_segmentNameIn.Length, _id))
             {
                 indx = Array.IndexOf(m_FormatMessage[MSH], EMSDB_dll.Resources.Language.LanguageResource._7632);
-                if (indx >= 0 && !m_HL7Message[MSH][indx + 1].Equals(""))
-                    m_message_control_id = m_HL7Message[MSH][indx];
+                if (indx >= 0 && !string.IsNullOrEmpty(m_HL7Message[MSH][indx + 1]))
+                    m_message_control_id = m_HL7Message[MSH][indx + 1];
 
                 foreach (string item in m_segNamesOut)
                 {
                     if (item != null && item.Equals(EMSDB_dll.Resources.Language.LanguageResource._13756))
                     {
                         indx = Array.IndexOf(m_FormatMessage[OBR], EMSDB_dll.Resources.Language.LanguageResource._11254);
-                        if (indx >= 0 && !m_HL7Message[cRow][indx].Equals(""))
+                        if (indx >= 0 && !string.IsNullOrEmpty(m_HL7Message[cRow][indx + 1]))
                         {
-                            m_orderNumber = m_HL7Message[cRow][indx];
+                            m_orderNumber = m_HL7Message[cRow][indx + 1];
                             break;
                         }
                     }
@@ -1010,6 +1010,7 @@ namespace ECGFormats
                 // Slot 0 is written out right after the segment name, so row 0 gets _16840 as its
                 // first field.
                 m_HL7Message[0][0] = EMSDB_dll.Resources.Language.LanguageResource._16840;
+                cRow = 0;
 
                 using (FileStream fs = new FileStream(FileName, FileMode.Create, FileAccess.Write))
                 {
