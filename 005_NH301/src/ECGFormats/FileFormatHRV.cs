@@ -159,7 +159,7 @@ namespace ECGFormats
             if (checkIfConvert())
                 convertToOneByteFormat();
             
-            wr.Write(FileVer);
+            WriteCString(wr, FileVer);
             WriteCString(wr, HospName);
             WriteCString(wr, HospAddr);
             WriteCString(wr, HospDoctor);
