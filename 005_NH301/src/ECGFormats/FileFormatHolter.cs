@@ -180,7 +180,7 @@ namespace ECGFormats
 				// s, shown as "08:00:00".
 				TimeSpan ts = TimeSpan.FromSeconds(this.TestSmp / this.SampleRate);
 				DateTime d = new DateTime(ts.Ticks);
-				s +=  "Test Length: " + d.ToString("HH:mm:ss") + "\n";
+				s +=  "Test Length: " + string.Format("{0:00}:{1:00}:{2:00}", (int)ts.TotalHours, ts.Minutes, ts.Seconds) + "\n";
 			}
 			if (!this.m_sSrcType.Equals(""))
 			{
@@ -586,13 +586,13 @@ namespace ECGFormats
 		{
 			byte[] buff = null;
 		
-			short len = 0;
+			int len = 0;
 			len = br.ReadInt16();
 			// The length is an Int16, and 255 means a 4-byte length follows. The bytes are read
 			// only to move the stream past the block.
 			if (len == 255)
 			{
-				len = (short)br.ReadInt32();
+				len = br.ReadInt32();
 			}
 			if (len > 0)
 			{
@@ -775,7 +775,7 @@ namespace ECGFormats
 			{
 				wr.Write(Patient.Weight);
 			}
-			if (VerNum >= 2998)
+			if (VerNum > 2998)
 			{
 				this.m_PatHeight = (int)Patient.Height;
 				wr.Write(m_PatHeight);
