@@ -117,7 +117,7 @@ namespace ECGFormats
             if (checkIfConvert())
                 convertToOneByteFormat();
 
-            wr.Write(FileVer);
+            WriteCString(wr, FileVer);
 
             verNum = int.Parse(FileVer.Substring(FileVer.Length - 4, 4).Replace(".", ""));
 
