@@ -128,11 +128,11 @@ namespace ECGFormats
             if (this.checkIfConvert())
             {
                 this.convertPatient();
-                if (!this.m_Conclusions.Equals(""))
+                if (!string.IsNullOrEmpty(this.m_Conclusions))
                 {
                     this.m_Conclusions = this.ConvertAsciiToUnicode(this.m_Conclusions);
                 }
-                if (!this.m_OrigSummaryStr.Equals(""))
+                if (!string.IsNullOrEmpty(this.m_OrigSummaryStr))
                 {
                     this.m_OrigSummaryStr = this.ConvertAsciiToUnicode(this.m_OrigSummaryStr);
                 }
@@ -220,17 +220,17 @@ namespace ECGFormats
 
         protected override void write(BinaryWriter wr, bool rewrite)
         {
-            wr.Write(this.FileVer);
+            this.WriteCString(wr, this.FileVer);
             int iVernum = int.Parse(this.FileVer.Substring(this.FileVer.Length - 4, 4));
 
             if (this.checkIfConvert())
             {
                 this.convertToOneByteFormat();
-                if (!this.m_Conclusions.Equals(""))
+                if (!string.IsNullOrEmpty(this.m_Conclusions))
                 {
                     this.m_Conclusions = this.ConvertUnicodeToAscii(this.m_Conclusions);
                 }
-                if (!this.m_OrigSummaryStr.Equals(""))
+                if (!string.IsNullOrEmpty(this.m_OrigSummaryStr))
                 {
                     this.m_OrigSummaryStr = this.ConvertUnicodeToAscii(this.m_OrigSummaryStr);
                 }
