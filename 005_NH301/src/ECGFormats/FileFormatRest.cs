@@ -248,8 +248,8 @@ namespace ECGFormats
 			}
 			if (num >= 4370)
 			{
-				wr.Write(this.BPSistolic);
-				wr.Write(this.BPDiastolic);
+				this.WriteCString(wr, this.BPSistolic);
+				this.WriteCString(wr, this.BPDiastolic);
 			}
 			if (num == 4591)
 			{
@@ -292,7 +292,7 @@ namespace ECGFormats
 					this.WriteCString(wr, this.ReportPhys);
 					if (!this.ReportDate.Equals(Common.DEFAULTDATETIME))
 					{
-						wr.Write(this.ReportDate.ToString("yyyy-MM-dd HH:mm:ss"));
+						this.WriteCString(wr, this.ReportDate.ToString("yyyy-MM-dd HH:mm:ss"));
 					}
 					else
 					{
@@ -1240,7 +1240,7 @@ namespace ECGFormats
 					array[i] = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(short)) * num4);
 					Marshal.Copy(this.m_ECGData[i], 0, array[i], num4);
 				}
-				StringBuilder stringBuilder = new StringBuilder(DEFSMPRATE);
+				StringBuilder stringBuilder = new StringBuilder(Math.Max(DEFSMPRATE, this.m_SampleRate));
 				StringBuilder stringBuilder2 = new StringBuilder(Path.GetFileName(fileName));
 				StringBuilder stringBuilder3 = new StringBuilder(100);
 				try
