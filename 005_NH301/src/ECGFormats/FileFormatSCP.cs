@@ -1092,6 +1092,7 @@ namespace ECGFormats
 			catch(Exception ex)
 			{
 				string info = ex.Message;
+				throw;
 			}
 		}
 		void initPatData()
