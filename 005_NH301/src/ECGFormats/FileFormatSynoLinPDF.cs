@@ -102,7 +102,7 @@ namespace ECGFormats
                         if (cIndex >= 0)
                             Patient.BirthDate = DateTime.ParseExact(names[i], "dd/MMM/yyyy", CultureInfo.InvariantCulture);
                         else
-                            Patient.BirthDate = DateTime.ParseExact(names[i], "MM/dd/yyyy", CultureInfo.InvariantCulture);
+                            Patient.BirthDate = DateTime.ParseExact(names[i], "MMddyyyy", CultureInfo.InvariantCulture);
                     }
                     catch (Exception e)
                     {
@@ -141,7 +141,7 @@ namespace ECGFormats
 
                         }
                         else
-                            TestDateTime = DateTime.ParseExact(names[i], "MM/dd/yyyy", CultureInfo.InvariantCulture);
+                            TestDateTime = DateTime.ParseExact(names[i], "MMddyyyy", CultureInfo.InvariantCulture);
                     }
                     catch (Exception e)
                     {
