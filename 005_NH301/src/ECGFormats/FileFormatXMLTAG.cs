@@ -278,7 +278,7 @@ namespace ECGFormats
 				{
 					text = Path.GetExtension(m_reportFileName).ToUpper();
 					// The leading dot is dropped, so ".pdf" becomes "PDF".
-					text = text.Substring(1, text.Length - 1);
+					text = (text.Length > 0) ? text.Substring(1, text.Length - 1) : text;
 					// The report is looked up next to the XML file. An empty result means the name
 					// points outside that folder.
 					text2 = combineInFolder(Path.GetDirectoryName(FileName), m_reportFileName);
