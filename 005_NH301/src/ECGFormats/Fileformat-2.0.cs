@@ -286,7 +286,8 @@ namespace ECGFormats
                     NH301Data.patientPropertiesDictionary[LORVITO.PatientDetailsKeyWords.Medications] = Patient.Medications;
                     NH301Data.patientPropertiesDictionary[LORVITO.PatientDetailsKeyWords.RefDepartment] = RefDepart;
                     NH301Data.patientPropertiesDictionary[LORVITO.PatientDetailsKeyWords.RefPhysician] =  RefPhys;
-                    NH301Data.studyPropertiesDictionary[LORVITO.StudyDetailsKeyWords.AnalysisClinic] = HospName;
+                    NH301Data.patientPropertiesDictionary[LORVITO.PatientDetailsKeyWords.AcquisitionClinic] = HospName;
+                    NH301Data.studyPropertiesDictionary[LORVITO.StudyDetailsKeyWords.AnalysisClinic] = AnalysisHospName;
 
                     LORVITO.HL4Writer.Serialize(FileName, NH301Data);
                 }
