@@ -1699,7 +1699,7 @@ namespace ECGFormats
 
                 // For types 9 and 25, an existing record with the same type and its file on disk
                 // is a duplicate and gives 6.
-                if (bTestRecExist && File.Exists(reportingPhys + fName))
+                if (bTestRecExist && File.Exists(Path.Combine(reportingPhys, fName.TrimStart(Path.DirectorySeparatorChar))))
                 {
                     if ((format.FileType == 9) || format.FileType == 25)
                     {
@@ -1901,14 +1901,14 @@ namespace ECGFormats
                         }                       
                                        
                     }
+                    else if (nRetExport == 12)
+                    {
+                        t.PDFReportName = "";
+                        t.ReportDate = Common.DEFAULTDATETIME;
 
-                }
-                else if (nRetExport == 12)
-                {
-                    t.PDFReportName = "";
-                    t.ReportDate = Common.DEFAULTDATETIME;
+                        m_deleteSourceFilesAfterImport = false;
+                    }
 
-                    m_deleteSourceFilesAfterImport = false;
                 }
 
 
