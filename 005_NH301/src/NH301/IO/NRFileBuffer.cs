@@ -67,8 +67,8 @@ namespace NH301.IO
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void AppendBuffer(ushort[] buffer)
 		{
-			// Values are written at the current position, low byte first. The stream is moved to
-			// the end only after the loop.
+			// Values are written at the end of the stream, low byte first.
+			_stream.Seek(0, SeekOrigin.End);
 			foreach (ushort value in buffer)
 			{
 				_stream.WriteByte((byte)(value & 0xff));
@@ -83,6 +83,7 @@ namespace NH301.IO
 		{
 			// Each byte becomes one 16-bit sample with a zero high byte. Only the first length
 			// bytes are written, and a length above buffer.Length writes buffer.Length samples.
+			_stream.Seek(0, SeekOrigin.End);
 			foreach (byte b in buffer)
 			{
 				if (length > 0)
@@ -129,16 +130,20 @@ namespace NH301.IO
 				int offset = 0;
 				while (bytesLeft > 0)
 				{
-					int readCount = _stream.Read(buffer, 0, bufferSize);
-					Buffer.BlockCopy(buffer, 0, targetArray, offset, buffer.Length);
+					int readCount = _stream.Read(buffer, 0, Math.Min(bufferSize, bytesLeft));
+					if (readCount == 0)
+					{
+						break;
+					}
+					Buffer.BlockCopy(buffer, 0, targetArray, offset, readCount);
 
 					offset += readCount;
 					bytesLeft -= readCount;
 
 					if (bytesLeft != 0 && bytesLeft < bufferSize)
 					{
-						_stream.Read(buffer, 0, bytesLeft);
-						Buffer.BlockCopy(buffer, 0, targetArray, offset, bytesLeft);
+						int lastCount = _stream.Read(buffer, 0, bytesLeft);
+						Buffer.BlockCopy(buffer, 0, targetArray, offset, lastCount);
 						break;
 					}
 				}
@@ -164,6 +169,7 @@ namespace NH301.IO
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				lock (locker)
 				{
 					if (_stream.Position != index * 2)
 					{
