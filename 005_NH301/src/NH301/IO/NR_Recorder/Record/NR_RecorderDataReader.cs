@@ -293,6 +293,7 @@ namespace NH301.IO.NR_Recorder.Record
             else
             {
                 Section6 = new Section6Manager();
+                SetApproximateChannelLength();
                 RefineChannelLength();
             }
         }
