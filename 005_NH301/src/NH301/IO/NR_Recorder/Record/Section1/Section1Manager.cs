@@ -97,7 +97,7 @@ namespace NH301.IO.NR_Recorder.Record.Section1
 					throw new Exception(NH301RExceptions.ECG_UNEXPECTED_3_CHANNEL_INFO_EXCEPTION_STRING);
 				}
 			}
-			else if (signalNameStringCode == SignalNameStringCode.LL_RA || signalNameStringCode == SignalNameStringCode.LA_RA || signalNameStringCode == SignalNameStringCode.LL_LA)
+			else if (NumberOfECGChannels == 3 && (signalNameStringCode == SignalNameStringCode.LL_RA || signalNameStringCode == SignalNameStringCode.LA_RA || signalNameStringCode == SignalNameStringCode.LL_LA))
 			{
 				if (SignalIDLookupTable.Count((Section1ShortenedDescriptorType p) => p.SignalNameCode == SignalNameStringCode.LL_RA) != 1 || SignalIDLookupTable.Count((Section1ShortenedDescriptorType p) => p.SignalNameCode == SignalNameStringCode.LA_RA) != 1 || SignalIDLookupTable.Count((Section1ShortenedDescriptorType p) => p.SignalNameCode == SignalNameStringCode.LL_LA) != 1)
 				{
