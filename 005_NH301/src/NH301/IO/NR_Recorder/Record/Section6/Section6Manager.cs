@@ -275,8 +275,8 @@ namespace NH301.IO.NR_Recorder.Record.Section6
 
                                             if (traceHelper != null)
                                             {
-                                                traceHelper.TraceEvent(System.Diagnostics.TraceEventType.Error, "Lost {0} packets for channel {1} [PN {2}, fPN {3}, aPN {4}]",
-                                                    sph.SignalID, missingPackets, firstPacketNumber[sph.SignalID], sph.PacketNumber);
+                                                traceHelper.TraceEvent(System.Diagnostics.TraceEventType.Error, "Lost {0} packets for channel {1} [fPN {2}, aPN {3}]",
+                                                    missingPackets, sph.SignalID, firstPacketNumber[sph.SignalID], sph.PacketNumber);
                                             }
 
                                             firstPacketNumber[sph.SignalID] = (int)sph.PacketNumber;
@@ -970,6 +970,7 @@ namespace NH301.IO.NR_Recorder.Record.Section6
             catch (Exception exception)
             {
                 Console.WriteLine("Error: {0}", exception.Message);
+                throw;
             }
             finally
             {
