@@ -201,7 +201,7 @@ namespace EMSApplication
                         {
                             EvdaTix.BPObject professional = this.BPList.Find((EvdaTix.BPObject x) => x.IsBot && x.Sex == sex && Day == x.IsDay && age >= x.Age);
                             EvdaTix.BPObject home = this.BPList.Find((EvdaTix.BPObject x) => !x.IsBot && x.Sex == sex && Day == x.IsDay && age >= x.Age);
-                            if (professional != null)
+                            if (professional != null && home != null)
                             {
                                 this.initBPData(professional.Normal, ref Normal_BPSystolic, ref Normal_BPDiastolic);
                                 this.initBPData(professional.Acceptable, ref Mild_BPSystolic, ref Mild_BPDiastolic);
@@ -553,9 +553,10 @@ namespace EMSApplication
         {
 
             uint id;
-            int ind = this.dataGridMedication.SelectedRows[0].Index;
+            int ind = 0;
             try
             {
+                ind = this.dataGridMedication.SelectedRows[0].Index;
                 id = System.Convert.ToUInt32(this.dataGridMedication.Rows[ind].Cells[0].Value.ToString());
                 if (id > 0)
                 {
@@ -727,8 +728,8 @@ namespace EMSApplication
                 string notes;
                 for (int i = 0; i < dataGridMedication.RowCount; i++)
                 {
-                    fromDate = System.Convert.ToDateTime(this.dataGridMedication.Rows[i].Cells[1].Value.ToString());
-                    toDate = System.Convert.ToDateTime(this.dataGridMedication.Rows[i].Cells[2].Value.ToString());
+                    fromDate = string.IsNullOrEmpty(this.dataGridMedication.Rows[i].Cells[1].Value.ToString()) ? EvdaTix.Common.DEFAULTDATETIME : System.Convert.ToDateTime(this.dataGridMedication.Rows[i].Cells[1].Value.ToString());
+                    toDate = string.IsNullOrEmpty(this.dataGridMedication.Rows[i].Cells[2].Value.ToString()) ? EvdaTix.Common.DEFAULTDATETIME : System.Convert.ToDateTime(this.dataGridMedication.Rows[i].Cells[2].Value.ToString());
                     trade = dataGridMedication.Rows[i].Cells[3].Value.ToString();
                     agent = dataGridMedication.Rows[i].Cells[4].Value.ToString();
                     dosage = dataGridMedication.Rows[i].Cells[5].Value.ToString();
@@ -753,8 +754,8 @@ namespace EMSApplication
                 string notes;
                 for (int i = 0; i < dataGridHistory.RowCount; i++)
                 {
-                    fromDate = System.Convert.ToDateTime(this.dataGridHistory.Rows[i].Cells[1].Value.ToString());
-                    toDate = System.Convert.ToDateTime(this.dataGridHistory.Rows[i].Cells[2].Value.ToString());
+                    fromDate = string.IsNullOrEmpty(this.dataGridHistory.Rows[i].Cells[1].Value.ToString()) ? EvdaTix.Common.DEFAULTDATETIME : System.Convert.ToDateTime(this.dataGridHistory.Rows[i].Cells[1].Value.ToString());
+                    toDate = string.IsNullOrEmpty(this.dataGridHistory.Rows[i].Cells[2].Value.ToString()) ? EvdaTix.Common.DEFAULTDATETIME : System.Convert.ToDateTime(this.dataGridHistory.Rows[i].Cells[2].Value.ToString());
                     desease = this.dataGridHistory.Rows[i].Cells[3].Value.ToString();
                     notes = this.dataGridHistory.Rows[i].Cells[4].Value.ToString();
                     MedicalHistory med = new MedicalHistory(0, m_test.ID, fromDate, toDate, desease, notes);
