@@ -311,7 +311,7 @@ namespace EMSApplication
                     //set value of maxmin
                     if (pr.CombinedField.Equals("min to max") && !m_p.Name.Equals(""))
                     {
-                     string[] strparam = m_p.Name.Split('/');
+                     string[] strparam = m_p.Name.Split('/', '-');
                      numericUpMIN.Value = Convert.ToInt32(strparam[0]); 
                      numericUpMAX.Value = Convert.ToInt32(strparam[1]);
                     }
@@ -708,10 +708,15 @@ namespace EMSApplication
                         {
                             testtemp.RefPhysician = strprop;
                         }
+                        else if (m_param == (int)EvdaTix.DBConstants.TYPE_DB.CATEGORY)
+                        {
+                            testtemp.Category = strprop;
+                        }
 
                         testtemp.saveToDB(true,Program.m_db.ConnectionString);
 
                     }
+                    else return false;
                 }
                 catch (Exception ex)
                 {
