@@ -364,6 +364,7 @@ namespace EMSApplication {
                 if (!isChecked)
                 {
                     checkReport.Checked = true;
+                    return;
                 }
 
                 Program.m_custReports = boolText;
