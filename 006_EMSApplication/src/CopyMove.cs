@@ -40,7 +40,7 @@ namespace EMSApplication
                 InitializeComponent();
                 initTextsFromResource();
                 initControlLocation();
-                this.btnOk.DialogResult = DialogResult.OK;
+                this.btnOk.DialogResult = DialogResult.None;
                 m_ExtendedFolderBrowser = new ExtendedFolderBrowser();
                 m_ExtendedFolderBrowser.Description =
                     Program.m_FormResources.GetString("msg_SelectPath");
@@ -156,6 +156,7 @@ namespace EMSApplication
                         else
                             bup.update(Program.m_db.ConnectionString);
 
+                        this.DialogResult = DialogResult.OK;
                         this.Close();
                     }
                     else
@@ -200,14 +201,14 @@ namespace EMSApplication
                 {
                     txtPath.ReadOnly = true;
                     btnBrowse.Enabled = false;
-
+                    initFields(bup);
                 }
                 else
                 {
                     txtPath.ReadOnly = false;
                     btnBrowse.Enabled = true;
+                    m_BackupID = bup.ID;
                 }
-                initFields(bup);
             }
             catch (Exception ex)
             {
