@@ -47,6 +47,7 @@ namespace EMSApplication
                 if ( !Program.m_Report_Image.Equals("") && System.IO.File.Exists(logoFile) )
                 {
                     this.pictureBox.Image = new Bitmap(logoFile);
+                    this.m_file = Program.m_Report_Image;
                     this.checkImage.Checked = true;
                 }
             }
