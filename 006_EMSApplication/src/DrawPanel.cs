@@ -125,7 +125,7 @@ namespace EMSApplication
                     ABPMGraph graph = new ABPMGraph(fFormat.Patient.BPSysDay, fFormat.Patient.BPSysNight, fFormat.Patient.BPDiaDay, fFormat.Patient.BPDiaNight, ((FileFormatBP)fFormat).AwakeTime, ((FileFormatBP)fFormat).AsleepTime);
                     graph.m_BPlist = ((FileFormatBP)fFormat).BPlist;
 
-                    BackgroundTaskManager.RunBackgroundTask(
+                    RunOnPaintThread(
                       () =>
                       {
                           int ret = 1;
@@ -180,6 +180,11 @@ namespace EMSApplication
                     gr.DrawString(ee.Message, new System.Drawing.Font("Consolas", 10, System.Drawing.FontStyle.Bold), myBrushText, 100, 40);
                 }
             }
+        }
+
+        private static void RunOnPaintThread(Func<int> work, Action<int> done)
+        {
+            done(work());
         }
 
         protected override void OnResize(EventArgs e)
@@ -374,7 +379,7 @@ namespace EMSApplication
                         YCoor1 = (int)(dXbase + 3.0 * dYPos / 4.0 + 10.0);
                         YCoor2 = (int)(dXbase + dYPos - 10.0);
                         XCoor1 = (int)dXStart;
-                        Lead = 10;
+                        Lead = Program.m_ViewStripLead;
                     }
                     else
                     {
