@@ -533,7 +533,7 @@ namespace EMSApplication
                 else if (e.Control && e.KeyCode == Keys.V)
                 {
                     //paste
-                    string s = Clipboard.GetData(DataFormats.Text) as string;
+                    string s = Clipboard.GetData(DataFormats.Html) as string;
                     List<List<string>> rows = new List<List<string>>();
                     int r;
                     if (s != null)
