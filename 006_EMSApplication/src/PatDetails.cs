@@ -241,6 +241,8 @@ namespace EMSApplication
                     longTask,
                     result =>
                     {
+                        try
+                        {
                         if (result == 1)
                         {
                             // the TYPE sex 0:F/1:M/2:Undef
@@ -353,6 +355,11 @@ namespace EMSApplication
                         else
                         {
                             this.lblMessage.Text = Program.m_FormResources.GetString("EMSGUITablets_SearchPatientDetailsError");
+                        }
+                        }
+                        catch (Exception exc)
+                        {
+                            MessageBox.Show(exc.Message);
                         }
                         this.btnClear.Enabled = true;
                     });
