@@ -527,11 +527,12 @@ public partial class PatientDet : Form
                 btnSend.Enabled = true;
                 btnOK.Enabled = true;
                 progressBPDevice.Visible = false;
+                send_to_device = false;
                 MessageBox.Show(ex.Message);
             }
             finally
             {
-                if (m_dev != null)
+                if (m_dev != null && !send_to_device)
                 {
                     m_dev.Dispose();
                 }
