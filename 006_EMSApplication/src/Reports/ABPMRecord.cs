@@ -316,7 +316,7 @@ namespace EMSApplication.Reports
             {
                 getPeriod(dtstart, dtend, ref hours, ref minutes);
 
-                sFormat = string.Format("{0} {1}-{3}{4:00}:{5:00})", string.Format(Program.m_FormResources.GetString("StringPeriod_From"), dtstart), dtstart.ToString("HH:mm"),
+                sFormat = string.Format("{0} {1}-{2} {3} ({4:00}:{5:00})", string.Format(Program.m_FormResources.GetString("StringPeriod_From"), dtstart), dtstart.ToString("HH:mm"),
                     string.Format(Program.m_FormResources.GetString("StringPeriod_From"), dtend),
                     dtend.ToString("HH:mm"), hours, minutes);
                 return sFormat;
