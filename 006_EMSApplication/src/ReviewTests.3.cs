@@ -382,7 +382,7 @@ namespace EMSApplication
                                 }
                                 else if (((EvdaTix.ObjectDB)test).delete(Program.m_db.ConnectionString))
                                 {
-                                    return;
+                                    continue;
                                 }
                                 else
                                 {
@@ -454,6 +454,7 @@ namespace EMSApplication
                         
                     }
                 }
+                this.selectSelected();
             }
             catch (Exception ex2)
             {
