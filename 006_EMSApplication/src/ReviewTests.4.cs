@@ -380,8 +380,9 @@ namespace EMSApplication
 					Program.sendToUpload(test);
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 		}
 
@@ -399,8 +400,9 @@ namespace EMSApplication
 					}
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 		}
 
