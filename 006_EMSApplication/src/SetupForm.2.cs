@@ -462,8 +462,8 @@ namespace EMSApplication {
 						textNSPIRO.Clear();
 
 					EvdaTix.Common.m_settingsObject.SaveSetting(Program.m_region, "spiro", Program.m_NetHasp.ToString());
-					string _tempValue = Program.yes_settingStr;
-					if (Program.m_GDTImportEnabled == (int)Enums.enums_yes_no.ms_true) _tempValue = Program.no_settingStr;
+					string _tempValue = Program.no_settingStr;
+					if (Program.m_GDTImportEnabled == (int)Enums.enums_yes_no.ms_true) _tempValue = Program.yes_settingStr;
 					EvdaTix.Common.m_settingsObject.SaveSetting("gdt", "import", _tempValue);
 
 					EvdaTix.Common.m_settingsObject.SaveSetting("gdt", "export", Program.m_GDTInputToken);
@@ -472,8 +472,8 @@ namespace EMSApplication {
 
 					EvdaTix.Common.m_settingsObject.SaveSetting(Program.m_region, "CodePage", Program.m_CodePage);
 
-					_tempValue = Program.yes_settingStr;
-					if (Program.m_GDTExportEnabled == (int)Enums.enums_yes_no.ms_true) _tempValue = Program.no_settingStr;
+					_tempValue = Program.no_settingStr;
+					if (Program.m_GDTExportEnabled == (int)Enums.enums_yes_no.ms_true) _tempValue = Program.yes_settingStr;
 					EvdaTix.Common.m_settingsObject.SaveSetting("gdt", "send", _tempValue);
 					EvdaTix.Common.m_settingsObject.SaveSetting("gdt", "export", Program.m_GDTOutputToken);
 					EvdaTix.Common.m_settingsObject.SaveSetting("gdt", "folder", Program.m_GDTOutputFolder);
