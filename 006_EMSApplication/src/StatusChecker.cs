@@ -22,6 +22,11 @@ namespace EMSApplication
         public void CheckStatus(Object stateInfo)
         {
             try{
+                if (m_form.InvokeRequired)
+                {
+                    m_form.BeginInvoke(new Action<Object>(CheckStatus), stateInfo);
+                    return;
+                }
                 // If the form is hidden, ShowDialog blocks this callback until that form closes.
                 if (!m_form.Visible)
                 {
