@@ -114,8 +114,11 @@ namespace EMSApplication
 				olvName.AspectGetter = (object p) => ((Txp_Site_Subject)p).siteName;
 				olvAddress.AspectGetter = (object p) => ((Txp_Site_Subject)p).Site_Address;
 				olvTotal.AspectGetter = (object p) => ((Txp_Site_Subject)p).numberOfSubjects;
+				objectListSites.HeaderToolTipShowing -= OnListSitesHeaderToolTipShowing;
 				objectListSites.HeaderToolTipShowing += OnListSitesHeaderToolTipShowing;
+				objectListSites.CellToolTipShowing -= OnListSitesCellToolTipShowing;
 				objectListSites.CellToolTipShowing += OnListSitesCellToolTipShowing;
+				objectListSites.CellRightClick -= OnListSitesRightClick;
 				objectListSites.CellRightClick += OnListSitesRightClick;
 				objectListSites.CellEditUseWholeCell = true;
 				objectListSites.UseCellFormatEvents = true;
@@ -166,7 +169,9 @@ namespace EMSApplication
 				objectListQuesioneer.ClearObjects();
 				colQuestion.AspectGetter = (object p) => ((ObjectDB)p).Name;
 				colOption.AspectGetter = (object p) => ((ObjectDB)p).CombinedField;
+				objectListQuesioneer.HeaderToolTipShowing -= OnListQuesHeaderToolTipShowing;
 				objectListQuesioneer.HeaderToolTipShowing += OnListQuesHeaderToolTipShowing;
+				objectListQuesioneer.CellRightClick -= OnListQuesRightClick;
 				objectListQuesioneer.CellRightClick += OnListQuesRightClick;
 				objectListQuesioneer.SetObjects(m_ObjectQuesioneerList);
 				objectListQuesioneer.ShowGroups = false;
@@ -187,7 +192,9 @@ namespace EMSApplication
 				colPQuestion.AspectGetter = (object p) => ((ObjectDB)p).Name;
 				colPType.AspectGetter = (object p) => ((ObjectDB)p).CombinedField;
 				colPAnswer.AspectGetter = (object p) => ((ObjectDB)p).CombinedField2;
+				objectListPrerequisites.HeaderToolTipShowing -= OnPrerequisiteHeaderToolTipShowing;
 				objectListPrerequisites.HeaderToolTipShowing += OnPrerequisiteHeaderToolTipShowing;
+				objectListPrerequisites.CellRightClick -= OnPrerequisiteCellRightClick;
 				objectListPrerequisites.CellRightClick += OnPrerequisiteCellRightClick;
 				objectListPrerequisites.SetObjects(m_ObjectPrerequisiteList);
 				objectListPrerequisites.ShowGroups = false;
@@ -212,7 +219,9 @@ namespace EMSApplication
 				colTestType.AspectGetter = (object x) => ((PlanTest)x).Test_Type;
 				colStartDate.AspectGetter = (object x) => ((PlanTest)x).StartDate;
 				colEndDate.AspectGetter = (object x) => ((PlanTest)x).EndDate;
+				objectListPlanTest.HeaderToolTipShowing -= OnPlanTestHeaderToolTipShowing;
 				objectListPlanTest.HeaderToolTipShowing += OnPlanTestHeaderToolTipShowing;
+				objectListPlanTest.CellRightClick -= OnPlanTestCellRightClick;
 				objectListPlanTest.CellRightClick += OnPlanTestCellRightClick;
 				objectListPlanTest.SetObjects(m_PlanTestList);
 				objectListPlanTest.ShowGroups = false;
@@ -341,7 +350,7 @@ namespace EMSApplication
 				{
 					Property property = new Property(textQuestion.Text, 9);
 					property.ID = m_CurStudy.ID;
-					objectDB2 = m_ObjectQuesioneerList.Find(x => string.Compare(x.CombinedField, m_selectedSubject, StringComparison.OrdinalIgnoreCase) == 0);
+					objectDB2 = m_ObjectQuesioneerList.Find(x => string.Compare(x.Name, textQuestion.Text, StringComparison.OrdinalIgnoreCase) == 0);
 					if (!Program.m_db.isPropertyExist(property, property.Param) && objectDB2 == null)
 					{
 						objectDB.Name = textQuestion.Text;
