@@ -614,11 +614,15 @@ namespace EMSApplication
 
                 if (e.Button.Text == Program.m_FormResources.GetString("DELETE_QUESTION"))
                 {
+                    bool confirmed = false;
+                    firstTime = 0;
                     foreach (ObjectDB obj in this.objectListPrerequisites.SelectedObjects)
                     {
-                        if (firstTime == 0 && (MessageBox.Show(Program.m_FormResources.GetString("DELETE_PROP"),
+                        if (firstTime == 0)
+                            confirmed = (MessageBox.Show(Program.m_FormResources.GetString("DELETE_PROP"),
                                 Program.m_FormResources.GetString("COLUMN_NAME"), MessageBoxButtons.YesNo,
-                                MessageBoxIcon.Exclamation) == DialogResult.Yes))
+                                MessageBoxIcon.Exclamation) == DialogResult.Yes);
+                        if (confirmed)
                         {
                             Property prop = new Property("", 18);
 
@@ -631,9 +635,8 @@ namespace EMSApplication
                             this.initializeListPrerequisites();
                         }
                         firstTime++;
-                        if (firstTime >= 2)
-                            firstTime = 0;
                     }
+                    firstTime = 0;
                 }
             }
             catch (Exception ex)
@@ -657,11 +660,15 @@ namespace EMSApplication
 
                 if (e.Button.Text == Program.m_FormResources.GetString("DELETE_QUESTION"))
                 {
+                    bool confirmed = false;
+                    firstTime = 0;
                     foreach (ObjectDB obj in this.objectListQuesioneer.SelectedObjects)
                     {
-                        if (firstTime == 0 && (MessageBox.Show(Program.m_FormResources.GetString("DELETE_PROP"),
+                        if (firstTime == 0)
+                            confirmed = (MessageBox.Show(Program.m_FormResources.GetString("DELETE_PROP"),
                                 Program.m_FormResources.GetString("COLUMN_NAME"), MessageBoxButtons.YesNo,
-                                MessageBoxIcon.Exclamation) == DialogResult.Yes))
+                                MessageBoxIcon.Exclamation) == DialogResult.Yes);
+                        if (confirmed)
                         {
                             Property prop = new Property("", 9);
 
@@ -674,9 +681,8 @@ namespace EMSApplication
                             this.initializeListQuesioneers();
                         }
                         firstTime++;
-                        if (firstTime >= 2)
-                            firstTime = 0;
                     }
+                    firstTime = 0;
 
                 }
             }
