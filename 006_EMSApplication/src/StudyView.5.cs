@@ -66,19 +66,16 @@ namespace EMSApplication
                     if (question != null)
                     {
                         Property pr = new Property("", (int)EMR_TP.EMR_QUESTION_OPTIONAL);
-                        if (obj.ID > 0)
+                        pos = question.Find(answer);
+                        if (pos >= 0)
                         {
-                            pos = question.Find(answer);
-                            if (pos >= 0)
-                            {
-                                pr.ID = question[pos].Q_ID;
+                            pr.ID = question[pos].Q_ID;
 
-                                if (pr.ID > 0)
-                                {
-                                    pr.delete(Program.m_db.ConnectionString);
-                                }
-                                question.Delete(pos);
+                            if (obj.ID > 0 && pr.ID > 0)
+                            {
+                                pr.delete(Program.m_db.ConnectionString);
                             }
+                            question.Delete(pos);
                         }
                     }
                 }
@@ -721,7 +718,7 @@ namespace EMSApplication
             }
             catch (System.Exception)
             {
-
+                MessageBox.Show("ERROR! Cannot save answers");
             }
         }
 
