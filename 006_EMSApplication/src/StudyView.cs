@@ -281,8 +281,9 @@ namespace EMSApplication
                 this.m_selectedSubject = "";
                 this.initOptionalValuesCombo();
             }
-            catch
+            catch (Exception e)
             {
+                MessageBox.Show(e.Message);
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -324,8 +325,6 @@ namespace EMSApplication
             this.Activated += new System.EventHandler(this.StudyView_Activated);
             this.toolStudy.ButtonClick += new ToolBarButtonClickEventHandler(this.toolStudy_ButtonClick);
             this.toolPlan.ButtonClick += new ToolBarButtonClickEventHandler(this.toolPlan_ButtonClick);
-            this.toolBarQuesioneer.ButtonClick += new ToolBarButtonClickEventHandler(this.toolBarQuesioneer_ButtonClick);
-            this.toolBarPrereq.ButtonClick += new ToolBarButtonClickEventHandler(this.toolBarPrereq_ButtonClick);
 
             //text change event of generals
             this.textSummary.TextChanged += new System.EventHandler(this.textSummary_TextChanged);
