@@ -58,6 +58,7 @@ namespace EMSApplication
             }
             catch (Exception e)
             {
+                MessageBox.Show(e.Message);
             }
         }
 
@@ -531,7 +532,7 @@ namespace EMSApplication
                 e.Cancel = true;
                 var olvi = e.ListViewItem;
 
-                Property objProp = m_ObjectQuesioneerList.Find(x => x.ID == ((EvdaTix.ObjectDB)olvi.RowObject).ID);
+                Property objProp = m_ObjectQuesioneerList.Find(x => x.Total == ((EvdaTix.ObjectDB)olvi.RowObject).Total);
                 if ((objProp != null) && (!m_selectedSubject.Equals("")))
                 {
                     objProp.CombinedField2 = m_selectedSubject;
