@@ -412,6 +412,7 @@ namespace EMSApplication
                 {
                         return String.Format(Program.m_FormResources.GetString("hyperLinkFormat_Click"), Program.m_FormResources.GetString("hyperLink_Browse"));
                 };
+                objectListPlanTest.HyperlinkClicked -= new System.EventHandler<BrightIdeasSoftware.HyperlinkClickedEventArgs>(this.objectListPlanTest_HyperlinkClicked);
                 objectListPlanTest.HyperlinkClicked += new System.EventHandler<BrightIdeasSoftware.HyperlinkClickedEventArgs>(this.objectListPlanTest_HyperlinkClicked);
                 objectListPlanTest.SetObjects(m_PlanTestList);
                 objectListPlanTest.ShowGroups = false;
