@@ -123,7 +123,7 @@ namespace EMSApplication
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void btnFind_Click(object sender, EventArgs e)
     {
-      this.initStudyGrid(this.dataGridStudies.SelectedRows[0].Index);
+      this.initStudyGrid(this.dataGridStudies.SelectedRows.Count > 0 ? this.dataGridStudies.SelectedRows[0].Index : 0);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -529,7 +529,7 @@ namespace EMSApplication
         List<KeyValuePair<Section2DescriptorType, string>> descriptors = new List<KeyValuePair<Section2DescriptorType, string>>();
         descriptors.Add(new KeyValuePair<Section2DescriptorType, string>(Section2DescriptorType.PatientLastName, sub.LastName));
         descriptors.Add(new KeyValuePair<Section2DescriptorType, string>(Section2DescriptorType.PatientFirstName, sub.FirstName));
-        String strTemp = string.Format("{0}.{1}.{2}", sub.BirthDate, sub.BirthDate, sub.BirthDate);
+        String strTemp = string.Format("{0}.{1}.{2}", sub.BirthDate.Day, sub.BirthDate.Month, sub.BirthDate.Year);
         descriptors.Add(new KeyValuePair<Section2DescriptorType, string>(Section2DescriptorType.PatientDateOfBirth, strTemp));
         descriptors.Add(new KeyValuePair<Section2DescriptorType, string>(Section2DescriptorType.PatientId, sub.SubjectID));
 
@@ -580,7 +580,7 @@ namespace EMSApplication
       }
 
       //update all Planlist and Subjectlist
-      this.initStudyGrid(this.dataGridStudies.SelectedRows[0].Index);
+      this.initStudyGrid(this.dataGridStudies.SelectedRows.Count > 0 ? this.dataGridStudies.SelectedRows[0].Index : 0);
       this.initSubjectList((int)m_CurStID);
       this.initPlanTests((int)m_CurStID, selSub);
 
@@ -630,7 +630,7 @@ namespace EMSApplication
       listener.Stop();
 
       // Update your Views here...
-      this.refreshData();
+      this.Invoke((MethodInvoker)delegate { this.refreshData(); });
 
       // Needs to be recalled to resent notification!
       init();
