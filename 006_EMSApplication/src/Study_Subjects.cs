@@ -75,6 +75,12 @@ namespace EMSApplication
                         {
                             Directory.CreateDirectory(dstPath);
                         }
+                        string baseName = objAttachments.Name;
+                        int n = 1;
+                        while (File.Exists(Path.Combine(dstPath, objAttachments.Name)))
+                        {
+                            objAttachments.Name = Path.GetFileNameWithoutExtension(baseName) + "_" + n++ + Path.GetExtension(baseName);
+                        }
                         File.Copy(textAttachment.Text, Path.Combine(dstPath, objAttachments.Name), true);
                         objAttachments.CombinedField = string.Format(Program.m_FormResources.GetString("REMARKS_LIST"), DateTime.Now);
                         m_ObjectAttachList.Add(objAttachments);
