@@ -57,7 +57,7 @@ namespace WelteVio.DeviceCommunication.NBP
 
             Debug((ushort)0x07);
 
-            Int32[] cids = new Int32[1];
+            Int32[] cids = new Int32[2048];
 			GetCIDList(cids);
             cids[0]=0;//Name of the CID
 			int rValue=SetCIDList(cids, 1);//Set the CID list size must be < (2048 - 2)
