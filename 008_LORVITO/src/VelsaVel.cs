@@ -42,7 +42,7 @@ namespace LORVITO
         }
     }
 
-    [System.Runtime.Serialization.DataContractAttribute(Namespace="LORVITO")]
+    [System.Runtime.Serialization.CollectionDataContractAttribute(Namespace="LORVITO")]
     [System.SerializableAttribute()]
     public class Diary : System.Collections.Generic.List<DiaryEntry>
     {
@@ -379,6 +379,7 @@ namespace LORVITO
                         {
                             using (System.Security.Cryptography.RijndaelManaged myRijndael = new System.Security.Cryptography.RijndaelManaged())
                             {
+                                myRijndael.Padding = System.Security.Cryptography.PaddingMode.Zeros;
                                 using (System.Security.Cryptography.CryptoStream cryptStream = new System.Security.Cryptography.CryptoStream(ms, myRijndael.CreateDecryptor(Transform.X8, Transform.X8), System.Security.Cryptography.CryptoStreamMode.Read))
                                 {
                                     using (System.IO.Compression.GZipStream gzipStream = new System.IO.Compression.GZipStream(cryptStream, System.IO.Compression.CompressionMode.Decompress))
@@ -426,7 +427,7 @@ namespace LORVITO
                     studyPropertiesDictionary = serializingData.studyPropertiesDictionary,
                     BaseStartTime = serializingData.BaseStartTime
                 };                
-               using (System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write))
+               using (System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Create, System.IO.FileAccess.Write))
                {
                    byte[] fullSizeMissing = new byte[10];
                    fs.Write(fullSizeMissing, 0, fullSizeMissing.Length);
