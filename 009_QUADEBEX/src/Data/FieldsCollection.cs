@@ -141,7 +141,8 @@ namespace QUADEBEX.Data
             {
                 if (this[0].FK == FK.SentenceID && this[1].FK == FK.SentenceLength)
                 {
-                    if (int.Parse((string)this[1].Value) == GetFieldsTotalLength())
+                    int SentenceLength;
+                    if (int.TryParse((string)this[1].Value, out SentenceLength) && SentenceLength == GetFieldsTotalLength())
                     {
                         return true;
                     }
