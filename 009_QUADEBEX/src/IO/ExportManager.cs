@@ -127,7 +127,7 @@ namespace QUADEBEX.IO
 				if (Settings.IsDataDirectoryReady && Settings.IsQueueDirectoryReady)
 				{
 					DirectoryInfo _queueDirectoryInfo = new DirectoryInfo(Settings.GDTQueueDirectory);
-					FileInfo[] _queueFilesInfo = _queueDirectoryInfo.GetFiles().Where(o => o.Extension.StartsWith("GDT")).ToArray();
+					FileInfo[] _queueFilesInfo = _queueDirectoryInfo.GetFiles().Where(o => Path.GetExtension(Path.GetFileNameWithoutExtension(o.Name)) == ".GDT").ToArray();
 					foreach(FileInfo _queueFileInfo in _queueFilesInfo)
 					{
 						if(Settings.IsUsingStaticExtension)
