@@ -97,8 +97,17 @@ namespace QUADEBEX.IO
                 bool ok = false;
                 using (FileStream fs = new FileStream(s, FileMode.Open, FileAccess.Read, FileShare.None))
                 {
-                    FieldsCollection findings;
-                    if (TryReadFile(fs, out findings))
+                    FieldsCollection findings = null;
+                    bool read = false;
+                    try
+                    {
+                        read = TryReadFile(fs, out findings);
+                    }
+                    catch (GDTException ex)
+                    {
+                        ErrorHandlers.GDTExceptionHandlerRaise(ex);
+                    }
+                    if (read)
                     {
                         Stop();
                         Trace.WriteLine(Thread.CurrentThread.Name + " - Validating the integrity of");
