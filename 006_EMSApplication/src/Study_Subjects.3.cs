@@ -41,7 +41,7 @@ namespace EMSApplication
             {
                 OLVListItem olvi = e.ListViewItem;
                 int subItemIndex = e.SubItemIndex;
-                EvdaTix.Property ob = m_ObjectQuesioneerList.Find(x => x.ID.Equals(((EvdaTix.Property)olvi.RowObject).ID));
+                EvdaTix.Property ob = m_ObjectQuesioneerList.Find(x => x.Total.Equals(((EvdaTix.Property)olvi.RowObject).Total));
                 if (ob != null)
                 {
                     switch (ob.CombinedField)
