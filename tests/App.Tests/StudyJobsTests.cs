@@ -251,8 +251,11 @@ namespace App.Tests
             Jobs.Click(view, "btnAdd_Click");
             Jobs.Get<TextBox>(view, "textPrereqQuestion").Text = "Fasting";
             Jobs.Click(view, "btnAddPrereq_Click");
-            Jobs.Get<TextBox>(view, "textQuestion").Text = "Smoker";
-            Jobs.Click(view, "btnAddQuesioneer_Click");
+            foreach (string question in new[] { "Smoker", "Diabetic" })
+            {
+                Jobs.Get<TextBox>(view, "textQuestion").Text = question;
+                Jobs.Click(view, "btnAddQuesioneer_Click");
+            }
             DataGridView fields = Jobs.Get<DataGridView>(view, "dataGridFields");
             DataGridViewRow gender = fields.Rows.Cast<DataGridViewRow>().First(r => "Gender".Equals(r.Cells["fieldName"].Value));
             gender.Cells["fieldMeasurement2"].Value = "False";
@@ -266,7 +269,7 @@ namespace App.Tests
             Program.m_db.getPlanTests((int)st.ID);
             Assert.Equal("Visit 1", Assert.Single(Jobs.Items<PlanTest>()).PlanName);
             Program.m_db.getQuestionnaire((int)st.ID);
-            Assert.Equal("Smoker", Assert.Single(Jobs.Items<ObjectDB>()).Name);
+            Assert.Equal(new[] { "Smoker", "Diabetic" }, Jobs.Items<ObjectDB>().Select(q => q.Name));
             Program.m_db.getPrerequisites((int)st.ID);
             Assert.Equal("Fasting", Assert.Single(Jobs.Items<ObjectDB>()).Name);
             Program.m_db.getFields_Objects((int)st.ID);
