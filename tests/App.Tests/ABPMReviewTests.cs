@@ -543,6 +543,19 @@ namespace App.Tests
         }
 
         [Fact]
+        public void ARecordingStartedAfterTheAsleepTimeCountsItsFirstNightAsAsleep()
+        {
+            // from 23:00 to 20:00 the next day: three readings of the night, four of the day
+            ABPMRecord rec = statistics(list =>
+            {
+                list.RemoveRange(0, 4);
+                list.AddRange(new[] { reading(11, 12, 140, 90), reading(11, 16, 120, 80), reading(11, 20, 140, 90) });
+            });
+            Assert.Equal(new[] { 3, 4 }, new[] { rec.SamplesAsleep, rec.SamplesAwake });
+            Assert.Equal(new[] { 3, 4 }, new[] { rec.ValidSamplesAsleep, rec.ValidSamplesAwake });
+        }
+
+        [Fact]
         public void ExcludedAndFailedReadingsAreLeftOut()
         {
             ABPMRecord rec = statistics(list =>
