@@ -383,6 +383,29 @@ namespace Import.Tests
         }
 
         [Fact]
+        public void HolterFileOfVersion2998_WrittenByTheProgram_IsReadBackWithItsHeaderAndWholeLength()
+        {
+            string path = Path.Combine(m_importDir, "a.hlt");
+            FileFormatHolter writer = new FileFormatHolter(path, Common.FILETYPE_HLT);
+            writer.FileVer = "HOLTER2998";
+            writer.TestDateTime = When;
+            writer.Patient.setPatient("K" + m_tag, "Ida", "Ecg" + m_tag, Born, 0, 60);
+            writer.Patient.Height = 168;
+            writer.HospName = "City Hospital";
+            writer.TestSmp = 24 * 3600 * 128; // 24 hours at the writer's 128 Hz
+            writer.writeFile();
+
+            FileFormatHolter read = new FileFormatHolter(path, Common.FILETYPE_HLT);
+            string error = "";
+            Assert.True(read.readPartial(ref error) == 0, error);
+
+            Assert.Equal("Ecg" + m_tag, read.Patient.LastName);
+            Assert.Equal("City Hospital", read.HospName);
+            Assert.Equal(When, read.TestDateTime);
+            Assert.Contains("Test Length: 24:00:00\n", read.Description);
+        }
+
+        [Fact]
         public void BlueMobileFile_IsReadAsTwelveBigEndianLeads()
         {
             byte[] raw = new byte[12 * 5000 * 2];
