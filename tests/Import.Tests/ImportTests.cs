@@ -277,6 +277,22 @@ namespace Import.Tests
         private static byte[] le16(int value) { return BitConverter.GetBytes((short)value); }
         private static byte[] le32(int value) { return BitConverter.GetBytes(value); }
 
+        /// <summary>
+        /// An Edan resting ECG of the recording's patient. At 1024 the patient block: valid flag, age (16-bit value,
+        /// unit byte; none here), birthday, sex, height, weight, then at 1040 systolic, diastolic and their unit byte.
+        /// </summary>
+        private byte[] edan()
+        {
+            byte[] edan = new byte[182043];
+            edan[0] = 0x67;
+            cat(le16(1), new byte[3], le16(Born.Year), new[] { (byte)Born.Month, (byte)Born.Day, (byte)1 }).CopyTo(edan, 1024);
+            ascii("Ida_Ecg" + m_tag, 62).CopyTo(edan, 1109);
+            ascii("K" + m_tag, 31).CopyTo(edan, 1622);
+            new[] { 1, When.Year - 2000, When.Month, When.Day, When.Hour, When.Minute, When.Second }.SelectMany(le16).ToArray().CopyTo(edan, 1729);
+            edan[1780] = 1;
+            return edan;
+        }
+
         /// <summary>A recording of patient Ida Ecg{tag}, ID K{tag}, born Born, taken When, as its reader reads it.</summary>
         private Fileformat writeRecording(string kind)
         {
@@ -308,14 +324,7 @@ namespace Import.Tests
                     writer.writeFile();
                     return (Fileformat)Activator.CreateInstance(type, args);
                 case "Edan":
-                    byte[] edan = new byte[182043];
-                    edan[0] = 0x67;
-                    cat(le16(1), new byte[3], le16(Born.Year), new[] { (byte)Born.Month, (byte)Born.Day, (byte)1 }).CopyTo(edan, 1024);
-                    ascii("Ida_Ecg" + m_tag, 62).CopyTo(edan, 1109);
-                    ascii("K" + m_tag, 31).CopyTo(edan, 1622);
-                    new[] { 1, When.Year - 2000, When.Month, When.Day, When.Hour, When.Minute, When.Second }.SelectMany(le16).ToArray().CopyTo(edan, 1729);
-                    edan[1780] = 1;
-                    return new FileFormatEdan(write("a.dat", edan), Common.FILETYPE_EDAN);
+                    return new FileFormatEdan(write("a.dat", edan()), Common.FILETYPE_EDAN);
                 case "SCP":
                     // Section 1: tags of last and first name, ID, birth date, date and time; 3: lead I, samples 1 to
                     // 5000; 6: 1000 nV, 2000 us, 10000 bytes of samples; 0 points at them; the CRC-CCITT comes first.
@@ -403,6 +412,23 @@ namespace Import.Tests
             Assert.Equal("City Hospital", read.HospName);
             Assert.Equal(When, read.TestDateTime);
             Assert.Contains("Test Length: 24:00:00\n", read.Description);
+        }
+
+        [Fact]
+        public void EdanFile_WithAgeInMonthsAndPressureInKPa_IsReadWithTheBirthDateAndPressureInMmHg()
+        {
+            // Aged 8 months (unit 2) with no birthday, taken When; 16/10 kPa (unit 2).
+            byte[] file = edan();
+            cat(le16(8), new byte[] { 2 }, new byte[4]).CopyTo(file, 1026);
+            cat(le16(16), le16(10), new byte[] { 2 }).CopyTo(file, 1040);
+            FileFormatEdan rec = new FileFormatEdan(write("a.dat", file), Common.FILETYPE_EDAN);
+            string error = "";
+
+            Assert.True(rec.readFile(ref error) == 0, error);
+
+            Assert.Equal(new DateTime(2023, 10, 7, 8, 9, 10), rec.Patient.BirthDate);
+            Assert.Equal("120", rec.BPSistolic);
+            Assert.Equal("75", rec.BPDiastolic);
         }
 
         [Fact]
