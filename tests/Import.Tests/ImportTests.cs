@@ -432,6 +432,22 @@ namespace Import.Tests
         }
 
         [Fact]
+        public void SynoLinReport_NamedWithBirthAndTestDates_IsSavedWithThem()
+        {
+            string name = "A_B_C_D_E_F_G_H.K" + m_tag + ".Ecg" + m_tag + ".Ida." + Born.ToString("MMddyyyy") + "." + When.ToString("MMddyyyy") + "..XML.pdf";
+            FileFormatSynoLinPDF rec = new FileFormatSynoLinPDF(write(name, "%PDF"), Common.FILETYPE_HLT4);
+            string error = "";
+            Assert.True(rec.readFile(ref error) == 0, error);
+            DataBaseClass dbc = db();
+
+            import(newImport(dbc), rec);
+
+            Patient pat = findPatient(dbc, "Ecg" + m_tag);
+            Assert.Equal(Born, pat.BirthDate);
+            Assert.Equal(When.Date, testsOf(dbc, pat).Single().TestDateTime);
+        }
+
+        [Fact]
         public void BlueMobileFile_IsReadAsTwelveBigEndianLeads()
         {
             byte[] raw = new byte[12 * 5000 * 2];
