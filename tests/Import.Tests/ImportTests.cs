@@ -479,5 +479,19 @@ namespace Import.Tests
             Assert.Empty(testsOf(dbc, findPatient(dbc, "Rest" + m_tag)));
             Assert.Empty(copies());
         }
+
+        [Fact]
+        public void GdtReviewFile_IsWrittenWithAnAfternoonTestTimeInTwentyFourHourForm()
+        {
+            string path = Path.Combine(m_importDir, "a.gdt");
+            FileFormatGDTBDT gdt = new FileFormatGDTBDT(path, Common.FILETYPE_HLT, true);
+            gdt.Patient.setPatient("K" + m_tag, "Ida", "Ecg" + m_tag, Born, 0, 60);
+            gdt.TestDateTime = new DateTime(2024, 6, 7, 15, 4, 5);
+
+            gdt.writeFile();
+
+            string text = File.ReadAllText(path);
+            Assert.Contains("\r\n017841807062024\r\n0158419150405\r\n", text);
+        }
     }
 }
