@@ -54,5 +54,45 @@ namespace Quadebex.Tests
             Assert.False(File.Exists(file));
             Directory.Delete(dir, true);
         }
+
+        [Fact]
+        public void ImportReportsAFileItCannotReadAndStillImportsTheValidOneBesideIt()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "gdt-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            // its first line gives a length (005) shorter than the line
+            string bad = Path.Combine(dir, "EMS1SN33.001");
+            File.WriteAllText(bad, "0058000" + "6302\r\n" + Line("3000", "4710"), Encoding.GetEncoding(437));
+            string file = Path.Combine(dir, "EMS1SN33.002");
+            File.WriteAllText(file, Line("8000", "6302") + Line("3000", "4711") + Line("3101", "Müller"), Encoding.GetEncoding(437));
+            Settings.GDTDirectory = dir;
+            Settings.DeviceToken = "EMS1";
+            Settings.EDPToken = "SN33";
+            Settings.GDTEncoding = Encoding.GetEncoding(437);
+
+            FieldsCollection read = null;
+            GDTException reported = null;
+            EventHandler<DataHandlers.ImportEventArgs> handler = (sender, e) => { read = e.ParsedFieldsCollection; e.Handled = true; };
+            EventHandler error = (sender, e) => reported = ((ErrorHandlers.GDTExceptionEventArgs)e).GdtException;
+            DataHandlers.ImportComplete += handler;
+            ErrorHandlers.GDTExceptionHandler += error;
+            try
+            {
+                ImportManager.Import();
+            }
+            finally
+            {
+                DataHandlers.ImportComplete -= handler;
+                ErrorHandlers.GDTExceptionHandler -= error;
+                ImportManager.Stop();
+            }
+
+            Assert.NotNull(reported);
+            Assert.NotNull(read);
+            Assert.Equal("4711", read.GetFirstFieldValueByFK(FK.PatientID));
+            Assert.False(File.Exists(file));
+            Assert.True(File.Exists(bad));
+            Directory.Delete(dir, true);
+        }
     }
 }
