@@ -241,6 +241,27 @@ namespace App.Tests
         }
 
         [Fact]
+        public void PdfViewStillStartsTheViewerAfterTheSettingsAreSaved()
+        {
+            m_fx.ImportRest(m_last, First);
+            string xml = File.ReadAllText(SettingsManager.settingsFile);
+            string result;
+            try
+            {
+                Assert.Equal("", m_fx.Run("Settings", ""));
+
+                string[] lines = started("Pdf", m_last, out result);
+
+                Assert.Equal("", result);
+                Assert.Equal(new[] { "#56204" + fileOf(restOfFirstDay()) + "#32660" }, lines);
+            }
+            finally
+            {
+                File.WriteAllText(SettingsManager.settingsFile, xml);
+            }
+        }
+
+        [Fact]
         public void ReviewOfAnAbpmRecordOpensTheAbpmReviewForm()
         {
             m_fx.ImportBP(m_last, new DateTime(2024, 4, 5, 8, 0, 0));
@@ -655,6 +676,14 @@ namespace App.Tests
         private static string Open(string last)
         {
             click(search(last, first), "toolBarOpen");
+            return boxes();
+        }
+
+        /// <summary>View ▸ Settings, confirmed with OK as it opens.</summary>
+        private static string Settings(string arg)
+        {
+            Answers.Add(f => ((Button)get(f, "btnOK")).PerformClick());
+            call(Program.m_mainframe, "menuSetup_Click", null, EventArgs.Empty);
             return boxes();
         }
 
