@@ -356,6 +356,20 @@ namespace App.Tests
         }
 
         [Fact]
+        public void MoveWithoutThePropertiesPutsEachSelectedRecordIntoTheBackupAndOffTheList()
+        {
+            m_fx.ImportRest(m_last, First);
+            m_fx.ImportRest(m_last, Second);
+            string folder = Directory.CreateDirectory(Path.Combine(m_fx.Dir, "remove" + m_last)).FullName;
+            string[] files = m_fx.TestsOf(m_last).Select(fileOf).ToArray();
+
+            Assert.Equal(";", m_fx.Run("Backup", "remove|" + m_last + "|rm" + m_last + "|" + folder));
+
+            Assert.Empty(m_fx.TestsOf(m_last));
+            Assert.Equal(2, files.Count(f => File.Exists(Path.Combine(folder, Path.GetFileName(f)))));
+        }
+
+        [Fact]
         public void ARecordAlreadyMovedToABackupOffersOnlyDelete()
         {
             m_fx.ImportRest(m_last, First);
@@ -760,19 +774,25 @@ namespace App.Tests
             return items + ";" + boxes();
         }
 
-        /// <summary>arg: copy|move|last name|backup name|folder; Copy or Move of the first record into the backup.</summary>
+        /// <summary>
+        /// arg: copy|move|remove|last name|backup name|folder; Copy or Move of the first record into the backup; remove: Move
+        /// of all the patient's records without their properties (Remove content), and the list after it.
+        /// </summary>
         private static string Backup(string arg)
         {
             string[] a = arg.Split('|');
-            ReviewTests rt = search(a[1], first);
+            bool remove = a[0] == "remove";
+            ReviewTests rt = search(a[1], remove ? null : (Func<Test, bool>)first);
             Answers.Add(f =>
             {
                 ((TextBox)get(f, "txtBName")).Text = a[2];
                 ((TextBox)get(f, "txtPath")).Text = a[3];
+                if (remove)
+                    ((RadioButton)get(f, "rbRem")).Checked = true;
                 ((Button)get(f, "btnOk")).PerformClick();
             });
             click(rt, a[0] == "copy" ? "toolBarCopy" : "toolBarMove");
-            return boxes();
+            return (remove ? shown(rt) + ";" : "") + boxes();
         }
 
         /// <summary>arg: last name|backup name; Copy of the second record into the backup chosen from the backup list.</summary>
