@@ -1,5 +1,5 @@
 // Stand-in for the Aladdin HASP licence-dongle API (Aladdin.Hasp.HaspKey / HaspService), written from the
-// calls in 004_HaspCommon. It stands for a machine with no dongle attached: every service call finds no key
+// calls in HaspCommon. It stands for a machine with no dongle attached: every service call finds no key
 // and answers nothing, so every licence check made through it fails. Nothing here can be made to pass.
 namespace Aladdin.Hasp
 {

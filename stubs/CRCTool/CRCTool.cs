@@ -1,5 +1,5 @@
 // Stand-in for the outside CRC helper class Communication.IO.Tools.CRCTool, written from the SCP-ECG reader's
-// calls (005 FileFormatSCP.cs): CRC-CCITT (polynomial 0x1021, initial value 0xFFFF, most significant bit
+// calls (NH301 FileFormatSCP.cs): CRC-CCITT (polynomial 0x1021, initial value 0xFFFF, most significant bit
 // first, no final XOR), as SCP-ECG checks its file and sections.
 using System;
 

@@ -1,5 +1,5 @@
 // Stand-in for PresentationControls.CheckBoxComboBox, CheckBoxComboBoxItem and CheckBoxProperties, the
-// CodeProject "CheckBoxComboBox" (outside code, not served by any registry). Written from 006_EMSApplication's
+// CodeProject "CheckBoxComboBox" (outside code, not served by any registry). Written from EMSApplication's
 // calls: a combo box whose drop-down shows one check box per entry of Items; CheckBoxItems[i] is the check box
 // of Items[i]; CheckBoxCheckedChanged is raised when the user or the code checks or unchecks one.
 // No public PresentationControls.Popup is defined: ManageTests.cs uses PopupControl.Popup under the bare name.

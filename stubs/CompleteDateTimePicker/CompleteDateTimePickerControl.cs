@@ -1,5 +1,5 @@
 // Stand-in for CompleteDateTimePicker.CompleteDateTimePickerControl (outside code, not served by any
-// registry). Written from 006_EMSApplication's CFDateTimePicker: a date/time field shown in DateFormat plus
+// registry). Written from EMSApplication's CFDateTimePicker: a date/time field shown in DateFormat plus
 // TimeFormat ('!' marks in a format are dropped), with Value, Text (the value in that format; setting it
 // parses it), MinDate/MaxDate (DateTime(0) meaning no limit), SelectionStart/SelectionLength and ValueChanged.
 namespace CompleteDateTimePicker

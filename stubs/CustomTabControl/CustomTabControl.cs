@@ -1,5 +1,5 @@
 // Stand-in for the CodeProject "CustomTabControl" (outside code, not served by any registry), whose classes
-// live in namespace System.Windows.Forms. Written from 006_EMSApplication's StudyView designer: a TabControl
+// live in namespace System.Windows.Forms. Written from EMSApplication's StudyView designer: a TabControl
 // that paints its own tabs in the colours, padding and image alignment its DisplayStyleProvider holds.
 namespace System.Windows.Forms
 {

@@ -1,7 +1,7 @@
 // Stand-in for ExtendedFolderBrowser, the CodeProject folder-browser dialog that was compiled into the
-// program in namespace EMSApplication (outside code; its class is gone). Written from 006_EMSApplication's
+// program in namespace EMSApplication (outside code; its class is gone). Written from EMSApplication's
 // calls (MainFrame, CopyMove): Description, ShowDialog() and SelectedPath, over the WinForms folder dialog.
-// The delegate ShowNewButtonHandler of the same namespace is the program's own (006) and is not defined here.
+// The delegate ShowNewButtonHandler of the same namespace is the program's own (EMSApplication) and is not defined here.
 namespace EMSApplication
 {
     using System.Windows.Forms;

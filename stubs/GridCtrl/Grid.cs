@@ -1,5 +1,5 @@
 // Stand-in for the GridCtrl grid control (GridCtrl.Grid, GridCtrl.Cell; outside code, not served by any
-// registry). Written from 006_EMSApplication's MeasForm: rows and columns added one by one, cells addressed
+// registry). Written from EMSApplication's MeasForm: rows and columns added one by one, cells addressed
 // from 0 with GetCell(row, column), the first rows/columns fixed as headers, column widths through
 // GetColumn(c).Size, cell colours, font style and alignment, single-cell selection with OnCellSelect,
 // in-place editing when EditMode is set, tool tips with the cell text, and scroll bars.

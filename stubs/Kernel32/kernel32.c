@@ -1,9 +1,9 @@
 /*
  * Stand-in for the kernel32.dll functions that the import path calls through EvdaTix.dll:
- * GetLocaleInfo and GetSystemDefaultLCID (001 Win32.cs, from 005 Fileformat.checkIfConvert and its
- * text conversion, which every ECG format reader and writer runs) and GetShortPathName (001
- * FileHelper.cs, for the temporary files of the readers), and WinExec (001 Win32.cs) with shell32's
- * ShellExecute (001 ShellApi.cs), which start the external programs the settings name.
+ * GetLocaleInfo and GetSystemDefaultLCID (EvdaTix Win32.cs, from NH301 Fileformat.checkIfConvert and its
+ * text conversion, which every ECG format reader and writer runs) and GetShortPathName (EvdaTix
+ * FileHelper.cs, for the temporary files of the readers), and WinExec (EvdaTix Win32.cs) with shell32's
+ * ShellExecute (EvdaTix ShellApi.cs), which start the external programs the settings name.
  * Windows' libraries cannot be had under Mono; this one, built as libKernel32.so and mapped for
  * EvdaTix.dll by EvdaTix.dll.config, answers from the process's locale and file names and starts
  * programs with posix_spawn.

@@ -1,8 +1,8 @@
 /*
  * Stand-in for M250Dll.dll, the native library of the ABPM recorder that
- * WelteVio.DeviceCommunication.NBP.UNutmegdllWrapper P/Invokes (007 UNutmegdllWrapper.cs).
+ * WelteVio.DeviceCommunication.NBP.UNutmegdllWrapper P/Invokes (WelteVio.DeviceCommunication.NBP UNutmegdllWrapper.cs).
  * It is not the vendor's library: a plain recorder written from the wrapper's calls and the
- * struct layouts of 011 (TM250*.cs, Pack=1), built as libM250Dll.so for Mono.
+ * struct layouts of WelteVio.DeviceCommunication (TM250*.cs, Pack=1), built as libM250Dll.so for Mono.
  *
  * The recorder:
  * - keeps what Upload sends (settings, schedule, clock, patient block) in a state file

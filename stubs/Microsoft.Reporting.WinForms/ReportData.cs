@@ -1,5 +1,5 @@
 // Stand-in for the Microsoft ReportViewer WinForms control (Microsoft.Reporting.WinForms; proprietary,
-// Windows-only). This file: the report's inputs as 006_EMSApplication's ReportViewForm gives them
+// Windows-only). This file: the report's inputs as EMSApplication's ReportViewForm gives them
 // (ReportDataSource, ReportParameter, Warning, the DataSources collection and the stream callback) and its
 // processing error.
 namespace Microsoft.Reporting.WinForms

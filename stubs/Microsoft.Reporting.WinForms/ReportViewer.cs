@@ -1,5 +1,5 @@
 // Stand-in for the Microsoft ReportViewer WinForms control (Microsoft.Reporting.WinForms; proprietary,
-// Windows-only). This file: the viewer 006_EMSApplication's ReportViewForm places on its form. It holds a
+// Windows-only). This file: the viewer EMSApplication's ReportViewForm places on its form. It holds a
 // LocalReport and shows, as text, what that report renders (title, parameters, data-source rows).
 namespace Microsoft.Reporting.WinForms
 {

@@ -1,5 +1,5 @@
 // Stand-in for Moria.Controls.ButtonMenu (outside control library, not served by any registry). Written from
-// 006_EMSApplication's PatDetails designer: a check-box button (Appearance.Button, CheckedChanged) with a
+// EMSApplication's PatDetails designer: a check-box button (Appearance.Button, CheckedChanged) with a
 // drop-down Menu; in the Split style a narrow part at its side, marked with an arrow pointing in Direction,
 // opens the Menu towards PreferredDirection, and the rest of the button toggles Checked.
 namespace Moria.Controls

@@ -1,8 +1,8 @@
 // Stand-in for Utility.NiceMenu.NiceMenu, the CodeProject "NiceMenu" (outside code that was compiled into the
-// program; its class is gone). Written from 006_EMSApplication's MainFrame: a MenuItem drawn with an image
+// program; its class is gone). Written from EMSApplication's MainFrame: a MenuItem drawn with an image
 // beside its text (new NiceMenu(text, image)), cloned with both, and the nested class `language` with the
 // menu captions.
-// The delegate NiceMenuClickEvent of the same namespace is the program's own (006 Utility/NiceMenu) and is
+// The delegate NiceMenuClickEvent of the same namespace is the program's own (EMSApplication Utility/NiceMenu) and is
 // not defined here.
 namespace Utility.NiceMenu
 {

@@ -1,6 +1,6 @@
 // Stand-in for the ObjectListView library (BrightIdeasSoftware): the delegates and event arguments that
-// 006_EMSApplication names (AspectGetter/ImageGetter/RowFormatter delegates, cell editing, tool tips,
-// right click, hyperlink click). Written from 006's calls.
+// EMSApplication names (AspectGetter/ImageGetter/RowFormatter delegates, cell editing, tool tips,
+// right click, hyperlink click). Written from EMSApplication's calls.
 namespace BrightIdeasSoftware
 {
     using System;

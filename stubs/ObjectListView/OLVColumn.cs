@@ -1,6 +1,6 @@
 // Stand-in for BrightIdeasSoftware.OLVColumn (ObjectListView library): a column that takes its cell text
 // from each row object, through AspectGetter or the property/field path AspectName, formatted with
-// AspectToStringFormat, and its cell image through ImageGetter. Written from 006_EMSApplication's calls.
+// AspectToStringFormat, and its cell image through ImageGetter. Written from EMSApplication's calls.
 namespace BrightIdeasSoftware
 {
     using System;

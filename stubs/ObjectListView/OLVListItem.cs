@@ -1,5 +1,5 @@
 // Stand-in for BrightIdeasSoftware.OLVListItem (ObjectListView library): the row of an ObjectListView,
-// holding its row object (also in Tag, where 006_EMSApplication looks for it) and the image of each cell.
+// holding its row object (also in Tag, where EMSApplication looks for it) and the image of each cell.
 namespace BrightIdeasSoftware
 {
     using System.Windows.Forms;

@@ -1,5 +1,5 @@
 // Stand-in for BrightIdeasSoftware.ObjectListView (ObjectListView library, not served by any registry here).
-// Written from 006_EMSApplication's calls: a details ListView that shows a list of objects through its
+// Written from EMSApplication's calls: a details ListView that shows a list of objects through its
 // OLVColumns (one row per object, one cell per column), sorts by a clicked column, formats rows with
 // RowFormatter, draws cell images when owner drawn, shows/hides columns (AllColumns, IsVisible,
 // ChangeToFilteredColumns), edits cells with CellEditStarting/CellEditFinishing, and raises the tool-tip,

@@ -1,5 +1,5 @@
 // Stand-in for Plossum.CommandLine (not served by NuGet): the attributes the WhiteLabel tool
-// (013_WelteVioWhiteLabel, WhiteLabelProgramOptions) puts on its options class, written from its use.
+// (WelteVio.WhiteLabel, WhiteLabelProgramOptions) puts on its options class, written from its use.
 using System;
 
 namespace Plossum.CommandLine

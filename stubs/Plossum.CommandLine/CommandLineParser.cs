@@ -1,5 +1,5 @@
 // Stand-in for Plossum.CommandLine (not served by NuGet): the parser the WhiteLabel tool
-// (013_WelteVioWhiteLabel, Program.Main) runs over its own command line, written from its calls.
+// (WelteVio.WhiteLabel, Program.Main) runs over its own command line, written from its calls.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,5 +1,5 @@
 // Stand-in for Plossum.CommandLine (not served by NuGet): the usage text the WhiteLabel tool
-// (013_WelteVioWhiteLabel, Program.Main) prints, built from its option attributes.
+// (WelteVio.WhiteLabel, Program.Main) prints, built from its option attributes.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,5 @@
 // Stand-in for PopupControl.Popup, the CodeProject "Simple pop-up control" (outside code, not served by any
-// registry). Written from 006_EMSApplication's calls: a drop-down that hosts one control (new Popup(content)),
+// registry). Written from EMSApplication's calls: a drop-down that hosts one control (new Popup(content)),
 // shown under a control (Show(Control)) or at a point (inherited Show(Control, Point)), closed with Close(),
 // resizable by its bottom-right corner when Resizable is set; the hosted control forwards its window
 // messages to ProcessResizing, which does the resizing from the mouse messages.

@@ -1,6 +1,6 @@
 // Stand-in for ServiceBrokerListener.Domain.SqlDependencyEx (the ServiceBrokerListener library, which needs
 // SQL Server's Service Broker; the program runs on the SQL Server stand-in, which has none). Written from
-// 006_EMSApplication's calls: the 7-argument constructor, Start, Stop and the TableChanged event. Instead of a
+// EMSApplication's calls: the 7-argument constructor, Start, Stop and the TableChanged event. Instead of a
 // Service Broker queue it reads the watched table through System.Data.SqlClient once a second and raises
 // TableChanged (on its own thread, as the library does) when the rows differ from the last reading and the
 // kind of change (more rows: insert, fewer: delete, same count: update) is one of the listened types.

@@ -1,7 +1,7 @@
 /*
- * Stand-in for the Windows user32.dll and gdi32.dll functions that 006 calls (User32.cs, GDI32.cs):
+ * Stand-in for the Windows user32.dll and gdi32.dll functions that EMSApplication calls (User32.cs, GDI32.cs):
  * GetDesktopWindow, GetWindowDC and GetDeviceCaps, which DrawPanel uses for the screen's size in pixels,
- * and FindWindow, with which 001 Common looks for a running viewer before it starts one.
+ * and FindWindow, with which EvdaTix Common looks for a running viewer before it starts one.
  * Windows' libraries cannot be had under Mono; this one, built as libUser32.so and mapped for
  * EMSApplication.exe by its .exe.config (EvdaTix.dll finds it by Mono's library name probing),
  * answers from the X display the program runs on.

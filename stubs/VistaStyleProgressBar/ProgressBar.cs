@@ -1,5 +1,5 @@
 // Stand-in for VistaStyleProgressBar.ProgressBar, the CodeProject "Vista Style Progress Bar" (outside code,
-// not served by any registry). Written from 006_EMSApplication's ImportResults: a painted bar filled to
+// not served by any registry). Written from EMSApplication's ImportResults: a painted bar filled to
 // Value out of MaxValue over BackgroundColor.
 namespace VistaStyleProgressBar
 {

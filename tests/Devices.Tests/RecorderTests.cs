@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Devices.Tests
 {
-    // The ABPM recorder through 007's UNutmegdllWrapper, called as NBPOneDevice calls it
+    // The ABPM recorder through WelteVio.DeviceCommunication.NBP's UNutmegdllWrapper, called as NBPOneDevice calls it
     // (initDevice, prepareRecorder, readData); the recorder is the M250Dll stand-in.
     public class RecorderTests : IDisposable
     {

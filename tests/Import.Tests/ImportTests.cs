@@ -1,4 +1,4 @@
-// Tests of the import (005 ECGFormats.ImportFiles and the format readers) into the database, through
+// Tests of the import (NH301 ECGFormats.ImportFiles and the format readers) into the database, through
 // EMSDB_dll.DataBaseClass against the SQL Server stand-in (stubs/SqlServerStandIn) at EMS_SQL_SERVER
 // (default 127.0.0.1,14330).
 using System;
