@@ -1,4 +1,4 @@
-// Tests of the import (005 ECGFormats.ImportFiles and the format readers) into the database, through
+// Tests of the import (NH301 ECGFormats.ImportFiles and the format readers) into the database, through
 // EMSDB_dll.DataBaseClass against the SQL Server stand-in (stubs/SqlServerStandIn) at EMS_SQL_SERVER
 // (default 127.0.0.1,14330).
 using System;
@@ -277,6 +277,22 @@ namespace Import.Tests
         private static byte[] le16(int value) { return BitConverter.GetBytes((short)value); }
         private static byte[] le32(int value) { return BitConverter.GetBytes(value); }
 
+        /// <summary>
+        /// An Edan resting ECG of the recording's patient. At 1024 the patient block: valid flag, age (16-bit value,
+        /// unit byte; none here), birthday, sex, height, weight, then at 1040 systolic, diastolic and their unit byte.
+        /// </summary>
+        private byte[] edan()
+        {
+            byte[] edan = new byte[182043];
+            edan[0] = 0x67;
+            cat(le16(1), new byte[3], le16(Born.Year), new[] { (byte)Born.Month, (byte)Born.Day, (byte)1 }).CopyTo(edan, 1024);
+            ascii("Ida_Ecg" + m_tag, 62).CopyTo(edan, 1109);
+            ascii("K" + m_tag, 31).CopyTo(edan, 1622);
+            new[] { 1, When.Year - 2000, When.Month, When.Day, When.Hour, When.Minute, When.Second }.SelectMany(le16).ToArray().CopyTo(edan, 1729);
+            edan[1780] = 1;
+            return edan;
+        }
+
         /// <summary>A recording of patient Ida Ecg{tag}, ID K{tag}, born Born, taken When, as its reader reads it.</summary>
         private Fileformat writeRecording(string kind)
         {
@@ -308,14 +324,7 @@ namespace Import.Tests
                     writer.writeFile();
                     return (Fileformat)Activator.CreateInstance(type, args);
                 case "Edan":
-                    byte[] edan = new byte[182043];
-                    edan[0] = 0x67;
-                    cat(le16(1), new byte[3], le16(Born.Year), new[] { (byte)Born.Month, (byte)Born.Day, (byte)1 }).CopyTo(edan, 1024);
-                    ascii("Ida_Ecg" + m_tag, 62).CopyTo(edan, 1109);
-                    ascii("K" + m_tag, 31).CopyTo(edan, 1622);
-                    new[] { 1, When.Year - 2000, When.Month, When.Day, When.Hour, When.Minute, When.Second }.SelectMany(le16).ToArray().CopyTo(edan, 1729);
-                    edan[1780] = 1;
-                    return new FileFormatEdan(write("a.dat", edan), Common.FILETYPE_EDAN);
+                    return new FileFormatEdan(write("a.dat", edan()), Common.FILETYPE_EDAN);
                 case "SCP":
                     // Section 1: tags of last and first name, ID, birth date, date and time; 3: lead I, samples 1 to
                     // 5000; 6: 1000 nV, 2000 us, 10000 bytes of samples; 0 points at them; the CRC-CCITT comes first.
@@ -383,6 +392,62 @@ namespace Import.Tests
         }
 
         [Fact]
+        public void HolterFileOfVersion2998_WrittenByTheProgram_IsReadBackWithItsHeaderAndWholeLength()
+        {
+            string path = Path.Combine(m_importDir, "a.hlt");
+            FileFormatHolter writer = new FileFormatHolter(path, Common.FILETYPE_HLT);
+            writer.FileVer = "HOLTER2998";
+            writer.TestDateTime = When;
+            writer.Patient.setPatient("K" + m_tag, "Ida", "Ecg" + m_tag, Born, 0, 60);
+            writer.Patient.Height = 168;
+            writer.HospName = "City Hospital";
+            writer.TestSmp = 24 * 3600 * 128; // 24 hours at the writer's 128 Hz
+            writer.writeFile();
+
+            FileFormatHolter read = new FileFormatHolter(path, Common.FILETYPE_HLT);
+            string error = "";
+            Assert.True(read.readPartial(ref error) == 0, error);
+
+            Assert.Equal("Ecg" + m_tag, read.Patient.LastName);
+            Assert.Equal("City Hospital", read.HospName);
+            Assert.Equal(When, read.TestDateTime);
+            Assert.Contains("Test Length: 24:00:00\n", read.Description);
+        }
+
+        [Fact]
+        public void EdanFile_WithAgeInMonthsAndPressureInKPa_IsReadWithTheBirthDateAndPressureInMmHg()
+        {
+            // Aged 8 months (unit 2) with no birthday, taken When; 16/10 kPa (unit 2).
+            byte[] file = edan();
+            cat(le16(8), new byte[] { 2 }, new byte[4]).CopyTo(file, 1026);
+            cat(le16(16), le16(10), new byte[] { 2 }).CopyTo(file, 1040);
+            FileFormatEdan rec = new FileFormatEdan(write("a.dat", file), Common.FILETYPE_EDAN);
+            string error = "";
+
+            Assert.True(rec.readFile(ref error) == 0, error);
+
+            Assert.Equal(new DateTime(2023, 10, 7, 8, 9, 10), rec.Patient.BirthDate);
+            Assert.Equal("120", rec.BPSistolic);
+            Assert.Equal("75", rec.BPDiastolic);
+        }
+
+        [Fact]
+        public void SynoLinReport_NamedWithBirthAndTestDates_IsSavedWithThem()
+        {
+            string name = "A_B_C_D_E_F_G_H.K" + m_tag + ".Ecg" + m_tag + ".Ida." + Born.ToString("MMddyyyy") + "." + When.ToString("MMddyyyy") + "..XML.pdf";
+            FileFormatSynoLinPDF rec = new FileFormatSynoLinPDF(write(name, "%PDF"), Common.FILETYPE_HLT4);
+            string error = "";
+            Assert.True(rec.readFile(ref error) == 0, error);
+            DataBaseClass dbc = db();
+
+            import(newImport(dbc), rec);
+
+            Patient pat = findPatient(dbc, "Ecg" + m_tag);
+            Assert.Equal(Born, pat.BirthDate);
+            Assert.Equal(When.Date, testsOf(dbc, pat).Single().TestDateTime);
+        }
+
+        [Fact]
         public void BlueMobileFile_IsReadAsTwelveBigEndianLeads()
         {
             byte[] raw = new byte[12 * 5000 * 2];
@@ -413,6 +478,20 @@ namespace Import.Tests
             Assert.Contains(Multilanguage.StringResource.getStringResource(null, 3764), error);
             Assert.Empty(testsOf(dbc, findPatient(dbc, "Rest" + m_tag)));
             Assert.Empty(copies());
+        }
+
+        [Fact]
+        public void GdtReviewFile_IsWrittenWithAnAfternoonTestTimeInTwentyFourHourForm()
+        {
+            string path = Path.Combine(m_importDir, "a.gdt");
+            FileFormatGDTBDT gdt = new FileFormatGDTBDT(path, Common.FILETYPE_HLT, true);
+            gdt.Patient.setPatient("K" + m_tag, "Ida", "Ecg" + m_tag, Born, 0, 60);
+            gdt.TestDateTime = new DateTime(2024, 6, 7, 15, 4, 5);
+
+            gdt.writeFile();
+
+            string text = File.ReadAllText(path);
+            Assert.Contains("\r\n017841807062024\r\n0158419150405\r\n", text);
         }
     }
 }
