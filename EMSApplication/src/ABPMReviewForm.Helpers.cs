@@ -12,20 +12,27 @@ namespace EMSApplication
     public partial class ABPMReviewForm : Form, Interface
     {
         /// <summary>
+        /// Whether a measurement taken at t is asleep: between the asleep and the awake time of the record
+        /// (m_date_time_asleep, m_date_time_awake), the rule by which the table marks its rows and ABPMGraph
+        /// its points; when the record starts after the asleep time, from its start to the awake time and
+        /// from the asleep time to its end.
+        /// </summary>
+        private bool isAsleep(DateTime t)
+        {
+            if (m_date_time_awake > m_date_time_asleep)
+                return t >= m_date_time_asleep && t <= m_date_time_awake;
+            return (t >= m_begin.MeasDateTime && t < m_date_time_awake) || (t > m_date_time_asleep && t <= m_end.MeasDateTime);
+        }
+
+        /// <summary>
         /// The systolic (systflag) or diastolic value of a measurement, the patient's limit for the part
-        /// of the day it was taken in, and whether that part is the awake time. A measurement is asleep
-        /// between the asleep and the awake time of the record (m_date_time_asleep, m_date_time_awake),
-        /// the rule by which the table marks its rows and ABPMGraph its points.
+        /// of the day it was taken in, and whether that part is the awake time (isAsleep).
         /// </summary>
         private void getPoint(bool systflag, MeasPoint point, ref int value, ref int limit, ref bool isAwake)
         {
             if (point == null)
                 return;
-            DateTime t = point.MeasDateTime;
-            if (m_date_time_awake > m_date_time_asleep)
-                isAwake = !(t >= m_date_time_asleep && t <= m_date_time_awake);
-            else
-                isAwake = !((t >= m_begin.MeasDateTime && t < m_date_time_awake) || (t > m_date_time_asleep && t <= m_end.MeasDateTime));
+            isAwake = !isAsleep(point.MeasDateTime);
             Patient pat = m_file.Patient;
             if (systflag)
             {

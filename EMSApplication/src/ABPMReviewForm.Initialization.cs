@@ -238,7 +238,7 @@ namespace EMSApplication
                             strError = sRes.ABPM_11635;
                             if (!point.Tag)
                             {
-                                if (m_date_time_awake > m_date_time_asleep ? (point.MeasDateTime >= m_date_time_asleep && point.MeasDateTime <= m_date_time_awake) : ((point.MeasDateTime >= m_begin.MeasDateTime && point.MeasDateTime < m_date_time_awake) || (point.MeasDateTime > m_date_time_asleep && point.MeasDateTime <= m_end.MeasDateTime)))
+                                if (isAsleep(point.MeasDateTime))
                                     m_count_good_meas_asleep++;
                                 else
                                     m_count_good_meas_awake++;
@@ -251,7 +251,7 @@ namespace EMSApplication
                             break;
                     }
 
-                    if (m_date_time_awake > m_date_time_asleep ? (point.MeasDateTime >= m_date_time_asleep && point.MeasDateTime <= m_date_time_awake) : ((point.MeasDateTime >= m_begin.MeasDateTime && point.MeasDateTime < m_date_time_awake) || (point.MeasDateTime > m_date_time_asleep && point.MeasDateTime <= m_end.MeasDateTime)))
+                    if (isAsleep(point.MeasDateTime))
                         m_count_meas_asleep++;
                     else
                         m_count_meas_awake++;
