@@ -321,13 +321,13 @@ namespace EvdaTix
                     if (tName.Equals("Settings") || tName.Equals("Preferencies") || tName.Equals("Colors"))
                     {
                         if (tsetting.Equals("BYTE[]"))
-                            sqlstr = String.Format("UPDATE {0} SET Value=? WHERE Param='{1}' AND Param2='{2}'", tName, quoteLiteral(Key), quoteLiteral(setting));
+                            sqlstr = String.Format("UPDATE {0} SET Value=@p0 WHERE Param=@p1", tName);
                         else
                             sqlstr = String.Format("UPDATE {0} SET Param2='{2}' WHERE Param='{1}'", tName, quoteLiteral(Key), quoteLiteral(setting));
                         if (uid > 0 && tName.Equals("Settings"))
                             sqlstr += String.Format(" AND (UID = {0})", uid);
 
-                        obj.executeReq(ConnectionString, sqlstr);
+                        obj.executeReq(ConnectionString, sqlstr, setting, Key);
                     }
                     else
                     {

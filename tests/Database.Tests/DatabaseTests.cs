@@ -1,6 +1,7 @@
 // Tests of the database jobs through EMSDB_dll.DataBaseClass and the EvdaTix entities, against the SQL Server
 // stand-in (stubs/SqlServerStandIn) at EMS_SQL_SERVER (default 127.0.0.1,14330).
 using System;
+using System.Data;
 using System.Linq;
 using EMSDB_dll;
 using EvdaTix;
@@ -145,6 +146,14 @@ namespace Database.Tests
             dbc.saveKeyValue("CustomPrint", "ReportHeader" + m_tag, "Header A", 0);
             dbc.saveKeyValue("CustomPrint", "ReportHeader" + m_tag, "Header B", 0);
             Assert.Equal("Header B", dbc.getKeyValue("CustomPrint", "ReportHeader" + m_tag, "none", 0));
+        }
+
+        [Fact]
+        public void ByteSetting_IsStoredInItsSettingsRow()
+        {
+            db().m_db.saveKeyValue("Settings", "Logo" + m_tag, new byte[] { 1, 2, 3 }, 0);
+            DataSet ds = new ObjectDB("", "Settings").getDataSet(m_conn, "SELECT Value FROM Settings WHERE Param = @p0", "Logo" + m_tag);
+            Assert.NotEqual("", ds.Tables[0].Rows.Cast<DataRow>().Single()["Value"].ToString());
         }
 
         [Fact]
