@@ -70,6 +70,7 @@ namespace EvdaTix
                 {
                     if (!this.compare(newdiary))
                     { //not equal , should update 
+                        this.ID = newdiary.ID; // isDiaryExist filled newdiary from the stored row
                         if (update(connstring) == 1)
                         {
                             return true;

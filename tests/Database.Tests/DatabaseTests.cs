@@ -157,6 +157,17 @@ namespace Database.Tests
         }
 
         [Fact]
+        public void DiaryEntry_SavedAgainWithOtherSymptom_IsUpdated()
+        {
+            uint tid = Convert.ToUInt32(m_tag.Substring(0, 7), 16);
+            DateTime when = new DateTime(2021, 3, 4, 11, 0, 0);
+            Assert.True(new DiaryObject(1, tid, when, "Dizzy", "Walking").saveToDB(m_conn));
+            Assert.True(new DiaryObject(1, tid, when, "Palpitations", "Walking").saveToDB(m_conn));
+            DataRow row = db().getDiaryTable(tid).Rows.Cast<DataRow>().Single();
+            Assert.Equal("Palpitations", row["Symptom"]);
+        }
+
+        [Fact]
         public void EmptyPatient_IsRefused()
         {
             Patient empty = new Patient();
