@@ -609,7 +609,7 @@ namespace EvdaTix
                         return false;
                     }
                 }
-                else if (m_paramKind == 21)
+                else if (m_paramKind == 22)
                 {
                     ID = Convert.ToUInt16(ds.Tables[0].Rows[row][Resource.c_strID_fld].ToString());
                     Name = ds.Tables[0].Rows[row][Resource.c_strPDUModuleName_fld].ToString();
