@@ -33,7 +33,7 @@ namespace EvdaTix
         public const int WM_COMMAND = 0x0111;
 
         [DllImport("User32.dll")]
-        public static extern int GetClassName(IntPtr hWnd, ref string lpClassName, int nMaxCount);
+        public static extern int GetClassName(IntPtr hWnd, StringBuilder lpClassName, int nMaxCount);
         [DllImport("User32.dll")]
         public static extern IntPtr GetForegroundWindow();
         [DllImport("User32.dll")]
