@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using ECGFormats;
 using EMSDB_dll;
@@ -225,6 +226,8 @@ namespace Import.Tests
                 readings.Add(r);
             }
             ((dynamic)rec).setData(readings, new List<WelteVio.DeviceCommunication.TM250ScheduleTableEntry>(), new List<WelteVio.DeviceCommunication.TM250Event>());
+            rec.m_MedList.Add(new Medication(0, 0, Born, When, "Ramipril", "ramipril", "5 mg", ""));
+            rec.m_MedHistList.Add(new MedicalHistory(0, 0, Born, When, "Asthma", ""));
             rec.writeFile();
 
             FileFormatBP read = open();
@@ -233,6 +236,8 @@ namespace Import.Tests
             Assert.Equal(new DateTime(2024, 4, 5, 8, 30, 0), read.TestDateTime);
             Assert.Equal("Press" + m_tag, read.Patient.LastName);
             Assert.Equal(new DateTime(1971, 11, 23), read.Patient.BirthDate);
+            Assert.Equal("Ramipril", read.m_MedList.Single().Trade);
+            Assert.Equal("Asthma", read.m_MedHistList.Single().Desease);
             DataBaseClass dbc = db();
 
             import(newImport(dbc), read);
@@ -243,6 +248,24 @@ namespace Import.Tests
             Assert.Equal(type, test.Type);
             Assert.Equal(new DateTime(2024, 4, 5, 8, 30, 0), test.TestDateTime);
             assertCopiedIntoDataFolder(test, path);
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void BloodPressureFile_HoldingAListInPlaceOfThePatient_IsRefused(bool nbpOne)
+        {
+            string path = Path.Combine(m_importDir, "abpm" + m_tag);
+            using (FileStream stream = File.Create(path))
+            {
+                new BinaryFormatter().Serialize(stream, "1.0");
+                new BinaryFormatter().Serialize(stream, new System.Collections.ArrayList());
+            }
+            FileFormatBP rec = nbpOne ? new FileFormatNBPOne(path, Common.FILETYPE_NBP) : new FileFormatBP(path, Common.FILETYPE_BP);
+            string error = "";
+
+            Assert.Equal(Common.ERROR_READ, rec.readFile(ref error));
+            Assert.Equal(typeof(System.Collections.ArrayList).FullName, error);
         }
 
         private static readonly DateTime When = new DateTime(2024, 6, 7, 8, 9, 10);

@@ -52,6 +52,25 @@ namespace ECGFormats
                 m_Array = new char[num];
             }
         }
+        /// <summary>
+        /// Lets the readers build only the types write stores in a record file, with the types of
+        /// their members; a file holding any other type is refused.
+        /// </summary>
+        protected class RecordBinder : SerializationBinder
+        {
+            private static readonly Type[] m_Types = { typeof(Patient_Info), typeof(Int32), typeof(Int16), typeof(DateTime),
+                typeof(TM250BPRec), typeof(TM250ReadingTime), typeof(TM250BracialBp), typeof(TM250CentralBp),
+                typeof(TM250Event), typeof(TM250DeviceEvent), typeof(TM250TimeValue),
+                typeof(Medication), typeof(MedicalHistory), typeof(MeasPoint), typeof(Ecg) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = m_Types.FirstOrDefault(t => t.FullName == typeName);
+                if (type == null)
+                    throw new SerializationException(typeName);
+                return type;
+            }
+        }
         protected TimeSpan m_Awake;
         protected TimeSpan m_Asleep;
 
@@ -151,6 +170,7 @@ namespace ECGFormats
                 string[] temp = new string[1];
 
                 IFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new RecordBinder();
                 Stream stream = new FileStream(FileName, FileMode.Open, FileAccess.Read);
                 FileVer = (string)formatter.Deserialize(stream);
 

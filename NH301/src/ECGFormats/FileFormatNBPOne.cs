@@ -49,6 +49,7 @@ namespace ECGFormats
             try
             {
                 IFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new RecordBinder();
                 Stream stream = new FileStream(FileName,
                                 FileMode.Open, FileAccess.Read);
                 Patient_Info p = new Patient_Info(924);
