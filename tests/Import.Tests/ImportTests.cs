@@ -415,6 +415,24 @@ namespace Import.Tests
         }
 
         [Fact]
+        public void StressFile_UpdatedWithAnEditedPatient_KeepsItsRecording()
+        {
+            Fileformat rec = writeRecording("Stress");
+            FileFormatStress edit = new FileFormatStress(rec.FileName, Common.FILETYPE_STR);
+            Assert.Equal(0, edit.readFile());
+            edit.Patient.LastName = "Edited" + m_tag;
+
+            Assert.Equal(0, rec.updateFile(edit, true));
+
+            FileFormatStress read = new FileFormatStress(rec.FileName, Common.FILETYPE_STR);
+            string error = "";
+            Assert.True(read.readFile(ref error) == 0, error);
+            Assert.Equal("Edited" + m_tag, read.Patient.LastName);
+            Assert.Equal(Born, read.Patient.BirthDate);
+            Assert.Equal(When, read.TestDateTime);
+        }
+
+        [Fact]
         public void HolterFileOfVersion2998_WrittenByTheProgram_IsReadBackWithItsHeaderAndWholeLength()
         {
             string path = Path.Combine(m_importDir, "a.hlt");

@@ -410,7 +410,8 @@ namespace ECGFormats
             }
 
             // ***THIS SECTION IS FOR NET studio version that uses data without any modification
-            if ((param == (int)FileFormatOf.FF_BASE) || (param == (int)FileFormatOf.FF_ECGCODE))
+            // and for updateFile (param 0), which copies the rest of the file after the header
+            if ((param == 0) || (param == (int)FileFormatOf.FF_BASE) || (param == (int)FileFormatOf.FF_ECGCODE))
             {
                 convertData();
                 return;             // the rest of the procedure is not requered for Browser 
@@ -660,7 +661,6 @@ namespace ECGFormats
                 if (!this.m_Medications.Equals(""))
                     m_Medications = ConvertUnicodeToAscii(m_Medications);
             }
-            FilVer = Convert.ToInt32(FailFormat.Substring(FailFormat.Length - 3, 3));
             setVersion(FailFormat);
             writePatient(FilVer, wr, Patient);
 
