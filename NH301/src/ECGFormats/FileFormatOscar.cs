@@ -123,9 +123,9 @@ namespace ECGFormats
                 if (n1 >= 0)
                 {
                     k = m;
-                    // The second field is shifted to index 2 so that index 1 stays free for the
-                    // surname split off below.
-                    if (m == 1) k = m + 1;
+                    // The fields from the second on are shifted by one so that index 1 stays free
+                    // for the surname split off below.
+                    if (m >= 1) k = m + 1;
                     s[k] = sText.Substring(0, n1);
                     sText = sText.Substring(n1 + 1, sText.Length - n1 - 1);
                 }
