@@ -120,6 +120,7 @@ namespace ECGFormats
             }
             catch
             {
+                throw;
             }
             finally
             {
