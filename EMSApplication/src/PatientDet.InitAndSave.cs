@@ -622,6 +622,7 @@ namespace EMSApplication
 					catch (Exception er)
 					{
 						MessageBox.Show(er.Message, Program.m_FormResources.GetString("patientDet.Text"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+						return;
 					}
 
 				}

@@ -235,7 +235,7 @@ namespace App.Tests
             return true;
         }
 
-        /// <summary>Fills the personal fields of the patient dialog and presses OK.</summary>
+        /// <summary>Fills the personal fields of the patient dialog and presses OK; a dialog that stays open (the patient refused) is cancelled.</summary>
         private static bool fillAndOk(Form f, string id, string last, string first)
         {
             if (id != null) get<TextBox>(f, "txt_ID").Text = id;
@@ -243,6 +243,8 @@ namespace App.Tests
             if (first != null) get<TextBox>(f, "txtFirst").Text = first;
             get<RadioButton>(f, "rbM").Checked = true;
             click(f, "btnOK_Click");
+            if (f.DialogResult != DialogResult.OK)
+                answer(f, DialogResult.Cancel);
             return true;
         }
 
@@ -360,15 +362,18 @@ namespace App.Tests
             PatientView view = viewOf("Exist" + m_tag);
             int before = patients("").Length;
 
-            Driver empty = new Driver(f => isBox(f) ? answer(f, DialogResult.OK) : f is PatientDet && fillAndOk(f, null, null, null));
+            // each refused patient stays in the dialog until the user cancels it
+            PatientDet emptyDet = null, twiceDet = null;
+            Driver empty = new Driver(f => isBox(f) ? answer(f, DialogResult.OK) : f is PatientDet && fillAndOk(emptyDet = (PatientDet)f, null, null, null));
             using (empty)
                 toolPat(view, "toolBarNew");
-            Driver twice = new Driver(f => isBox(f) ? answer(f, DialogResult.OK) : f is PatientDet && fillAndOk(f, "E" + m_tag, "Exist" + m_tag, "Eva"));
+            Driver twice = new Driver(f => isBox(f) ? answer(f, DialogResult.OK) : f is PatientDet && fillAndOk(twiceDet = (PatientDet)f, "E" + m_tag, "Exist" + m_tag, "Eva"));
             using (twice)
                 toolPat(view, "toolBarNew");
 
             Assert.Equal(new[] { Program.m_FormResources.GetString("patientExistsWarning.Text") }, empty.Boxes);
             Assert.Equal(new[] { Program.m_FormResources.GetString("patientExists.Text") }, twice.Boxes);
+            Assert.Equal(new[] { DialogResult.Cancel, DialogResult.Cancel }, new[] { emptyDet.DialogResult, twiceDet.DialogResult });
             Assert.Single(patientsByLast("Exist" + m_tag));
             Assert.Equal(before, patients("").Length);
         }
