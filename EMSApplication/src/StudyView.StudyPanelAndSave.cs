@@ -430,13 +430,13 @@ namespace EMSApplication
 
                 if (m_AddEditFlag > 0)
                 {
-                    m_AddEditFlag = 0;
                     if (MessageBox.Show(Program.m_FormResources.GetString("Study_SaveCurrentStudy")
                     , Program.m_FormResources.GetString("Study_InformationUpdated")
                     , MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
                     {
                         this.saveStudy();
                     }
+                    m_AddEditFlag = 0;
                 }
 
                 this.toolBarDelete.Enabled = false;

@@ -23,6 +23,8 @@ namespace App.Tests
         public static readonly List<string> Boxes = new List<string>();
         /// <summary>Set while a test of these jobs runs: other tests answer their dialogs themselves.</summary>
         public static bool Active;
+        /// <summary>What a message box answers (closing one answers Cancel).</summary>
+        public static DialogResult Answer = DialogResult.Cancel;
 
         private static string s_user;
 
@@ -44,7 +46,7 @@ namespace App.Tests
                     else if (f.GetType().DeclaringType == typeof(MessageBox) && f.Visible)
                     {
                         Boxes.Add(MessageBoxText.Of(f));
-                        f.Close();
+                        f.DialogResult = Answer;
                     }
             };
         }
@@ -215,6 +217,7 @@ namespace App.Tests
         public void Dispose()
         {
             Jobs.Active = false;
+            Jobs.Answer = DialogResult.Cancel;
         }
 
         [Fact]
@@ -276,6 +279,36 @@ namespace App.Tests
             ObjectDB field = Jobs.Items<ObjectDB>().Single(f => f.Name == "Gender");
             Assert.Equal(new[] { "True", "False" }, new[] { field.CombinedField, field.CombinedField2 });
             Assert.DoesNotContain(Jobs.Boxes, b => b != null && b.Contains("Study_InitStudyInformationError"));
+            Jobs.Close(main, view);
+        }
+
+        [Fact]
+        public void AnEditedStudyIsSavedWhenTheUserAgreesOnChoosingAnother()
+        {
+            foreach (int kind in new[] { 6, 7, 8 })
+                Assert.True(new Property("P" + kind + " " + m_tag, kind).insert(Program.m_db.ConnectionString));
+            Property site = Jobs.Site(m_tag);
+            Study st = Jobs.Study(m_tag, site, 5);
+            Jobs.Study(m_tag + "b", site, 5);
+            st.Investigator = "P6 " + m_tag; st.Sponsor = "P7 " + m_tag; st.Facility = "P8 " + m_tag;
+            st.Protocol = "Observational"; st.Phase = "Phase II"; st.Status = "Recruiting"; st.Purpose = "Diagnostic";
+            Assert.True(Program.m_db.insertStudy(st));
+            MainFrame main = Jobs.Main(m_fixture);
+            StudyView view = Jobs.Open<StudyView>(main, "btnStudies_Click", "m_StudyView");
+            Jobs.Get<TextBox>(view, "textStudyID").Text = "S" + m_tag;
+            Jobs.Click(view, "btnFind_Click");
+            ObjectListView studies = Jobs.Get<ObjectListView>(view, "m_listViewStudy");
+            studies.SelectObjects(studies.Objects.Cast<Study>().Where(s => s.ID == st.ID).ToList());
+            Jobs.Tool(view, "toolStudy_ButtonClick", "toolBarEdit");
+            Jobs.Get<TextBox>(view, "textTitle").Text = "Edited " + m_tag;
+            Jobs.Boxes.Clear();
+            Jobs.Answer = DialogResult.OK;
+
+            studies.SelectObjects(studies.Objects.Cast<Study>().Where(s => s.ID != st.ID).ToList());
+
+            Assert.Equal(new[] { Program.m_FormResources.GetString("Study_SaveCurrentStudy") }, Jobs.Boxes);
+            Program.m_db.searchStudies("S" + m_tag, "", site.ID);
+            Assert.Equal("Edited " + m_tag, Jobs.Items<Study>().Single(s => s.ID == st.ID).Title);
             Jobs.Close(main, view);
         }
 
