@@ -397,11 +397,11 @@ namespace EMSApplication
                 int subItemIndex = e.SubItemIndex;
                 EvdaTix.ObjectDB od = m_ObjectSelectedList.Find(delegate(EvdaTix.ObjectDB o)
                 {
-                    return o.Name.Equals(((ListViewItem)tmp_olvi).SubItems[1].Text);
+                    return o.Name.Equals(((ListViewItem)tmp_olvi).SubItems[0].Text);
                 });
                 if (od != null)
                 {
-                    if (((ColumnHeader)e.Column).Text == Program.m_FormResources.GetString("TotalColumnCaption"))
+                    if (((ColumnHeader)e.Column).Text == Program.m_FormResources.GetString("TotalColumnCaption") && !m_selectedSubject.Equals(""))
                     {
                         int tt_num = Convert.ToInt32(lblTotalSubjects.Text);
                         num = Convert.ToInt32(m_selectedSubject);
@@ -414,8 +414,8 @@ namespace EMSApplication
                     if (!m_selectedSubject.Equals(""))
                     {
                         m_selectedSubject = "";
-                        initRemainSubjects();
                     }
+                    initRemainSubjects();
                 }
                 e.Cancel = true;
             }

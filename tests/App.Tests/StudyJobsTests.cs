@@ -313,6 +313,37 @@ namespace App.Tests
         }
 
         [Fact]
+        public void ASiteTotalEditedSetsTheRemainingSubjects()
+        {
+            Property site = Jobs.Site(m_tag);
+            Study st = Jobs.Study(m_tag, site, 5);
+            MainFrame main = Jobs.Main(m_fixture);
+            StudyView view = Jobs.Open<StudyView>(main, "btnStudies_Click", "m_StudyView");
+            Jobs.Get<TextBox>(view, "textStudyID").Text = "S" + m_tag;
+            Jobs.Click(view, "btnFind_Click");
+            ObjectListView studies = Jobs.Get<ObjectListView>(view, "m_listViewStudy");
+            studies.SelectObjects(studies.Objects.Cast<Study>().ToList());
+            Control remaining = Jobs.Get<Control>(view, "lblTotalSubjects");
+            Assert.Equal("0", remaining.Text);
+            Jobs.Boxes.Clear();
+
+            // the site's total edited and left without typing, then set to 3
+            ObjectListView sites = Jobs.Get<ObjectListView>(view, "objectListSites");
+            int total = Jobs.Get<OLVColumn>(view, "olvTotal").Index;
+            sites.EditSubItem(sites.GetItem(0), total);
+            Jobs.Call(sites, "FinishCellEdit", false);
+            Assert.Equal("0", remaining.Text);
+            sites.EditSubItem(sites.GetItem(0), total);
+            Jobs.Get<Control>(sites, "editControl").Text = "3";
+            Jobs.Call(sites, "FinishCellEdit", false);
+
+            Assert.Equal("2", remaining.Text);
+            Assert.Equal(3, Jobs.Get<List<ObjectDB>>(view, "m_ObjectSelectedList").Single().Total);
+            Assert.Empty(Jobs.Boxes);
+            Jobs.Close(main, view);
+        }
+
+        [Fact]
         public void TheStudyFormExportsTheStudiesOfTheSiteChosenInItsSitePopup()
         {
             Property site = Jobs.Site(m_tag);
