@@ -119,17 +119,17 @@ namespace EMSApplication
                     if (dataGridFields.Rows[rowindex].Cells[e.ColumnIndex].EditedFormattedValue.ToString().Equals("False"))
                     {
                         dataGridFields.Rows[rowindex].Cells[e.ColumnIndex].Value = "True";
-                        if (dataGridFields.Columns[e.ColumnIndex] == checkButtonVisible)
+                        if (dataGridFields.Columns[e.ColumnIndex] == checkButtonMandatory)
                         {
-                            dataGridFields.Rows[rowindex].Cells[e.ColumnIndex + 1].Value = "True";
+                            dataGridFields.Rows[rowindex].Cells[e.ColumnIndex - 1].Value = "True";
                         }
                     }
                     else
                     {
                         dataGridFields.Rows[rowindex].Cells[e.ColumnIndex].Value = "False";
-                        if (dataGridFields.Columns[e.ColumnIndex] == checkButtonMandatory)
+                        if (dataGridFields.Columns[e.ColumnIndex] == checkButtonVisible)
                         {
-                            dataGridFields.Rows[rowindex].Cells[e.ColumnIndex - 1].Value = "False";
+                            dataGridFields.Rows[rowindex].Cells[e.ColumnIndex + 1].Value = "False";
                         }
                         for (int i = 0; i < dataGridFields.Rows.Count;i++ )
                         {
@@ -165,7 +165,7 @@ namespace EMSApplication
                 dataGridFields.Columns[3].Name = "fieldMeasurement2";
                 dataGridFields.Columns[0].Visible = false;
                 dataGridFields.Columns[2].HeaderText = Program.m_FormResources.GetString("Options");
-                dataGridFields.Columns[3].HeaderText = Program.m_FormResources.GetString("Field");
+                dataGridFields.Columns[1].HeaderText = Program.m_FormResources.GetString("Field");
                 dataGridFields.Columns[1].Width = dataGridFields.Width / 3;
                 dataGridFields.Columns[2].Width = dataGridFields.Width / 3;
                 dataGridFields.Columns[3].Width = dataGridFields.Width / 3;

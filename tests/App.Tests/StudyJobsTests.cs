@@ -283,6 +283,28 @@ namespace App.Tests
         }
 
         [Fact]
+        public void TheFieldsGridHeadsTheFieldNameAndShowsEachMandatoryField()
+        {
+            MainFrame main = Jobs.Main(m_fixture);
+            StudyView view = Jobs.Open<StudyView>(main, "btnStudies_Click", "m_StudyView");
+            Jobs.Tool(view, "toolStudy_ButtonClick", "toolBarAddStudy");
+            DataGridView fields = Jobs.Get<DataGridView>(view, "dataGridFields");
+            Assert.Equal(Program.m_FormResources.GetString("Field"), fields.Columns["fieldName"].HeaderText);
+            DataGridViewRow gender = fields.Rows.Cast<DataGridViewRow>().First(r => "Gender".Equals(r.Cells["fieldName"].Value));
+            Func<string> visibleMandatory = () => gender.Cells["fieldMeasurement"].Value + "/" + gender.Cells["fieldMeasurement2"].Value;
+            Action<string> click = column => Jobs.Call(view, "dataGridFields_CellContentClick", fields, new DataGridViewCellEventArgs(fields.Columns[column].Index, gender.Index));
+
+            // unticking Visible unticks Mandatory; ticking Mandatory ticks Visible; Visible alone stays optional
+            click("fieldMeasurement");
+            Assert.Equal("False/False", visibleMandatory());
+            click("fieldMeasurement2");
+            Assert.Equal("True/True", visibleMandatory());
+            click("fieldMeasurement2");
+            Assert.Equal("True/False", visibleMandatory());
+            Jobs.Close(main, view);
+        }
+
+        [Fact]
         public void AnEditedStudyIsSavedWhenTheUserAgreesOnChoosingAnother()
         {
             foreach (int kind in new[] { 6, 7, 8 })
