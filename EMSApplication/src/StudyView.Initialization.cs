@@ -119,17 +119,17 @@ namespace EMSApplication
                     if (dataGridFields.Rows[rowindex].Cells[e.ColumnIndex].EditedFormattedValue.ToString().Equals("False"))
                     {
                         dataGridFields.Rows[rowindex].Cells[e.ColumnIndex].Value = "True";
-                        if (dataGridFields.Columns[e.ColumnIndex] == checkButtonVisible)
+                        if (dataGridFields.Columns[e.ColumnIndex] == checkButtonMandatory)
                         {
-                            dataGridFields.Rows[rowindex].Cells[e.ColumnIndex + 1].Value = "True";
+                            dataGridFields.Rows[rowindex].Cells[e.ColumnIndex - 1].Value = "True";
                         }
                     }
                     else
                     {
                         dataGridFields.Rows[rowindex].Cells[e.ColumnIndex].Value = "False";
-                        if (dataGridFields.Columns[e.ColumnIndex] == checkButtonMandatory)
+                        if (dataGridFields.Columns[e.ColumnIndex] == checkButtonVisible)
                         {
-                            dataGridFields.Rows[rowindex].Cells[e.ColumnIndex - 1].Value = "False";
+                            dataGridFields.Rows[rowindex].Cells[e.ColumnIndex + 1].Value = "False";
                         }
                         for (int i = 0; i < dataGridFields.Rows.Count;i++ )
                         {
@@ -165,7 +165,7 @@ namespace EMSApplication
                 dataGridFields.Columns[3].Name = "fieldMeasurement2";
                 dataGridFields.Columns[0].Visible = false;
                 dataGridFields.Columns[2].HeaderText = Program.m_FormResources.GetString("Options");
-                dataGridFields.Columns[3].HeaderText = Program.m_FormResources.GetString("Field");
+                dataGridFields.Columns[1].HeaderText = Program.m_FormResources.GetString("Field");
                 dataGridFields.Columns[1].Width = dataGridFields.Width / 3;
                 dataGridFields.Columns[2].Width = dataGridFields.Width / 3;
                 dataGridFields.Columns[3].Width = dataGridFields.Width / 3;
@@ -397,11 +397,11 @@ namespace EMSApplication
                 int subItemIndex = e.SubItemIndex;
                 EvdaTix.ObjectDB od = m_ObjectSelectedList.Find(delegate(EvdaTix.ObjectDB o)
                 {
-                    return o.Name.Equals(((ListViewItem)tmp_olvi).SubItems[1].Text);
+                    return o.Name.Equals(((ListViewItem)tmp_olvi).SubItems[0].Text);
                 });
                 if (od != null)
                 {
-                    if (((ColumnHeader)e.Column).Text == Program.m_FormResources.GetString("TotalColumnCaption"))
+                    if (((ColumnHeader)e.Column).Text == Program.m_FormResources.GetString("TotalColumnCaption") && !m_selectedSubject.Equals(""))
                     {
                         int tt_num = Convert.ToInt32(lblTotalSubjects.Text);
                         num = Convert.ToInt32(m_selectedSubject);
@@ -414,8 +414,8 @@ namespace EMSApplication
                     if (!m_selectedSubject.Equals(""))
                     {
                         m_selectedSubject = "";
-                        initRemainSubjects();
                     }
+                    initRemainSubjects();
                 }
                 e.Cancel = true;
             }

@@ -23,6 +23,8 @@ namespace App.Tests
         public static readonly List<string> Boxes = new List<string>();
         /// <summary>Set while a test of these jobs runs: other tests answer their dialogs themselves.</summary>
         public static bool Active;
+        /// <summary>What a message box answers (closing one answers Cancel).</summary>
+        public static DialogResult Answer = DialogResult.Cancel;
 
         private static string s_user;
 
@@ -44,7 +46,7 @@ namespace App.Tests
                     else if (f.GetType().DeclaringType == typeof(MessageBox) && f.Visible)
                     {
                         Boxes.Add(MessageBoxText.Of(f));
-                        f.Close();
+                        f.DialogResult = Answer;
                     }
             };
         }
@@ -215,6 +217,7 @@ namespace App.Tests
         public void Dispose()
         {
             Jobs.Active = false;
+            Jobs.Answer = DialogResult.Cancel;
         }
 
         [Fact]
@@ -276,6 +279,89 @@ namespace App.Tests
             ObjectDB field = Jobs.Items<ObjectDB>().Single(f => f.Name == "Gender");
             Assert.Equal(new[] { "True", "False" }, new[] { field.CombinedField, field.CombinedField2 });
             Assert.DoesNotContain(Jobs.Boxes, b => b != null && b.Contains("Study_InitStudyInformationError"));
+            Jobs.Close(main, view);
+        }
+
+        [Fact]
+        public void TheFieldsGridHeadsTheFieldNameAndShowsEachMandatoryField()
+        {
+            MainFrame main = Jobs.Main(m_fixture);
+            StudyView view = Jobs.Open<StudyView>(main, "btnStudies_Click", "m_StudyView");
+            Jobs.Tool(view, "toolStudy_ButtonClick", "toolBarAddStudy");
+            DataGridView fields = Jobs.Get<DataGridView>(view, "dataGridFields");
+            Assert.Equal(Program.m_FormResources.GetString("Field"), fields.Columns["fieldName"].HeaderText);
+            DataGridViewRow gender = fields.Rows.Cast<DataGridViewRow>().First(r => "Gender".Equals(r.Cells["fieldName"].Value));
+            Func<string> visibleMandatory = () => gender.Cells["fieldMeasurement"].Value + "/" + gender.Cells["fieldMeasurement2"].Value;
+            Action<string> click = column => Jobs.Call(view, "dataGridFields_CellContentClick", fields, new DataGridViewCellEventArgs(fields.Columns[column].Index, gender.Index));
+
+            // unticking Visible unticks Mandatory; ticking Mandatory ticks Visible; Visible alone stays optional
+            click("fieldMeasurement");
+            Assert.Equal("False/False", visibleMandatory());
+            click("fieldMeasurement2");
+            Assert.Equal("True/True", visibleMandatory());
+            click("fieldMeasurement2");
+            Assert.Equal("True/False", visibleMandatory());
+            Jobs.Close(main, view);
+        }
+
+        [Fact]
+        public void AnEditedStudyIsSavedWhenTheUserAgreesOnChoosingAnother()
+        {
+            foreach (int kind in new[] { 6, 7, 8 })
+                Assert.True(new Property("P" + kind + " " + m_tag, kind).insert(Program.m_db.ConnectionString));
+            Property site = Jobs.Site(m_tag);
+            Study st = Jobs.Study(m_tag, site, 5);
+            Jobs.Study(m_tag + "b", site, 5);
+            st.Investigator = "P6 " + m_tag; st.Sponsor = "P7 " + m_tag; st.Facility = "P8 " + m_tag;
+            st.Protocol = "Observational"; st.Phase = "Phase II"; st.Status = "Recruiting"; st.Purpose = "Diagnostic";
+            Assert.True(Program.m_db.insertStudy(st));
+            MainFrame main = Jobs.Main(m_fixture);
+            StudyView view = Jobs.Open<StudyView>(main, "btnStudies_Click", "m_StudyView");
+            Jobs.Get<TextBox>(view, "textStudyID").Text = "S" + m_tag;
+            Jobs.Click(view, "btnFind_Click");
+            ObjectListView studies = Jobs.Get<ObjectListView>(view, "m_listViewStudy");
+            studies.SelectObjects(studies.Objects.Cast<Study>().Where(s => s.ID == st.ID).ToList());
+            Jobs.Tool(view, "toolStudy_ButtonClick", "toolBarEdit");
+            Jobs.Get<TextBox>(view, "textTitle").Text = "Edited " + m_tag;
+            Jobs.Boxes.Clear();
+            Jobs.Answer = DialogResult.OK;
+
+            studies.SelectObjects(studies.Objects.Cast<Study>().Where(s => s.ID != st.ID).ToList());
+
+            Assert.Equal(new[] { Program.m_FormResources.GetString("Study_SaveCurrentStudy") }, Jobs.Boxes);
+            Program.m_db.searchStudies("S" + m_tag, "", site.ID);
+            Assert.Equal("Edited " + m_tag, Jobs.Items<Study>().Single(s => s.ID == st.ID).Title);
+            Jobs.Close(main, view);
+        }
+
+        [Fact]
+        public void ASiteTotalEditedSetsTheRemainingSubjects()
+        {
+            Property site = Jobs.Site(m_tag);
+            Study st = Jobs.Study(m_tag, site, 5);
+            MainFrame main = Jobs.Main(m_fixture);
+            StudyView view = Jobs.Open<StudyView>(main, "btnStudies_Click", "m_StudyView");
+            Jobs.Get<TextBox>(view, "textStudyID").Text = "S" + m_tag;
+            Jobs.Click(view, "btnFind_Click");
+            ObjectListView studies = Jobs.Get<ObjectListView>(view, "m_listViewStudy");
+            studies.SelectObjects(studies.Objects.Cast<Study>().ToList());
+            Control remaining = Jobs.Get<Control>(view, "lblTotalSubjects");
+            Assert.Equal("0", remaining.Text);
+            Jobs.Boxes.Clear();
+
+            // the site's total edited and left without typing, then set to 3
+            ObjectListView sites = Jobs.Get<ObjectListView>(view, "objectListSites");
+            int total = Jobs.Get<OLVColumn>(view, "olvTotal").Index;
+            sites.EditSubItem(sites.GetItem(0), total);
+            Jobs.Call(sites, "FinishCellEdit", false);
+            Assert.Equal("0", remaining.Text);
+            sites.EditSubItem(sites.GetItem(0), total);
+            Jobs.Get<Control>(sites, "editControl").Text = "3";
+            Jobs.Call(sites, "FinishCellEdit", false);
+
+            Assert.Equal("2", remaining.Text);
+            Assert.Equal(3, Jobs.Get<List<ObjectDB>>(view, "m_ObjectSelectedList").Single().Total);
+            Assert.Empty(Jobs.Boxes);
             Jobs.Close(main, view);
         }
 
