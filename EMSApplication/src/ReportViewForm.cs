@@ -618,6 +618,7 @@ namespace EMSApplication
                 foreach (MeasPoint meas in report.m_reportMeasSet.MeasArr)
                 {
                     meas.ID = count + 1;
+                    source = "";
                     switch (meas.ErrorCode)
                     {
                         case 106:

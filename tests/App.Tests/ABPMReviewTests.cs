@@ -389,6 +389,28 @@ namespace App.Tests
         }
 
         [Fact]
+        public void TheTableOfReadingsGivesAFailedReadingItsOwnSource()
+        {
+            ABPMReviewForm form = m_fx.Review(new Form());
+            contents(form, "checkTable");
+            // the second reading failed with code 108, after a valid first one
+            List<MeasPoint> readings = Priv.Get<FileFormatBP>(form, "m_file").BPlist;
+            readings[1] = new MeasPoint(0, 0, readings[1].MeasDateTime, 0, 108, "", 0);
+            string page = null;
+            using (new Modal(f =>
+            {
+                if (!(f is ReportViewForm))
+                    return false;
+                page = Modal.All(f).OfType<TextBox>().Single().Text;
+                f.Close();
+                return true;
+            }))
+                form.makeReprt(false, false);
+            Assert.Contains("CombinedField=108;", page);
+            form.Close();
+        }
+
+        [Fact]
         public void CsvExportWritesEveryReadingWithItsTimeOfDay()
         {
             ABPMReviewForm form = m_fx.Review(new Form());
