@@ -1302,6 +1302,9 @@ namespace EMSApplication
                 if (File.Exists(fileName))
                 {
                     m_filesList.Remove(fileName);
+                    if (!m_CurrentfileName.Contains(Program.m_LocalImportDir))
+                        m_ErrorCount++;
+                    timer.Start();
                 }
                 WindowsLogHelper.WriteToWindowsLog(err.Message + ": " + fileName, true);
             }

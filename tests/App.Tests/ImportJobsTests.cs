@@ -166,6 +166,22 @@ namespace App.Tests
         }
 
         [Fact]
+        public void AZipThatCannotBeUnpackedLeavesTheNextFilesToTheImport()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(m_run.Dir, "bad" + m_tag)).FullName;
+            string zip = Path.Combine(dir, "bad" + m_tag + ".zip");
+            File.WriteAllText(zip, "not a zip");
+            string rest = files(dir)[1];
+            m_run.Program["files"] = new[] { zip, rest };
+
+            m_run.Program.Run(ImportFilesStep);
+
+            // the zip is counted wrong, and the file after it still imported (unknown: #1707)
+            Assert.Equal(new[] { Path.GetFileName(rest) + ": #1707", "2/0/2/0/False" }, (string[])m_run.Program["results"]);
+            Assert.True(File.Exists(Path.Combine(unknownDir, Path.GetFileName(rest))));
+        }
+
+        [Fact]
         public void AFileOfTheImportFolderGoesToUnknownAndLeavesTheFolderUncounted()
         {
             string inImport = files(Path.Combine(m_run.Dir, "In"))[0];
