@@ -466,17 +466,17 @@ namespace EMSApplication {
 					if (Program.m_GDTImportEnabled == (int)Enums.enums_yes_no.ms_true) _tempValue = Program.yes_settingStr;
 					EvdaTix.Common.m_settingsObject.SaveSetting("gdt", "import", _tempValue);
 
-					EvdaTix.Common.m_settingsObject.SaveSetting("gdt", "export", Program.m_GDTInputToken);
-					EvdaTix.Common.m_settingsObject.SaveSetting("gdt", "folder", Program.m_GDTInputFolder);
-					EvdaTix.Common.m_settingsObject.SaveSetting("gdt", "user", Program.m_GDTUser);
+					EvdaTix.Common.m_settingsObject.SaveSetting("GDT_Import", "GDT_InputToken", Program.m_GDTInputToken);
+					EvdaTix.Common.m_settingsObject.SaveSetting("GDT_Import", "GDT_InputFolder", Program.m_GDTInputFolder);
+					EvdaTix.Common.m_settingsObject.SaveSetting("GDT_Import", "GDT_User", Program.m_GDTUser);
 
 					EvdaTix.Common.m_settingsObject.SaveSetting(Program.m_region, "CodePage", Program.m_CodePage);
 
 					_tempValue = Program.no_settingStr;
 					if (Program.m_GDTExportEnabled == (int)Enums.enums_yes_no.ms_true) _tempValue = Program.yes_settingStr;
 					EvdaTix.Common.m_settingsObject.SaveSetting("gdt", "send", _tempValue);
-					EvdaTix.Common.m_settingsObject.SaveSetting("gdt", "export", Program.m_GDTOutputToken);
-					EvdaTix.Common.m_settingsObject.SaveSetting("gdt", "folder", Program.m_GDTOutputFolder);
+					EvdaTix.Common.m_settingsObject.SaveSetting("GDT_Export", "GDT_OutputToken", Program.m_GDTOutputToken);
+					EvdaTix.Common.m_settingsObject.SaveSetting("GDT_Export", "GDT_OutputFolder", Program.m_GDTOutputFolder);
 				}
 
                 if (!m_settings) {

@@ -181,6 +181,9 @@ namespace App.Tests
                 Dialogs.Field<CheckBox>(setup, "checkNetHasp").Checked = true;
                 Dialogs.Field<TextBox>(setup, "textAcrobatReader").Text = typeof(Program).Assembly.Location;
                 Dialogs.Field<TextBox>(setup, "txtInToken").Text = "T" + m_tag;
+                Dialogs.Field<TextBox>(setup, "txtInput").Text = "/in" + m_tag;
+                Dialogs.Field<TextBox>(setup, "txtOutToken").Text = "O" + m_tag;
+                Dialogs.Field<TextBox>(setup, "txtOutput").Text = "/out" + m_tag;
                 ComboBox codePages = Dialogs.Field<ComboBox>(setup, "cbCodepage");
                 codePages.Text = codePages.Items.Cast<string>().First(c => c.StartsWith("1250:"));
                 Dialogs.Call(setup, "btnOK_Click");
@@ -189,10 +192,12 @@ namespace App.Tests
                 Program.m_AcrobatReader = "";
                 Program.m_NetHasp = 0;
                 Program.m_CodePage = 1252;
-                Program.m_GDTInputToken = "";
+                Program.m_GDTInputToken = Program.m_GDTInputFolder = Program.m_GDTOutputToken = Program.m_GDTOutputFolder = "";
                 Program.initApplication(new string[0]);
                 Assert.Equal(typeof(Program).Assembly.Location + ",1,1250", Program.m_AcrobatReader + "," + Program.m_NetHasp + "," + Program.m_CodePage);
                 Assert.Equal("0,1,1,T" + m_tag, Program.m_ViewToolBar + "," + Program.m_AutoAlert + "," + Program.m_WorkListMode + "," + Program.m_GDTInputToken);
+                // the GDT tab's input and output folders and output token, each under its own key of the settings file
+                Assert.Equal("/in" + m_tag + ",O" + m_tag + ",/out" + m_tag, Program.m_GDTInputFolder + "," + Program.m_GDTOutputToken + "," + Program.m_GDTOutputFolder);
             }
             finally
             {
