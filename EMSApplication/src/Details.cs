@@ -64,7 +64,7 @@ namespace EMSApplication
                 lblOrderTxt.Text = test.Order;
                 lblAnalysisCenterValue.Text = test.AnalysisCenter;
                 lblAnalyzingTechnicianValue.Text = test.AnalyzingTechnician;
-                if ("DIARY_TEST_TYPES".Contains(Common.getStringType(test.Type)))
+                if (Common.getStringType(test.Type).ToUpper().Equals(Common.SA_HOLTER_ANALYSIS))
                 {
                     DataTable tempDataTable = Program.m_db.getDiaryTable(test.ID);
                     if (tempDataTable != null)

@@ -103,6 +103,30 @@ namespace App.Tests
             import(read);
         }
 
+        /// <summary>A Holter recording (.hl4) of patient last name started when, with one diary entry an hour later.</summary>
+        public void ImportHolter(string last, DateTime when)
+        {
+            string path = Path.Combine(Dir, last + when.Ticks + ".hl4");
+            LORVITO.IOData data = new LORVITO.IOData
+            {
+                patientPropertiesDictionary = new Dictionary<string, object>
+                {
+                    { LORVITO.PatientDetailsKeyWords.ID, "ID" + last },
+                    { LORVITO.PatientDetailsKeyWords.LastName, last },
+                    { LORVITO.PatientDetailsKeyWords.FirstName, "Rita" },
+                },
+                studyPropertiesDictionary = new Dictionary<string, object> { { LORVITO.StudyDetailsKeyWords.TestStartTime, when } },
+                analysisDataPropertiesDictionary = new Dictionary<string, object>(),
+                BaseStartTime = when,
+                diary = new LORVITO.Diary()
+            };
+            data.diary.Add(when.AddHours(1), "Palpitations", "Walking", false);
+            LORVITO.HL4Writer.Serialize(path, data);
+            FileFormatNH301 holter = new FileFormatNH301(path, Common.FILETYPE_HLT4);
+            Assert.Equal(0, holter.readFile());
+            import(holter);
+        }
+
         private void import(Fileformat format)
         {
             ImportFiles import = new ImportFiles(Program.m_db.ConnectionString, Program.m_DataDir, Program.m_db, false);
@@ -280,6 +304,14 @@ namespace App.Tests
 
             Test test = restOfFirstDay();
             Assert.Equal(string.Join("|", "ID" + m_last + " Rita " + m_last, "Rest ECG", Path.GetFileName(test.FileName), fileOf(test), "") + ";", result);
+        }
+
+        [Fact]
+        public void DetailsOfAHolterRecordShowItsDiary()
+        {
+            m_fx.ImportHolter(m_last, First);
+
+            Assert.Equal("True|Palpitations;", m_fx.Run("Diary", m_last));
         }
 
         [Fact]
@@ -750,6 +782,23 @@ namespace App.Tests
             Answers.Add(f =>
             {
                 text = string.Join("|", new[] { "lblPatient", "llblType", "lblFileName", "lblLocation", "lblBackup" }.Select(n => ((Control)get(f, n)).Text));
+                f.Close();
+            });
+            call(rt, "propertiesToolStripMenuItem_Click", null, EventArgs.Empty);
+            return text + ";" + boxes();
+        }
+
+        /// <summary>Details of the patient's Holter record: whether the diary's tab is there, and the diary's symptoms.</summary>
+        private static string Diary(string last)
+        {
+            ReviewTests rt = search(last, t => t.Type == Common.FILETYPE_HLT4);
+            string text = "";
+            Answers.Add(f =>
+            {
+                TabControl tabs = (TabControl)get(f, "tabProperties");
+                DataGridView diary = (DataGridView)get(f, "dataGridDiary");
+                text = tabs.TabPages.Contains((TabPage)get(f, "tabPageOther")) + "|" +
+                    string.Join(",", diary.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symptom"].Value));
                 f.Close();
             });
             call(rt, "propertiesToolStripMenuItem_Click", null, EventArgs.Empty);
