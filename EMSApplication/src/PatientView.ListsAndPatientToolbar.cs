@@ -470,7 +470,7 @@ namespace EMSApplication
                     }
                     ListObject.selectObjectsTest(list, m_listViewTest, m_TestList);
                 }
-                toolStripStatusLabel2.Text = string.Format("STRING_DISPLAY", Program.m_FormResources.GetString("STRING_TEST_LIST"), m_TestList.Count);
+                toolStripStatusLabel2.Text = string.Format(Program.m_FormResources.GetString("STRING_DISPLAY"), Program.m_FormResources.GetString("STRING_TEST_LIST"), m_TestList.Count);
             }
             catch (Exception ex)
             {

@@ -566,5 +566,19 @@ namespace App.Tests
                 det.Close();
             }
         }
+
+        [Fact]
+        public void SelectedPatient_StatusBarCountsTheRecordsShown()
+        {
+            Patient p = patient("S" + m_tag, "Stat" + m_tag, "Sara");
+            record(p, "", "");
+            record(p, "", "");
+            PatientView view = viewOf("Stat" + m_tag);
+
+            select(view, p);
+
+            Assert.Equal(2, view.m_listViewTest.GetItemCount());
+            Assert.Equal("String test list: 2", get<ToolStripStatusLabel>(view, "toolStripStatusLabel2").Text);
+        }
     }
 }
