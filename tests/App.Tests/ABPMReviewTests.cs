@@ -351,6 +351,22 @@ namespace App.Tests
                 c.Checked = boxes.Contains(c.Name);
         }
 
+        /// <summary>The first page of the custom report's preview.</summary>
+        private static string preview(ABPMReviewForm form)
+        {
+            string page = null;
+            using (new Modal(f =>
+            {
+                if (!(f is ReportViewForm))
+                    return false;
+                page = Modal.All(f).OfType<TextBox>().Single().Text;
+                f.Close();
+                return true;
+            }))
+                form.makeReprt(false, false);
+            return page;
+        }
+
         [Fact]
         public void PreviewShowsEachReportOfTheContentsAndTheSilentReportIsAPdf()
         {
@@ -396,17 +412,7 @@ namespace App.Tests
             // the second reading failed with code 108, after a valid first one
             List<MeasPoint> readings = Priv.Get<FileFormatBP>(form, "m_file").BPlist;
             readings[1] = new MeasPoint(0, 0, readings[1].MeasDateTime, 0, 108, "", 0);
-            string page = null;
-            using (new Modal(f =>
-            {
-                if (!(f is ReportViewForm))
-                    return false;
-                page = Modal.All(f).OfType<TextBox>().Single().Text;
-                f.Close();
-                return true;
-            }))
-                form.makeReprt(false, false);
-            Assert.Contains("CombinedField=108;", page);
+            Assert.Contains("CombinedField=108;", preview(form));
             form.Close();
         }
 
@@ -488,16 +494,7 @@ namespace App.Tests
                 }))
                     Priv.Call(popup, "btnCust_Click", null, EventArgs.Empty);
                 form.m_complex_cust_reports.Close();
-                string page = null;
-                using (new Modal(f =>
-                {
-                    if (!(f is ReportViewForm))
-                        return false;
-                    page = Modal.All(f).OfType<TextBox>().Single().Text;
-                    f.Close();
-                    return true;
-                }))
-                    form.makeReprt(false, false);
+                string page = preview(form);
                 Assert.Contains("Report: EMSApplication.Resources.Reports.ReportMeas.rdlc", page);
                 Assert.Contains("reportHeader: " + clinic, page);
                 // leaving the window stores them; the next review ticks the same contents
