@@ -145,6 +145,15 @@ namespace App.Tests
             return site;
         }
 
+        /// <summary>The studies screen, its study ID search run for the studies of the tag.</summary>
+        public static StudyView FindStudies(MainFrame main, string tag)
+        {
+            StudyView view = Open<StudyView>(main, "btnStudies_Click", "m_StudyView");
+            Get<TextBox>(view, "textStudyID").Text = "S" + tag;
+            Click(view, "btnFind_Click");
+            return view;
+        }
+
         /// <summary>The subjects screen showing the study of tag at its site (study grid loaded, the study row chosen).</summary>
         public static Study_Subjects Subjects(MainFrame main, string tag)
         {
@@ -316,9 +325,7 @@ namespace App.Tests
             st.Protocol = "Observational"; st.Phase = "Phase II"; st.Status = "Recruiting"; st.Purpose = "Diagnostic";
             Assert.True(Program.m_db.insertStudy(st));
             MainFrame main = Jobs.Main(m_fixture);
-            StudyView view = Jobs.Open<StudyView>(main, "btnStudies_Click", "m_StudyView");
-            Jobs.Get<TextBox>(view, "textStudyID").Text = "S" + m_tag;
-            Jobs.Click(view, "btnFind_Click");
+            StudyView view = Jobs.FindStudies(main, m_tag);
             ObjectListView studies = Jobs.Get<ObjectListView>(view, "m_listViewStudy");
             studies.SelectObjects(studies.Objects.Cast<Study>().Where(s => s.ID == st.ID).ToList());
             Jobs.Tool(view, "toolStudy_ButtonClick", "toolBarEdit");
@@ -340,9 +347,7 @@ namespace App.Tests
             Property site = Jobs.Site(m_tag);
             Study st = Jobs.Study(m_tag, site, 5);
             MainFrame main = Jobs.Main(m_fixture);
-            StudyView view = Jobs.Open<StudyView>(main, "btnStudies_Click", "m_StudyView");
-            Jobs.Get<TextBox>(view, "textStudyID").Text = "S" + m_tag;
-            Jobs.Click(view, "btnFind_Click");
+            StudyView view = Jobs.FindStudies(main, m_tag);
             ObjectListView studies = Jobs.Get<ObjectListView>(view, "m_listViewStudy");
             studies.SelectObjects(studies.Objects.Cast<Study>().ToList());
             Control remaining = Jobs.Get<Control>(view, "lblTotalSubjects");
@@ -372,9 +377,7 @@ namespace App.Tests
             Jobs.Study(m_tag, site, 5);
             Program.m_ExportXMLFile = Path.Combine(Path.GetTempPath(), "studies-" + m_tag + ".xml");
             MainFrame main = Jobs.Main(m_fixture);
-            StudyView view = Jobs.Open<StudyView>(main, "btnStudies_Click", "m_StudyView");
-            Jobs.Get<TextBox>(view, "textStudyID").Text = "S" + m_tag;
-            Jobs.Click(view, "btnFind_Click");
+            StudyView view = Jobs.FindStudies(main, m_tag);
             ObjectListView studies = Jobs.Get<ObjectListView>(view, "m_listViewStudy");
             studies.SelectObjects(studies.Objects.Cast<object>().ToList());
 
@@ -473,9 +476,7 @@ namespace App.Tests
             Jobs.Study(m_tag + "b", site, 4);
             Study lone = Jobs.Study(m_tag, null, 4);
             MainFrame main = Jobs.Main(m_fixture);
-            StudyView view = Jobs.Open<StudyView>(main, "btnStudies_Click", "m_StudyView");
-            Jobs.Get<TextBox>(view, "textStudyID").Text = "S" + m_tag;
-            Jobs.Click(view, "btnFind_Click");
+            StudyView view = Jobs.FindStudies(main, m_tag);
             ObjectListView studies = Jobs.Get<ObjectListView>(view, "m_listViewStudy");
             Assert.Equal(new[] { "S" + m_tag, "S" + m_tag + "b" }, studies.Objects.Cast<Study>().Select(s => s.StudyID).OrderBy(s => s));
             studies.SelectObjects(studies.Objects.Cast<Study>().Where(s => s.ID == lone.ID).ToList());
