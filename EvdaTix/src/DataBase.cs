@@ -149,9 +149,9 @@ namespace EvdaTix
             if (parameterValues.Length == 5)
             {
                 datestr = getSQLForTestDate((DateTime)parameterValues[3]);
-                typesql = makeSQLStringForTypes(Common.getStringType((int)parameterValues[4]), " AND ");
+                typesql = makeSQLStringForTypes(Common.getStringType((int)parameterValues[4]), "File_Type={0}");
                 if (!typesql.Equals(""))
-                    sqlresult = String.Format(" (LastName like '{0}' AND FirstName like '{1}' AND IDNum LIKE '{2}' AND (1=1 {3})) AND " +
+                    sqlresult = String.Format(" (IDNum LIKE '{0}' AND LastName like '{1}' AND FirstName like '{2}' AND (1=1 {3}) AND ({4})) AND " +
                             "((Isnull(Modifying,0)=2) OR (Isnull(Modifying,0)=0 AND linkID=0))",
                         antiGeresh(parameterValues[0].ToString()), antiGeresh(parameterValues[1].ToString()), antiGeresh(parameterValues[2].ToString()), datestr, typesql);
             }
@@ -213,7 +213,7 @@ namespace EvdaTix
                 {
                     if (uid > 0)
                     {
-                        m_sqlstr = String.Format("SELECT {0} FROM {1} WHERE Name={2}", Key, tableName, 0);
+                        m_sqlstr = String.Format("SELECT Param2 AS [{1}] FROM {0} WHERE Param='{1}' AND (UID = {2})", Tn, quoteLiteral(Key), 0);
                         m_ldb = new ListsObjectDB(ConnectionString, tableName, m_sqlstr, "", Key, "");
                         m_ldb.initObjectList();
                         if (m_ldb.m_List.Count > 0)
@@ -1349,7 +1349,10 @@ namespace EvdaTix
                     {
                         pr.insert(ConnectionString);
                         if (pr.isExist(ConnectionString))
+                        {
+                            id = pr.ID;
                             return 0;
+                        }
                     }
                     pr.Name = "";
                     pr.Nick = name;

@@ -428,7 +428,10 @@ namespace EvdaTix
         {
             try
             {
-                return String.Format(sqlstrsample, Common.getTypeForString(typeStr));
+                // a data folder's name stands for each type kept in it (HLT4: the Holter types), as AccessDataBase's groups
+                string[] types = Enumerable.Range(0, Common.TYPECOUNT).Where(t => !typeStr.Equals("") && Common.getStringType(t).Equals(typeStr))
+                    .Select(t => String.Format(sqlstrsample, t)).ToArray();
+                return types.Length > 0 ? String.Join(" OR ", types) : String.Format(sqlstrsample, Common.getTypeForString(typeStr));
             }
             catch (Exception)
             {

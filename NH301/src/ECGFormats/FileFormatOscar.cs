@@ -66,7 +66,7 @@ namespace ECGFormats
             sExtractDir = System.IO.Path.GetDirectoryName(arg1);
             sExtractDir = System.IO.Path.Combine(sExtractDir, "WelteVio.Application.exe.config");
             sExtractedName = FileName;
-            sExtractedName = System.IO.Path.GetFileNameWithoutExtension(sExtractedName) + ".oeb";
+            sExtractedName = System.IO.Path.Combine(sPath, System.IO.Path.GetFileNameWithoutExtension(sExtractedName) + ".oeb");
             // Any earlier output file is removed before the tool runs, so the wait below only sees
             // output from this run.
             System.IO.File.Delete(sExtractedName);
@@ -98,7 +98,7 @@ namespace ECGFormats
                     System.Threading.Thread.Sleep(100);
                     if (k1 >= 20) return;
                 }
-                while (Directory.GetFiles(sPath, sFileName)[0].Equals(""));
+                while (Directory.GetFiles(sPath, sFileName).Length == 0);
             }
 
             fp = File.OpenText(sExtractedName);
@@ -208,10 +208,11 @@ namespace ECGFormats
 
                     n1 = sText.IndexOf(":");
                     if (n1 >= 0)
+                    {
                         nMinute = Convert.ToInt32(sText.Substring(0, n1));
+                        nSecond = Convert.ToInt32(sText.Substring(n1 + 1, sText.Length - (n1 + 1)));
+                    }
 
-                    // Seconds are never parsed, so every stored start time has zero seconds and
-                    // matches only test times with zero seconds.
                     m_time_OscarTestTimeBegin[k] = new DateTime(nYear, nMonth, nDay, nHour, nMinute, nSecond);
                 }
                 else
@@ -293,7 +294,7 @@ namespace ECGFormats
                     // an existing test file.
                     if (System.IO.File.Exists(System.IO.Path.Combine(dbpath, sFi1)))
                     {
-                        if (System.IO.File.GetLastWriteTime(dbpath + sFi1).Equals(dTime))
+                        if (System.IO.File.GetLastWriteTime(System.IO.Path.Combine(dbpath, sFi1)).Equals(dTime))
                         {
                             bTestFileExist = true;
                         }
